@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+
+namespace Raldafen.SQLite
+{
+    public class SQLiteTable
+    {
+        private string m_createSql;
+        public string CreateSql
+        {
+            get { return m_createSql;}
+            set { m_createSql = value;}
+        }
+
+        /// <summary>
+        /// Gives the CREATE statement with the table and field names in brackets. If the bracketed
+        /// table name is already there, the text is returned as it is. Replace is a plain substring
+        /// swap, so a field name inside another name or a type word is bracketed too.
+        /// </summary>
+        public string newCreateSql()
+        {
+            string tabName = string.Format("[{0}]", m_tableName);
+            if (m_createSql.Contains(tabName))
+                return m_createSql + ";"+Environment.NewLine;
+
+            string newSql = m_createSql.Replace(m_tableName, tabName);
+            foreach (SQLiteField em in m_fieldList)
+            {
+                string fieldName = string.Format("[{0}]", em.FieldName);
+                newSql = newSql.Replace(em.FieldName, fieldName);
+            }
+            return newSql + ";" + Environment.NewLine;
+        }
+
+        private string m_tableName;
+        public string TableName
+        {
+            get { return m_tableName; }
+            set { m_tableName = value;}
+        }
+
+        private string m_primaryKey;
+        public string PrimaryKey
+        {
+            get { return m_primaryKey;}
+            set { m_primaryKey = value;}
+        }
+
+        private SQLiteField keyField = null;
+        public SQLiteField KeyField
+        {
+            // Found by a case-insensitive name match and kept once found; it is null with no
+            // PrimaryKey or no matching field.
+            get {
+                if (PrimaryKey == null)
+                {
+                    return null;
+                }
+                else
+                {
+                    if (keyField == null)
+                    {
+                        foreach (SQLiteField fi in FieldList)
+                        {
+                            if (fi.FieldName.ToLower() == PrimaryKey.ToLower())
+                            {
+                                keyField = fi;
+                                break;
+                            }
+                        }
+                    }
+                } 
+                return keyField; 
+            }
+        }
+
+        private IList<SQLiteField> m_fieldList;
+        public IList<SQLiteField> FieldList
+        {
+            get { return m_fieldList; }
+            set { m_fieldList = value; }
+        }
+        public int FieldCount
+        {
+            get { return FieldList.Count; }
+        }
+        public SQLiteTable()
+        {
+            m_fieldList = new List<SQLiteField>();
+        }
+    }
+}

@@ -1,0 +1,130 @@
+namespace View.BaseControl
+{
+    partial class ParameterOnOffControl
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ParameterOnOffControl));
+            this.panelHead3 = new Raldafen.Controls.FoucePanel();
+            this.radioButton_Off = new System.Windows.Forms.RadioButton();
+            this.radioButton_On = new System.Windows.Forms.RadioButton();
+            this.panelHead2 = new Raldafen.Controls.FoucePanel();
+            this.lblDefault = new System.Windows.Forms.Label();
+            this.panelHead1 = new Raldafen.Controls.FoucePanel();
+            this.lblParam = new System.Windows.Forms.Label();
+            this.panelHead3.SuspendLayout();
+            this.panelHead2.SuspendLayout();
+            this.panelHead1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelHead3
+            // 
+            this.panelHead3.BackColor = System.Drawing.Color.Transparent;
+            this.panelHead3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelHead3.Controls.Add(this.radioButton_Off);
+            this.panelHead3.Controls.Add(this.radioButton_On);
+            resources.ApplyResources(this.panelHead3, "panelHead3");
+            this.panelHead3.Name = "panelHead3";
+            this.panelHead3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.onMouseClick);
+            // 
+            // radioButton_Off
+            // 
+            resources.ApplyResources(this.radioButton_Off, "radioButton_Off");
+            this.radioButton_Off.BackColor = System.Drawing.Color.Transparent;
+            this.radioButton_Off.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.radioButton_Off.Name = "radioButton_Off";
+            this.radioButton_Off.TabStop = true;
+            this.radioButton_Off.UseVisualStyleBackColor = false;
+            // 
+            // radioButton_On
+            // 
+            resources.ApplyResources(this.radioButton_On, "radioButton_On");
+            this.radioButton_On.BackColor = System.Drawing.Color.Transparent;
+            this.radioButton_On.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.radioButton_On.Name = "radioButton_On";
+            this.radioButton_On.TabStop = true;
+            this.radioButton_On.UseVisualStyleBackColor = false;
+            // 
+            // panelHead2
+            // 
+            this.panelHead2.BackColor = System.Drawing.Color.Transparent;
+            this.panelHead2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelHead2.Controls.Add(this.lblDefault);
+            resources.ApplyResources(this.panelHead2, "panelHead2");
+            this.panelHead2.Name = "panelHead2";
+            this.panelHead2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.onMouseClick);
+            // 
+            // lblDefault
+            // 
+            this.lblDefault.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.lblDefault, "lblDefault");
+            this.lblDefault.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.lblDefault.Name = "lblDefault";
+            this.lblDefault.MouseClick += new System.Windows.Forms.MouseEventHandler(this.onMouseClick);
+            // 
+            // panelHead1
+            // 
+            this.panelHead1.BackColor = System.Drawing.Color.Transparent;
+            this.panelHead1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelHead1.Controls.Add(this.lblParam);
+            resources.ApplyResources(this.panelHead1, "panelHead1");
+            this.panelHead1.Name = "panelHead1";
+            this.panelHead1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.onMouseClick);
+            // 
+            // lblParam
+            // 
+            this.lblParam.BackColor = System.Drawing.Color.Transparent;
+            this.lblParam.Cursor = System.Windows.Forms.Cursors.Hand;
+            resources.ApplyResources(this.lblParam, "lblParam");
+            this.lblParam.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.lblParam.Name = "lblParam";
+            this.lblParam.MouseClick += new System.Windows.Forms.MouseEventHandler(this.onMouseClick);
+            // 
+            // ParameterOnOffControl
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.Window;
+            this.Controls.Add(this.panelHead3);
+            this.Controls.Add(this.panelHead2);
+            this.Controls.Add(this.panelHead1);
+            this.Name = "ParameterOnOffControl";
+            this.panelHead3.ResumeLayout(false);
+            this.panelHead3.PerformLayout();
+            this.panelHead2.ResumeLayout(false);
+            this.panelHead1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Raldafen.Controls.FoucePanel panelHead1;
+        private System.Windows.Forms.Label lblParam;
+        private Raldafen.Controls.FoucePanel panelHead2;
+        private System.Windows.Forms.Label lblDefault;
+        private Raldafen.Controls.FoucePanel panelHead3;
+        private System.Windows.Forms.RadioButton radioButton_Off;
+        private System.Windows.Forms.RadioButton radioButton_On;
+    }
+}

@@ -1,0 +1,405 @@
+namespace View.P25TSystem
+{
+    partial class P25TGroupListControl
+    {
+        private View.AddrBaseControl.ParameterDigitAddrControl digitAddrControl_SystemId;
+        private View.AddrBaseControl.ParameterDigitAddrControl digitAddrControl_WacnID;
+        private View.BaseControl.ParameterTextBoxControl textBoxControl_Alias;
+        protected Raldafen.Controls.FoucePanel panel_edit;
+        protected System.Windows.Forms.Button button_multi;
+        protected System.Windows.Forms.Label label_max;
+        protected System.Windows.Forms.Button button_add;
+        protected System.Windows.Forms.Button button_delete;
+        protected System.Windows.Forms.Label label_total;
+        protected Raldafen.Controls.FoucePanel panel_dgv;
+        public Raldafen.Controls.PPSDataGridView dgv;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column_Select;
+        private System.Windows.Forms.DataGridViewImageColumn Column_Flag;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_GroupAlias;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_ID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_GroupNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_note;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Column_AlertMode;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Column_AlertTone;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column_VoiceStorage;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_Type;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_Relay;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_RelayOrg;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Column_BackgroundColor;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Column_keyStrapOption;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Column_EncryptionKey;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_P25TDisplay;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_P25TAddr;
+        private View.BaseControl.ParameterHeaderControl parameterHeaderControl1;
+        private View.BaseControl.StepNoteControl stepNoteControl1;
+        protected System.Windows.Forms.Button button_Export;
+        protected System.Windows.Forms.Button button_Import;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        protected System.Windows.Forms.Button button_ToneSetting;
+        private System.Windows.Forms.Button button_Play;
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(P25TGroupListControl));
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.digitAddrControl_SystemId = new View.AddrBaseControl.ParameterDigitAddrControl();
+            this.digitAddrControl_WacnID = new View.AddrBaseControl.ParameterDigitAddrControl();
+            this.textBoxControl_Alias = new View.BaseControl.ParameterTextBoxControl();
+            this.panel_edit = new Raldafen.Controls.FoucePanel();
+            this.button_delete = new System.Windows.Forms.Button();
+            this.button_add = new System.Windows.Forms.Button();
+            this.button_Import = new System.Windows.Forms.Button();
+            this.button_Export = new System.Windows.Forms.Button();
+            this.button_multi = new System.Windows.Forms.Button();
+            this.label_max = new System.Windows.Forms.Label();
+            this.label_total = new System.Windows.Forms.Label();
+            this.panel_dgv = new Raldafen.Controls.FoucePanel();
+            this.dgv = new Raldafen.Controls.PPSDataGridView();
+            this.Column_Select = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Column_Flag = new System.Windows.Forms.DataGridViewImageColumn();
+            this.Column_GroupAlias = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_GroupNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_note = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_AlertMode = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.Column_AlertTone = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.Column_VoiceStorage = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Column_Type = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Relay = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_RelayOrg = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_BackgroundColor = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.Column_keyStrapOption = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.Column_EncryptionKey = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.Column_P25TDisplay = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_P25TAddr = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.parameterHeaderControl1 = new View.BaseControl.ParameterHeaderControl();
+            this.stepNoteControl1 = new View.BaseControl.StepNoteControl();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.button_ToneSetting = new System.Windows.Forms.Button();
+            this.button_Play = new System.Windows.Forms.Button();
+            this.panel_all.SuspendLayout();
+            this.panel_control.SuspendLayout();
+            this.panel_edit.SuspendLayout();
+            this.panel_dgv.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
+            this.SuspendLayout();
+            resources.ApplyResources(this.panel_all, "panel_all");
+            resources.ApplyResources(this.panel_title, "panel_title");
+            this.panel_control.Controls.Add(this.panel_dgv);
+            this.panel_control.Controls.Add(this.panel_edit);
+            this.panel_control.Controls.Add(this.digitAddrControl_SystemId);
+            this.panel_control.Controls.Add(this.digitAddrControl_WacnID);
+            this.panel_control.Controls.Add(this.textBoxControl_Alias);
+            this.panel_control.Controls.Add(this.parameterHeaderControl1);
+            this.panel_control.Controls.Add(this.stepNoteControl1);
+            resources.ApplyResources(this.panel_control, "panel_control");
+            this.digitAddrControl_SystemId.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.digitAddrControl_SystemId, "digitAddrControl_SystemId");
+            this.digitAddrControl_SystemId.DefaultTextBackColor = System.Drawing.Color.Transparent;
+            this.digitAddrControl_SystemId.DefaultTextFont = new System.Drawing.Font("Trebuchet MS", 10F);
+            this.digitAddrControl_SystemId.DefaultTextLocation = new System.Drawing.Point(0, 0);
+            this.digitAddrControl_SystemId.DefaultTextSize = new System.Drawing.Size(150, 28);
+            this.digitAddrControl_SystemId.Increment = new decimal(new int[] { 1, 0, 0, 0 });
+            this.digitAddrControl_SystemId.isOdd = false;
+            this.digitAddrControl_SystemId.isSecondParameter = false;
+            this.digitAddrControl_SystemId.Maximum = new decimal(new int[] { 4095, 0, 0, 0 });
+            this.digitAddrControl_SystemId.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
+            this.digitAddrControl_SystemId.Name = "digitAddrControl_SystemId";
+            this.digitAddrControl_SystemId.ParameterBackColor = System.Drawing.Color.Transparent;
+            this.digitAddrControl_SystemId.ParameterFont = new System.Drawing.Font("Trebuchet MS", 10F, System.Drawing.FontStyle.Bold);
+            this.digitAddrControl_SystemId.ParameterLocation = new System.Drawing.Point(0, 0);
+            this.digitAddrControl_SystemId.ParameterSize = new System.Drawing.Size(200, 28);
+            this.digitAddrControl_SystemId.SettingBackColor = System.Drawing.Color.Transparent;
+            this.digitAddrControl_SystemId.SettingEnabled = false;
+            this.digitAddrControl_SystemId.SettingFont = new System.Drawing.Font("Trebuchet MS", 10.5F);
+            this.digitAddrControl_SystemId.SettingLocation = new System.Drawing.Point(3, 1);
+            this.digitAddrControl_SystemId.SettingSize = new System.Drawing.Size(401, 28);
+            this.digitAddrControl_SystemId.SettingVisible = true;
+            this.digitAddrControl_SystemId.Unit = "-";
+            this.digitAddrControl_SystemId.UnitLocation = new System.Drawing.Point(155, 4);
+            this.digitAddrControl_SystemId.Value = new decimal(new int[] { 0, 0, 0, 0 });
+            this.digitAddrControl_WacnID.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.digitAddrControl_WacnID, "digitAddrControl_WacnID");
+            this.digitAddrControl_WacnID.DefaultTextBackColor = System.Drawing.Color.Transparent;
+            this.digitAddrControl_WacnID.DefaultTextFont = new System.Drawing.Font("Trebuchet MS", 10F);
+            this.digitAddrControl_WacnID.DefaultTextLocation = new System.Drawing.Point(0, 0);
+            this.digitAddrControl_WacnID.DefaultTextSize = new System.Drawing.Size(150, 28);
+            this.digitAddrControl_WacnID.Increment = new decimal(new int[] { 1, 0, 0, 0 });
+            this.digitAddrControl_WacnID.isOdd = false;
+            this.digitAddrControl_WacnID.isSecondParameter = false;
+            this.digitAddrControl_WacnID.Maximum = new decimal(new int[] { 1048575, 0, 0, 0 });
+            this.digitAddrControl_WacnID.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
+            this.digitAddrControl_WacnID.Name = "digitAddrControl_WacnID";
+            this.digitAddrControl_WacnID.ParameterBackColor = System.Drawing.Color.Transparent;
+            this.digitAddrControl_WacnID.ParameterFont = new System.Drawing.Font("Trebuchet MS", 10F, System.Drawing.FontStyle.Bold);
+            this.digitAddrControl_WacnID.ParameterLocation = new System.Drawing.Point(0, 0);
+            this.digitAddrControl_WacnID.ParameterSize = new System.Drawing.Size(200, 28);
+            this.digitAddrControl_WacnID.SettingBackColor = System.Drawing.Color.Transparent;
+            this.digitAddrControl_WacnID.SettingEnabled = false;
+            this.digitAddrControl_WacnID.SettingFont = new System.Drawing.Font("Trebuchet MS", 10.5F);
+            this.digitAddrControl_WacnID.SettingLocation = new System.Drawing.Point(3, 1);
+            this.digitAddrControl_WacnID.SettingSize = new System.Drawing.Size(401, 28);
+            this.digitAddrControl_WacnID.SettingVisible = true;
+            this.digitAddrControl_WacnID.Unit = "-";
+            this.digitAddrControl_WacnID.UnitLocation = new System.Drawing.Point(155, 4);
+            this.digitAddrControl_WacnID.Value = new decimal(new int[] { 0, 0, 0, 0 });
+            this.textBoxControl_Alias.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.textBoxControl_Alias, "textBoxControl_Alias");
+            this.textBoxControl_Alias.isOdd = false;
+            this.textBoxControl_Alias.isSecondParameter = false;
+            this.textBoxControl_Alias.Name = "textBoxControl_Alias";
+            this.textBoxControl_Alias.PasswordChar = '\0';
+            this.textBoxControl_Alias.SettingEnabled = false;
+            this.textBoxControl_Alias.SettingTextBoxSize = new System.Drawing.Size(170, 23);
+            this.textBoxControl_Alias.SettingTextMaxLength = 14;
+            this.textBoxControl_Alias.SettingTextScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.textBoxControl_Alias.Settingwidth = 170;
+            this.panel_edit.Controls.Add(this.button_delete);
+            this.panel_edit.Controls.Add(this.button_add);
+            this.panel_edit.Controls.Add(this.button_Import);
+            this.panel_edit.Controls.Add(this.button_Export);
+            this.panel_edit.Controls.Add(this.button_multi);
+            this.panel_edit.Controls.Add(this.button_ToneSetting);
+            this.panel_edit.Controls.Add(this.button_Play);
+            this.panel_edit.Controls.Add(this.label_max);
+            this.panel_edit.Controls.Add(this.label_total);
+            resources.ApplyResources(this.panel_edit, "panel_edit");
+            this.panel_edit.Name = "panel_edit";
+            resources.ApplyResources(this.button_delete, "button_delete");
+            this.button_delete.BackColor = System.Drawing.SystemColors.Control;
+            this.button_delete.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button_delete.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.button_delete.Name = "button_delete";
+            this.button_delete.UseVisualStyleBackColor = false;
+            this.button_delete.Click += new System.EventHandler(this.button_delete_Click);
+            resources.ApplyResources(this.button_add, "button_add");
+            this.button_add.BackColor = System.Drawing.SystemColors.Control;
+            this.button_add.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button_add.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.button_add.Name = "button_add";
+            this.button_add.UseVisualStyleBackColor = false;
+            this.button_add.Click += new System.EventHandler(this.button_add_Click);
+            resources.ApplyResources(this.button_Import, "button_Import");
+            this.button_Import.BackColor = System.Drawing.SystemColors.Control;
+            this.button_Import.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button_Import.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.button_Import.Name = "button_Import";
+            this.button_Import.UseVisualStyleBackColor = false;
+            this.button_Import.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button_Import_MouseDown);
+            resources.ApplyResources(this.button_Export, "button_Export");
+            this.button_Export.BackColor = System.Drawing.SystemColors.Control;
+            this.button_Export.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button_Export.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.button_Export.Name = "button_Export";
+            this.button_Export.UseVisualStyleBackColor = false;
+            this.button_Export.Click += new System.EventHandler(this.button_Export_Click);
+            resources.ApplyResources(this.button_multi, "button_multi");
+            this.button_multi.BackColor = System.Drawing.SystemColors.Control;
+            this.button_multi.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button_multi.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.button_multi.Name = "button_multi";
+            this.button_multi.Tag = "Multi";
+            this.button_multi.UseVisualStyleBackColor = false;
+            this.button_multi.Click += new System.EventHandler(this.button_multi_Click);
+            resources.ApplyResources(this.label_max, "label_max");
+            this.label_max.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.label_max.Name = "label_max";
+            resources.ApplyResources(this.label_total, "label_total");
+            this.label_total.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.label_total.Name = "label_total";
+            this.panel_dgv.Controls.Add(this.dgv);
+            resources.ApplyResources(this.panel_dgv, "panel_dgv");
+            this.panel_dgv.Name = "panel_dgv";
+            this.dgv.AllowUserToAddRows = false;
+            this.dgv.AllowUserToDeleteRows = false;
+            this.dgv.AllowUserToResizeColumns = false;
+            this.dgv.AllowUserToResizeRows = false;
+            this.dgv.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Trebuchet MS", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgv.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            resources.ApplyResources(this.dgv, "dgv");
+            this.dgv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgv.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Column_Select,
+            this.Column_Flag,
+            this.Column_GroupAlias,
+            this.Column_ID,
+            this.Column_GroupNo,
+            this.Column_note,
+            this.Column_AlertMode,
+            this.Column_AlertTone,
+            this.Column_VoiceStorage,
+            this.Column_Type,
+            this.Column_Relay,
+            this.Column_RelayOrg,
+            this.Column_BackgroundColor,
+            this.Column_keyStrapOption,
+            this.Column_EncryptionKey,
+            this.Column_P25TDisplay,
+            this.Column_P25TAddr});
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Trebuchet MS", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgv.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dgv.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.dgv.EnableHeadersVisualStyles = false;
+            this.dgv.LanguageKey = null;
+            this.dgv.MultiSelect = false;
+            this.dgv.Name = "dgv";
+            this.dgv.RowHeadersVisible = false;
+            this.dgv.RowTemplate.Height = 56;
+            this.dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgv.SetLocation = false;
+            this.dgv.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellClick);
+            this.dgv.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellEndEdit);
+            this.dgv.Sorted += new System.EventHandler(this.dgv_Sorted);
+            this.dgv.DragDrop += new System.Windows.Forms.DragEventHandler(this.dgv_DragDrop);
+            this.dgv.Paint += new System.Windows.Forms.PaintEventHandler(this.dgv_Paint);
+            this.Column_Select.DataPropertyName = "Select";
+            this.Column_Select.FalseValue = "false";
+            this.Column_Select.FillWeight = 40F;
+            resources.ApplyResources(this.Column_Select, "Column_Select");
+            this.Column_Select.Name = "Column_Select";
+            this.Column_Select.TrueValue = "true";
+            this.Column_Flag.DataPropertyName = "Flag";
+            this.Column_Flag.FillWeight = 40F;
+            resources.ApplyResources(this.Column_Flag, "Column_Flag");
+            this.Column_Flag.Name = "Column_Flag";
+            this.Column_Flag.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Column_GroupAlias.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Column_GroupAlias.DataPropertyName = "GroupName";
+            resources.ApplyResources(this.Column_GroupAlias, "Column_GroupAlias");
+            this.Column_GroupAlias.MaxInputLength = 14;
+            this.Column_GroupAlias.Name = "Column_GroupAlias";
+            this.Column_GroupAlias.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Column_ID.DataPropertyName = "GroupID";
+            resources.ApplyResources(this.Column_ID, "Column_ID");
+            this.Column_ID.Name = "Column_ID";
+            this.Column_GroupNo.DataPropertyName = "GroupNo";
+            resources.ApplyResources(this.Column_GroupNo, "Column_GroupNo");
+            this.Column_GroupNo.Name = "Column_GroupNo";
+            this.Column_note.DataPropertyName = "Note";
+            resources.ApplyResources(this.Column_note, "Column_note");
+            this.Column_note.Name = "Column_note";
+            this.Column_AlertMode.DataPropertyName = "AlertMode";
+            this.Column_AlertMode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            resources.ApplyResources(this.Column_AlertMode, "Column_AlertMode");
+            this.Column_AlertMode.Items.AddRange(new object[] {
+            "Tone",
+            "Vibrate",
+            "Silent",
+            "Tone & Vib"});
+            this.Column_AlertMode.Name = "Column_AlertMode";
+            this.Column_AlertMode.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.Column_AlertTone.DataPropertyName = "AlertToneID";
+            this.Column_AlertTone.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            resources.ApplyResources(this.Column_AlertTone, "Column_AlertTone");
+            this.Column_AlertTone.Name = "Column_AlertTone";
+            this.Column_AlertTone.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.Column_VoiceStorage.DataPropertyName = "RecordFlag";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle3.NullValue = false;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.Column_VoiceStorage.DefaultCellStyle = dataGridViewCellStyle3;
+            this.Column_VoiceStorage.FalseValue = "0";
+            resources.ApplyResources(this.Column_VoiceStorage, "Column_VoiceStorage");
+            this.Column_VoiceStorage.Name = "Column_VoiceStorage";
+            this.Column_VoiceStorage.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.Column_VoiceStorage.TrueValue = "1";
+            this.Column_Type.DataPropertyName = "Type";
+            resources.ApplyResources(this.Column_Type, "Column_Type");
+            this.Column_Type.Name = "Column_Type";
+            this.Column_Relay.DataPropertyName = "RelayDisplay";
+            resources.ApplyResources(this.Column_Relay, "Column_Relay");
+            this.Column_Relay.Name = "Column_Relay";
+            this.Column_Relay.ReadOnly = true;
+            this.Column_Relay.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.Column_Relay.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Column_RelayOrg.DataPropertyName = "Relay";
+            resources.ApplyResources(this.Column_RelayOrg, "Column_RelayOrg");
+            this.Column_RelayOrg.Name = "Column_RelayOrg";
+            this.Column_BackgroundColor.DataPropertyName = "BackgroundColor";
+            this.Column_BackgroundColor.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            resources.ApplyResources(this.Column_BackgroundColor, "Column_BackgroundColor");
+            this.Column_BackgroundColor.Name = "Column_BackgroundColor";
+            this.Column_BackgroundColor.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.Column_keyStrapOption.DataPropertyName = "KeyStrapOption";
+            this.Column_keyStrapOption.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            resources.ApplyResources(this.Column_keyStrapOption, "Column_keyStrapOption");
+            this.Column_keyStrapOption.Name = "Column_keyStrapOption";
+            this.Column_keyStrapOption.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.Column_EncryptionKey.DataPropertyName = "EncryptionKeyID";
+            this.Column_EncryptionKey.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            resources.ApplyResources(this.Column_EncryptionKey, "Column_EncryptionKey");
+            this.Column_EncryptionKey.Name = "Column_EncryptionKey";
+            this.Column_P25TDisplay.DataPropertyName = "P25T";
+            resources.ApplyResources(this.Column_P25TDisplay, "Column_P25TDisplay");
+            this.Column_P25TDisplay.Name = "Column_P25TDisplay";
+            this.Column_P25TDisplay.ReadOnly = true;
+            this.Column_P25TDisplay.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Column_P25TDisplay.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Column_P25TAddr.DataPropertyName = "P25TAddr";
+            resources.ApplyResources(this.Column_P25TAddr, "Column_P25TAddr");
+            this.Column_P25TAddr.Name = "Column_P25TAddr";
+            this.parameterHeaderControl1.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.parameterHeaderControl1, "parameterHeaderControl1");
+            this.parameterHeaderControl1.isOdd = false;
+            this.parameterHeaderControl1.Name = "parameterHeaderControl1";
+            this.parameterHeaderControl1.SettingWidth = 198;
+            this.stepNoteControl1.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.stepNoteControl1, "stepNoteControl1");
+            this.stepNoteControl1.isBold = false;
+            this.stepNoteControl1.Name = "stepNoteControl1";
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            resources.ApplyResources(this.contextMenuStrip1, "contextMenuStrip1");
+            resources.ApplyResources(this.button_ToneSetting, "button_ToneSetting");
+            this.button_ToneSetting.BackColor = System.Drawing.SystemColors.Control;
+            this.button_ToneSetting.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button_ToneSetting.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.button_ToneSetting.Name = "button_ToneSetting";
+            this.button_ToneSetting.UseVisualStyleBackColor = false;
+            this.button_ToneSetting.Click += new System.EventHandler(this.button_ToneSetting_Click);
+            resources.ApplyResources(this.button_Play, "button_Play");
+            this.button_Play.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button_Play.Image = global::View.Properties.Resources.playing3;
+            this.button_Play.Name = "button_Play";
+            this.button_Play.UseVisualStyleBackColor = true;
+            this.button_Play.Click += new System.EventHandler(this.button_Play_Click);
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "P25TGroupListControl";
+            this.Controls.SetChildIndex(this.panel_all, 0);
+            this.panel_all.ResumeLayout(false);
+            this.panel_control.ResumeLayout(false);
+            this.panel_edit.ResumeLayout(false);
+            this.panel_edit.PerformLayout();
+            this.panel_dgv.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}
