@@ -126,8 +126,9 @@ namespace Raldafen.SQLite
         /// </summary>
         static private bool isDecrypted(byte[] data)
         {
-            // 可以断定所有的数据库都用下面的这段开头，不管是什么版本的数据库，用UTF-8会有点影响，要用默认的转换
-            return System.Text.Encoding.Default.GetString(data).Contains("** This file contains an SQLite 2.1 database **");
+            // SQLite 2.1 数据库都用下面的这段开头，用UTF-8会有点影响，要用默认的转换；SQLite 3 数据库以 "SQLite format 3\0" 开头
+            return System.Text.Encoding.Default.GetString(data).Contains("** This file contains an SQLite 2.1 database **")
+                || System.Text.Encoding.ASCII.GetString(data, 0, Math.Min(16, data.Length)) == "SQLite format 3\0";
         }
 
 

@@ -72,7 +72,7 @@ namespace Raldafen.SQLite
         public static extern void SQLiteFreeTable(IntPtr table);
 
         [DllImport("SQLiteDll.dll", EntryPoint = "sqlite_exec", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int SQLiteExec(IntPtr sqlite, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raldafen.SQLite.UTF8Marshaler")]string sql, IntPtr callBack, object param, out string[] error);
+        public static extern int SQLiteExec(IntPtr sqlite, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raldafen.SQLite.UTF8Marshaler")]string sql, IntPtr callBack, IntPtr param, out string[] error);
     }
 
     //External Function for sqlite dll in x64
@@ -91,7 +91,7 @@ namespace Raldafen.SQLite
         public static extern void SQLiteFreeTable(IntPtr table);
 
         [DllImport("SQLiteDll64.dll", EntryPoint = "sqlite_exec", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int SQLiteExec(IntPtr sqlite, byte[] sql, IntPtr callBack, object param, out string[] error);
+        public static extern int SQLiteExec(IntPtr sqlite, byte[] sql, IntPtr callBack, IntPtr param, out string[] error);
     }
 
     //Merge x32 & x64
@@ -132,22 +132,22 @@ namespace Raldafen.SQLite
         public static int SQLiteExec(IntPtr sqlite, string sql, IntPtr callBack, object param, out string[] error)
         {
             if (IntPtr.Size == 4)
-                return SQLiteAPI32.SQLiteExec(sqlite, sql, callBack, param, out error);
+                return SQLiteAPI32.SQLiteExec(sqlite, sql, callBack, IntPtr.Zero, out error);
             else
             {
-                byte[] sqlbuf = Encoding.UTF8.GetBytes(sql);
-                return SQLiteAPI64.SQLiteExec(sqlite, sqlbuf, callBack, param, out error);
+                byte[] sqlbuf = Encoding.UTF8.GetBytes(sql + "\0");
+                return SQLiteAPI64.SQLiteExec(sqlite, sqlbuf, callBack, IntPtr.Zero, out error);
             }
         }
 
         public static int SQLiteExec(IntPtr sqlite, StringBuilder sql, IntPtr callBack, object param, out string[] error)
         {
             if (IntPtr.Size == 4)
-                return SQLiteAPI32.SQLiteExec(sqlite, sql.ToString(), callBack, param, out error);
+                return SQLiteAPI32.SQLiteExec(sqlite, sql.ToString(), callBack, IntPtr.Zero, out error);
             else
             {
-                byte[] sqlbuf = Encoding.UTF8.GetBytes(sql.ToString());
-                return SQLiteAPI64.SQLiteExec(sqlite, sqlbuf, callBack, param, out error);
+                byte[] sqlbuf = Encoding.UTF8.GetBytes(sql.ToString() + "\0");
+                return SQLiteAPI64.SQLiteExec(sqlite, sqlbuf, callBack, IntPtr.Zero, out error);
             }
         }
     }

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using System.Collections;
 using System.IO;
-using Raldafen.SQLite.Parser;
 
 namespace Raldafen.SQLite
 {

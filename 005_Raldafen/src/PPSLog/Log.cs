@@ -85,6 +85,8 @@ namespace Raldafen.PPSLog
         /// </summary>
         private static void getPCVersion()
         {
+            try
+            {
             //get pc os version
             object osName = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem").Get().Cast<ManagementObject>().Select(x => (object)x.GetPropertyValue("Caption")).FirstOrDefault();
             PCVersion = osName != null ? osName.ToString() : "Unknown";
@@ -92,6 +94,12 @@ namespace Raldafen.PPSLog
             //get os digit version
             object osVersion = new ManagementObjectSearcher("select AddressWidth from Win32_Processor").Get().Cast<ManagementObject>().Select(x => (object)x.GetPropertyValue("AddressWidth")).FirstOrDefault();
             PCVersion += osVersion != null ? osVersion.ToString() + "bit" : "Unknown bit";
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no WMI: the OS version string and its width stand in for the two queries.
+                PCVersion = Environment.OSVersion.VersionString + (Environment.Is64BitOperatingSystem ? "64bit" : "32bit");
+            }
         }
 
         #region log to file desired
