@@ -29,7 +29,7 @@ namespace usbagentTest
 
         private void InitializeComponent()
         {
-            txtErrorId = new TextBox() { Location = new Point(110, 12), Size = new Size(300, 20), ReadOnly = true, Text = errorId };
+            txtErrorId = new TextBox() { Location = new Point(110, 12), Size = new Size(300, 20), ReadOnly = true, TabStop = false, Text = errorId };
             txtContent = new TextBox() { Location = new Point(110, 40), Size = new Size(300, 120), Multiline = true, ScrollBars = ScrollBars.Vertical };
             txtName = new TextBox() { Location = new Point(110, 168), Size = new Size(300, 20) };
             txtEmail = new TextBox() { Location = new Point(110, 196), Size = new Size(300, 20) };
