@@ -19,5 +19,8 @@ namespace Raldafen.Controls
     {
         Normal,
         Active,
+        // Other names of the active state: a highlighted menu entry, a toggle that is down.
+        Highlight = Active,
+        Down = Active,
     }
 }
