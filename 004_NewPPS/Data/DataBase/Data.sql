@@ -15,10 +15,10 @@ INSERT INTO tabRFBandRanges VALUES(2, 1, 1, 400000000, 470000000);
 -- The model numbers. A model number is 21 characters (a radio reports 40, of which the first 21
 -- count): product code (2, G2..G5), hardware code (1), protocol code (2), software code (2), first
 -- and second band code (2 each, XX = none), then 10 more characters. DBFolderName is the model's
--- folder relative to the data root, holding U4BSS.db and U4MFG.db. Enable 1 lists the model.
+-- folder under R\DataBase\, holding its U4BSS.db and U4MFG.db. Enable 1 lists the model.
 CREATE TABLE tabModelNumberInfo (ID INTEGER, ModelNumber VARCHAR(40), DBFolderName VARCHAR(260), Enable INTEGER, Engineer INTEGER, Customer INTEGER);
-INSERT INTO tabModelNumberInfo VALUES(1, 'G2B67AAV1XX0000000000', '\DataBase\G2', 1, 1, 1);
-INSERT INTO tabModelNumberInfo VALUES(2, 'G2B67AAU1XX0000000000', '\DataBase\G2', 1, 1, 1);
+INSERT INTO tabModelNumberInfo VALUES(1, 'G2B67AAV1XX0000000000', 'G2', 1, 1, 1);
+INSERT INTO tabModelNumberInfo VALUES(2, 'G2B67AAU1XX0000000000', 'G2', 1, 1, 1);
 -- The products shown on the welcome page (Enable '0' is shown).
 CREATE TABLE tabDeviceModel (ModelID INTEGER, ModelName VARCHAR(32), Enable INTEGER);
 INSERT INTO tabDeviceModel VALUES(1, 'G2', 0);

@@ -1,4 +1,4 @@
--- U4BSS.db of the G2 models (R\DataBase\G2\, their tabModelNumberInfo.DBFolderName in Data.db):
+-- U4BSS.db of the G2 models (R\DataBase\G2\, their DBFolderName in Data.db tabModelNumberInfo):
 -- what the models offer (BbsDataRepository); a new profile of a model takes these tables over
 -- (U4PPSDataRepository.CopyMfgDBAndBbsDB), and DBUpdateChecker keeps the profile's function lists
 -- in line with tabFunctionList.

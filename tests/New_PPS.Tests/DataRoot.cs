@@ -1,0 +1,36 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace New_PPS.Tests
+{
+    /// <summary>
+    /// Lays out the program's data root (/usr/share/Raldafen/PPS) from the build output of
+    /// 004_NewPPS, as the start command does: 004_NewPPS/layout-data.sh copies every shipped
+    /// database that the root lacks and keeps the rest. Tests that read the data root take it as
+    /// a class fixture (IClassFixture&lt;DataRoot&gt;).
+    /// </summary>
+    public class DataRoot
+    {
+        public DataRoot()
+        {
+            // This assembly runs from tests/New_PPS.Tests/bin/<Configuration>/net48/; the program's
+            // build output is 004_NewPPS/bin/<Configuration>/net48/.
+            string bin = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/', '\\');
+            string configuration = Path.GetFileName(Path.GetDirectoryName(bin));
+            string repo = Path.GetFullPath(Path.Combine(bin, "..", "..", "..", "..", ".."));
+            string outDir = Path.Combine(repo, "004_NewPPS", "bin", configuration, "net48");
+            ProcessStartInfo start = new ProcessStartInfo("/bin/sh",
+                string.Format("\"{0}\" \"{1}\"", Path.Combine(repo, "004_NewPPS", "layout-data.sh"), outDir));
+            start.UseShellExecute = false;
+            start.RedirectStandardError = true;
+            using (Process p = Process.Start(start))
+            {
+                string error = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0)
+                    throw new InvalidOperationException("layout-data.sh failed: " + error);
+            }
+        }
+    }
+}
