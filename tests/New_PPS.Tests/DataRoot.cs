@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 
@@ -12,14 +13,22 @@ namespace New_PPS.Tests
     /// </summary>
     public class DataRoot
     {
+        /// <summary>The data root, as PathsManagement.GetUserDataRootPath names it.</summary>
+        public string Root { get; private set; }
+        /// <summary>The build output's Data folder, which the layout copies from.</summary>
+        public string Shipped { get; private set; }
+
         public DataRoot()
         {
+            Root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                "Raldafen", ConfigurationManager.AppSettings["PpsDatabasePath"]);
             // This assembly runs from tests/New_PPS.Tests/bin/<Configuration>/net48/; the program's
             // build output is 004_NewPPS/bin/<Configuration>/net48/.
             string bin = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/', '\\');
             string configuration = Path.GetFileName(Path.GetDirectoryName(bin));
             string repo = Path.GetFullPath(Path.Combine(bin, "..", "..", "..", "..", ".."));
             string outDir = Path.Combine(repo, "004_NewPPS", "bin", configuration, "net48");
+            Shipped = Path.Combine(outDir, "Data");
             ProcessStartInfo start = new ProcessStartInfo("/bin/sh",
                 string.Format("\"{0}\" \"{1}\"", Path.Combine(repo, "004_NewPPS", "layout-data.sh"), outDir));
             start.UseShellExecute = false;
