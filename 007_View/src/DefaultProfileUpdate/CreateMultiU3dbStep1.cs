@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Raldafen.Controls;
-using Raldafen.Controls.Win32;
 using View.Properties;
 
 namespace View.DefaultProfileUpdate

@@ -1,6 +1,5 @@
 using Raldafen.PPSLog;
 using System;
-using Raldafen.Controls.RaldafenMessageBox;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
@@ -9,7 +8,6 @@ using View.Profile;
 using View.MenuBar;
 using Raldafen.SQLite;
 using View.BaseControl;
-using Language.Unity;
 using System.Drawing;
 using View.RadioReference;
 using View.ZoneDes;

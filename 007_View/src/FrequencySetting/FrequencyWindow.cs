@@ -8,7 +8,6 @@ using PPSLog;
 using DataBase;
 using RadioReference;
 
-using View.Control;
 using View.BaseControl;
 using View.Common;
 using View.Profile;

@@ -5,7 +5,6 @@ using Raldafen.Controls;
 using PPSLog;
 using DataBase;
 
-using View.Control;
 using View.BaseControl;
 using View.Common;
 using View.Profile;

@@ -1,4 +1,3 @@
-using Language;
 using Parameter;
 
 namespace View.GeneralSetting

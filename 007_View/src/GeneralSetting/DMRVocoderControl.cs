@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using PPSLog;
 using DataBase;
-using Language;
 using Parameter;
 
 namespace View.GeneralSetting

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DataBase;
-using VellabexLanguage;
 using View.BaseControl;
 
 namespace View.GeneralSetting

@@ -4,8 +4,6 @@ using View.BaseControl;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using LogControl = Raldafen.Log.Log;
-using PpsLanuage = Raldafen.PpsLanguage.PpsLanguage;
-using Raldafen.Language;
 using Raldafen.Log;
 using System.Drawing;
 

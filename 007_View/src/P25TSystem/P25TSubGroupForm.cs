@@ -7,7 +7,6 @@ using View.BaseControl;
 using Raldafen.Controls;
 using System.Collections.Generic;
 using System.Data;
-using Language.Lang;
 using Raldafen.SQLite;
 
 namespace View.P25TSystem

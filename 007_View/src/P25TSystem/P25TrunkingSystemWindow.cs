@@ -5,7 +5,6 @@ using Raldafen.Core.Log;
 using DataBase.DBOperate;
 using DataBase.TableModel;
 
-using Language.Lang;
 using View.Common;
 using View.BaseControl;
 using Raldafen.Controls;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using PpsLanguage.Properties;
 using Raldafen.Controls;
-using Raldafen.LanguageConvert;
 using Raldafen.PPSLog;
 using View.Profile;
 using View.ResourcesDefine;

@@ -6,7 +6,6 @@ using DataBase;
 using Global.Common;
 using RadioReference.ServiceReference;
 using Raldafen.SQLite;
-using View.Control;
 using View.P25TSystem;
 using Raldafen.Controls;
 using View.Zone;

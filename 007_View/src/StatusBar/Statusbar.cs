@@ -9,7 +9,6 @@ using View.Profile;
 using View.Properties;
 using Raldafen.Controls;
 using System.Configuration;
-using Control.Localization;
 using RadioReference.ServiceReference;
 using View.EditProfileUI;
 using RadioReference;

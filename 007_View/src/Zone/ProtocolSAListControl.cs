@@ -4,7 +4,6 @@ namespace View.Zone
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Language;
     using View.BaseControl;
     using System.Xml.Xsl;
     using CommraldafenProtocal;
