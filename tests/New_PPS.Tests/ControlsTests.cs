@@ -1,0 +1,138 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PpsLanguage.Properties;
+using Raldafen.Controls;
+using Xunit;
+
+namespace New_PPS.Tests
+{
+    /// <summary>
+    /// The shared dialogs and controls of 002 and the language texts, run under Mono and Xvfb.
+    /// A dialog is driven from a timer on the test's own thread: it ticks inside the dialog's
+    /// modal loop and presses the button the way a mouse click does.
+    /// </summary>
+    public class ControlsTests
+    {
+        /// <summary>
+        /// Runs show() and, once a form of type TForm is visible, hands it to act.
+        /// </summary>
+        private static T WhileShown<TForm, T>(Func<T> show, Action<TForm> act) where TForm : Form
+        {
+            Exception failure = null;
+            int ticks = 0;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                {
+                    if (++ticks > 200) timer.Stop();
+                    return;
+                }
+                timer.Stop();
+                try
+                {
+                    act(form);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    form.Close();
+                }
+            };
+            timer.Start();
+            T result = show();
+            timer.Dispose();
+            if (failure != null) throw failure;
+            return result;
+        }
+
+        /// <summary>
+        /// Mouse down, click and mouse up, in the order a left click raises them.
+        /// </summary>
+        private static void Click(Control c)
+        {
+            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
+            Raise(c, "OnMouseDown", args);
+            Raise(c, "OnClick", EventArgs.Empty);
+            Raise(c, "OnMouseUp", args);
+        }
+
+        private static void Raise(Control c, string method, EventArgs args)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
+                .Invoke(c, new object[] { args });
+        }
+
+        private static PPSButton Button(Form form, string text)
+        {
+            return form.Controls.OfType<PPSButton>().Single(b => b.Visible && b.Text == text);
+        }
+
+        private static void AssertShows(Form form, string caption, string message)
+        {
+            Assert.Equal(caption, form.Text);
+            Assert.Contains(form.Controls.OfType<PPSLabel>(), l => l.Text == message);
+        }
+
+        [Fact]
+        public void Question_ShowsItsTextAndReturnsNoForTheNoButton()
+        {
+            DialogResult result = WhileShown<PPSMessageBox, DialogResult>(
+                () => PPSMessageBox.Question("Delete zone \"Z1\"?"),
+                form =>
+                {
+                    AssertShows(form, LKeyU4.P_2_QuestionCaption, "Delete zone \"Z1\"?");
+                    Button(form, LKeyU4.P_70_Yes);
+                    Click(Button(form, LKeyU4.P_71_No));
+                });
+            Assert.Equal(DialogResult.No, result);
+        }
+
+        [Fact]
+        public void MutilQuestion_ReturnsYesForItsFirstChoice()
+        {
+            DialogResult result = WhileShown<PPSMessageBox, DialogResult>(
+                () => PPSMessageBox.MutilQuestion("A profile named \"P\" already exists.", "Overwrite", "Make New", "Cancel"),
+                form =>
+                {
+                    AssertShows(form, LKeyU4.P_2_QuestionCaption, "A profile named \"P\" already exists.");
+                    Button(form, "Make New");
+                    Button(form, "Cancel");
+                    Click(Button(form, "Overwrite"));
+                });
+            Assert.Equal(DialogResult.Yes, result);
+        }
+
+        [Fact]
+        public void PromptInfo_ShowsItsTextUntilOkIsPressed()
+        {
+            bool shown = WhileShown<PPSMessageBox, bool>(
+                () => { PPSMessageBox.PromptInfo("No device is connected."); return true; },
+                form =>
+                {
+                    AssertShows(form, "Prompt", "No device is connected.");
+                    Click(Button(form, LKeyU4.P_61_Confirm));
+                });
+            Assert.True(shown);
+        }
+
+        [Fact]
+        public void LKeyU4_HasATextForEveryKey()
+        {
+            PropertyInfo[] keys = typeof(LKeyU4).GetProperties(BindingFlags.Public | BindingFlags.Static)
+                .Where(p => p.PropertyType == typeof(string)).ToArray();
+            Assert.True(keys.Length >= 152);
+            foreach (PropertyInfo key in keys)
+            {
+                string text = (string)key.GetValue(null);
+                Assert.False(string.IsNullOrWhiteSpace(text), key.Name);
+                // Texts with placeholders are string.Format patterns of at most five arguments.
+                string.Format(text, 1, 2, 3, 4, 5);
+            }
+        }
+    }
+}
