@@ -129,7 +129,12 @@ namespace Raldafen.Controls
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text box cell would put a text box of its own into the grid's editing slot
+            // and dispose the numeric editor; there the cell below it only checks for an editor.
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            }
             NumericUpDownEditingControl editor = this.DataGridView.EditingControl as NumericUpDownEditingControl;
             NumericUpDownColumn column = NumericColumn;
             if (editor == null || column == null) return;
