@@ -394,6 +394,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
                 }
                 finally
                 {
+                    StopHeartbeat();
                     Close();
                     ReleaseMutex(mtx);
                 }
@@ -1605,11 +1606,16 @@ namespace Raldafen.PPS.U3.BussinessLayer
             return 0;
         }
 
+        private Thread heartbeatThread = null;
         /// <summary>
-        /// 停用心跳检测
+        /// 启用心跳检测
         /// </summary>
         public void StartHeartbeat()
         {
+            if (heartbeatThread != null) return;
+            heartbeatThread = new Thread(Heartbeat);
+            heartbeatThread.IsBackground = true;
+            heartbeatThread.Start();
         }
         /// <summary>
         /// 心跳检测
@@ -1688,6 +1694,12 @@ namespace Raldafen.PPS.U3.BussinessLayer
         /// </summary>
         public void StopHeartbeat()
         {
+            if (heartbeatThread != null)
+            {
+                Thread beat = heartbeatThread;
+                heartbeatThread = null;
+                beat.Abort();
+            }
         }
         //GPS坐标查看需要的打开串口校验密码
         public int accessPassword(byte[] param)

@@ -7,7 +7,6 @@ using System.Data;
 using System.Threading;
 using System.Web;
 using Raldafen.PPS.U3.CommraldafenLayer;
-using Config;
 using System.Diagnostics;
 using commraldafen;
 using System.Net.NetworkInformation;
@@ -779,9 +778,6 @@ namespace Raldafen.PPS.U3.BussinessLayer
                         catch(Exception ex)
                         {
                             Raldafen.PPSLog.Log.error("HandsShake Exception {0} ", ex.Message);
-                            // Skips the 3-second sleep, so a handshake that keeps throwing is
-                            // retried in a tight loop while the ping still succeeds.
-                            continue;
                         }
                     }
                 }
@@ -850,7 +846,6 @@ namespace Raldafen.PPS.U3.BussinessLayer
                 // Thread.Abort can interrupt the watcher mid-handshake or in the middle of a list
                 // change.
                 t.Abort();
-                t.DisableComObjectEagerCleanup();
                 t = null;
             }
 

@@ -15,6 +15,7 @@ using View.Common;
 using View.DevicePassword;
 using View.P25TSystem;
 using View.Profile;
+using ProtocolType = View.Profile.ProtocolType;
 using View.ProfileCheck;
 using View.ResourcesDefine;
 

@@ -7,7 +7,11 @@ namespace Raldafen.PPS.U3.CommraldafenLayer {
         File,
         COM,
         USB,
-        Net
+        Net,
+        // The link each U3Device constructor asks for: serial port, USB pipe, network.
+        COMMRALDAFEN_HIGH = COM,
+        COMMRALDAFEN_HIGHUSB = USB,
+        COMMRALDAFEN_KENWOOD = Net
     }
 
     /// <summary>
@@ -16,6 +20,24 @@ namespace Raldafen.PPS.U3.CommraldafenLayer {
     public enum AccessPWDStatus {
         PWDStatus_Pass,
         PWDStatus_Deny,
-        PWDStatus_Error
+        PWDStatus_Error,
+        OK = PWDStatus_Pass,
+        INCORRECT = PWDStatus_Deny,
+        COMMAND_FAILED = PWDStatus_Error
+    }
+
+    /// <summary>
+    /// 协议类型
+    /// </summary>
+    public enum ProtocolType {
+        HighProtocol,
+        LowProtocol
+    }
+
+    /// <summary>
+    /// 业务类型
+    /// </summary>
+    public enum BusinessType {
+        BT_U4
     }
 }
