@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Raldafen.Controls;
-using Global.Common;
+using View.Common;
 using RadioReference.ServiceReference;
 using System.IO;
 using System.Reflection;
@@ -793,7 +793,7 @@ namespace RadioReference
                         {
                             // Only the digits of the tone text are kept, so a tone that holds
                             // "NAC" is reduced to its number.
-                            string nac = Global.Common.Common.getOnlyDecStr(freq.tone).Trim();
+                            string nac = View.Common.Common.getOnlyDecStr(freq.tone).Trim();
                             freqDetail = freqDetail + string.Format("NAC:{0}", nac) + space;
                         }
                     }

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using View.BaseControl;
-using Global.Common;
+using View.Common;
 using View.Setting;
-using Common;
 using System.Text.RegularExpressions;
 
 namespace View.DeviceConnection

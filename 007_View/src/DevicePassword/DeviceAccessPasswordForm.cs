@@ -4,7 +4,6 @@ using Raldafen.PPS.U3.BussinessLayer;
 using Raldafen.Controls;
 using View.Setting;
 using Raldafen.PPS.U3.CommraldafenLayer;
-using Global.Common;
 using Raldafen.PPSLog;
 using PpsLanguage.Properties;
 namespace View.DevicePassword
@@ -193,7 +192,7 @@ namespace View.DevicePassword
             {
                 return AccessPWDStatus.COMMAND_FAILED;
             }
-            md5password = Common.md5(password.Trim()).ToUpper();
+            md5password = Common.Common.md5(password.Trim()).ToUpper();
 
             this.Visible = false;
             string value = m_isReadPwd ? "Reading" : "Programming";

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DataBase;
-using Global.Common;
 using RadioReference.ServiceReference;
 using Raldafen.SQLite;
 using View.Control;
@@ -776,11 +775,11 @@ namespace View.RadioReference
                 if (isTest && rfreq.@out > 1000)
                     continue;
                 //过滤RAN和DPL
-                if (Global.Common.Common.Contains(f.tone, "RAN"))
+                if (Common.Common.Contains(f.tone, "RAN"))
                 {
                     continue;
                 }                
-                else if (Global.Common.Common.Contains(f.tone, "DPL"))
+                else if (Common.Common.Contains(f.tone, "DPL"))
                 {
                     // Only the digits of the tone are kept and read as octal. A DPL code outside
                     // the list skips the frequency and is reported once in the summary.
@@ -788,7 +787,7 @@ namespace View.RadioReference
                     if (!cdcssI.Contains(Convert.ToInt32(cdcssStr, 8)))
                     {
                         string fmStr = string.Format("DPL {0}", cdcssStr);
-                        if (!Global.Common.Common.Contains(unsupportCdcss, fmStr))
+                        if (!Common.Common.Contains(unsupportCdcss, fmStr))
                         {
                             unsupportCdcss = unsupportCdcss + fmStr + ",";
                         }
@@ -1071,13 +1070,13 @@ namespace View.RadioReference
                         // the entry down the DMR path whatever its mode is and whatever the
                         // EnableDMRC setting says, as long as no NAC is present.
                         if (bbsProductProtocol.EnableDMRC && f.mode == "6"
-                            && !Global.Common.Common.Contains(f.tone, "NAC") && !Global.Common.Common.Contains(f.tone, "DPL") && !Global.Common.Common.Contains(f.tone, "PL")
-                            || (!string.IsNullOrEmpty(f.colorCode) && !Global.Common.Common.Contains(f.tone, "NAC") && !Global.Common.Common.Contains(f.tone, "DPL") && !Global.Common.Common.Contains(f.tone, "PL"))
-                            || (Global.Common.Common.Contains(f.tone, "CC") && !Global.Common.Common.Contains(f.tone, "NAC")))
+                            && !Common.Common.Contains(f.tone, "NAC") && !Common.Common.Contains(f.tone, "DPL") && !Common.Common.Contains(f.tone, "PL")
+                            || (!string.IsNullOrEmpty(f.colorCode) && !Common.Common.Contains(f.tone, "NAC") && !Common.Common.Contains(f.tone, "DPL") && !Common.Common.Contains(f.tone, "PL"))
+                            || (Common.Common.Contains(f.tone, "CC") && !Common.Common.Contains(f.tone, "NAC")))
                         {
                             //DMR
 
-                            if (Global.Common.Common.Contains(f.tone, "CC"))
+                            if (Common.Common.Contains(f.tone, "CC"))
                             {
                                 // Tones such as "CC1|TG9|SL2" are split on '|'. Only fields the
                                 // entry does not already carry are filled. The tone is then
@@ -1086,15 +1085,15 @@ namespace View.RadioReference
                                 foreach (string to in tones)
                                 {
                                     string tt = to;
-                                    if (Global.Common.Common.Contains(tt, "CC") && string.IsNullOrEmpty(f.colorCode))
+                                    if (Common.Common.Contains(tt, "CC") && string.IsNullOrEmpty(f.colorCode))
                                     {
                                         f.colorCode = Common.Common.getOnlyDecStr(tt);
                                     }
-                                    if (Global.Common.Common.Contains(tt, "TG") && string.IsNullOrEmpty(f.tg))
+                                    if (Common.Common.Contains(tt, "TG") && string.IsNullOrEmpty(f.tg))
                                     {
                                         f.tg = Common.Common.getOnlyDecStr(tt);
                                     }
-                                    if (Global.Common.Common.Contains(tt, "SL") && string.IsNullOrEmpty(f.slot))
+                                    if (Common.Common.Contains(tt, "SL") && string.IsNullOrEmpty(f.slot))
                                     {
                                         f.slot = Common.Common.getOnlyDecStr(tt);
                                     }
@@ -1279,11 +1278,11 @@ namespace View.RadioReference
                             }
 
                         }
-                        else if (bbsProductProtocol.EnableP25C && f.mode == "2" && !Global.Common.Common.Contains(f.tone, "PL")
-                            && !Global.Common.Common.Contains(f.tone, "DPL") || Global.Common.Common.Contains(f.tone, "NAC"))
+                        else if (bbsProductProtocol.EnableP25C && f.mode == "2" && !Common.Common.Contains(f.tone, "PL")
+                            && !Common.Common.Contains(f.tone, "DPL") || Common.Common.Contains(f.tone, "NAC"))
                         {
                             //P25
-                            if (Global.Common.Common.Contains(f.tone, "|"))
+                            if (Common.Common.Contains(f.tone, "|"))
                             {
                                 // For combined tones such as "TG100|NAC293", the talkgroup is
                                 // taken out and f.tone keeps only the NAC part for parsing below.
@@ -1291,11 +1290,11 @@ namespace View.RadioReference
                                 foreach (string to in tones)
                                 {
                                     string tt = to;
-                                    if (Global.Common.Common.Contains(tt, "TG") && string.IsNullOrEmpty(f.tg))
+                                    if (Common.Common.Contains(tt, "TG") && string.IsNullOrEmpty(f.tg))
                                     {
                                         f.tg = Common.Common.getOnlyDecStr(tt);
                                     }
-                                    if (Global.Common.Common.Contains(tt, "NAC"))
+                                    if (Common.Common.Contains(tt, "NAC"))
                                     {
                                         f.tone = tt;
                                     }
@@ -1504,7 +1503,7 @@ namespace View.RadioReference
                                 }
                                 else
                                 {
-                                    if (Global.Common.Common.Contains(f.tone, "DPL"))
+                                    if (Common.Common.Contains(f.tone, "DPL"))
                                     {
                                         // DPL codes are octal: "DPL 023" is stored as 19.
                                         int code = Convert.ToInt32(ff, 8);
@@ -1516,7 +1515,7 @@ namespace View.RadioReference
                                         drConven["TxSaType"] = (int)SaType.CDCSS;
                                         drConven["TxCDCodeWord"] = code;
                                     }
-                                    else if (Global.Common.Common.Contains(f.tone, "PL"))
+                                    else if (Common.Common.Contains(f.tone, "PL"))
                                     {
                                         // PL tones are stored in tenths of a hertz: 100.0 becomes
                                         // 1000.

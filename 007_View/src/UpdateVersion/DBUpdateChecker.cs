@@ -5,11 +5,9 @@ using System.IO;
 using PpsLanguage.Properties;
 using Raldafen.PPSLog;
 using Raldafen.SQLite;
-using Global.Raldafen.DeviceCommand;
 using View.Profile;
 using View.ResourcesDefine;
 using Raldafen.Controls;
-using View.SpliteUnite;
 
 namespace View.UpdateVersion
 {

@@ -1,4 +1,4 @@
-using Common;
+using View.Common;
 using PPSLog;
 using RadioReference;
 using System;
