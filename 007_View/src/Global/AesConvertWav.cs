@@ -8,23 +8,6 @@ using System.Text;
 
 namespace Global
 {
-    public enum AESKeyType
-    {
-        AESKeyType_None,
-        AESKeyType_128,
-        AESKeyType_192,
-        AESKeyType_256
-
-    }
-
-    public enum AudioType
-    {
-        AudioType_None,
-        AudioType_AMR,
-        AudioType_G729,
-        AudioType_PCM
-    }
-
     public class AesAndConvertToWav
     {
         public static AudioType getAudioType(string sourcepath)
