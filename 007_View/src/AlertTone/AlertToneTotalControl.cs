@@ -1,15 +1,11 @@
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using GlobalViewControl;
-using Model;
-using DataBase;
 using PpsLanguage.Properties;
 using Global;
 using View.BaseControl;
 using View;
 using Raldafen.Controls;
-using DataBase.Struct;
 
 
 namespace View.AlertTone

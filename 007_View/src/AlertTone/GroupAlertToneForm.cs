@@ -2,11 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DataBase;
-using DataBase.Struct;
 using Raldafen.Controls;
 using Global;
-using Model;
 using PpsLanguage.Properties;
 using View.BaseControl;
 

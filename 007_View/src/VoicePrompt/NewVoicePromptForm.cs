@@ -1,0 +1,142 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace View.VoicePrompt
+{
+    /// <summary>
+    /// Dialog that adds one custom voice prompt: NewVoicePromptControl picks the file and the alias,
+    /// and OK checks them and copies the converted file under the row's ID.
+    /// </summary>
+    public class NewVoicePromptForm : View.BaseControl.BaseHighContrastFormOnLoad
+    {
+        private Raldafen.Controls.DoubleBufferedPanel pnlBottom;
+        private Raldafen.Controls.PPSButton btnCancel;
+        private Raldafen.Controls.PPSButton btnOk;
+        private Raldafen.Controls.FoucePanel foucePanel1;
+        private NewVoicePromptControl newVoicePromptControl1;
+
+        private System.ComponentModel.IContainer components = null;
+
+        public NewVoicePromptForm(int index, DataRow gRow, DataTable orgGroup, String ProfilePath)
+        {
+            InitializeComponent();
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+            newVoicePromptControl1.init(index, gRow, orgGroup, ProfilePath);
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            String result = newVoicePromptControl1.checkData();
+            if (!String.IsNullOrEmpty(result))
+            {
+                Raldafen.Controls.PPSMessageBox.PromptInfo(result);
+                return;
+            }
+            newVoicePromptControl1.Save();
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(NewVoicePromptForm));
+            this.foucePanel1 = new Raldafen.Controls.FoucePanel();
+            this.newVoicePromptControl1 = new NewVoicePromptControl();
+            this.pnlBottom = new Raldafen.Controls.DoubleBufferedPanel();
+            this.btnCancel = new Raldafen.Controls.PPSButton();
+            this.btnOk = new Raldafen.Controls.PPSButton();
+            this.foucePanel1.SuspendLayout();
+            this.pnlBottom.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // foucePanel1
+            // 
+            this.foucePanel1.Controls.Add(this.newVoicePromptControl1);
+            resources.ApplyResources(this.foucePanel1, "foucePanel1");
+            this.foucePanel1.Name = "foucePanel1";
+            // 
+            // newVoicePromptControl1
+            // 
+            this.newVoicePromptControl1.BackColor = System.Drawing.Color.Transparent;
+            resources.ApplyResources(this.newVoicePromptControl1, "newVoicePromptControl1");
+            this.newVoicePromptControl1.Name = "newVoicePromptControl1";
+            // 
+            // pnlBottom
+            // 
+            this.pnlBottom.Controls.Add(this.btnCancel);
+            this.pnlBottom.Controls.Add(this.btnOk);
+            resources.ApplyResources(this.pnlBottom, "pnlBottom");
+            this.pnlBottom.Name = "pnlBottom";
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.BackColor = System.Drawing.Color.Transparent;
+            this.btnCancel.BorderColor = System.Drawing.Color.Black;
+            this.btnCancel.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnCancel.DeepColor = System.Drawing.Color.FromArgb(200, 200, 200);
+            resources.ApplyResources(this.btnCancel, "btnCancel");
+            this.btnCancel.ForeColor = System.Drawing.Color.Black;
+            this.btnCancel.HightColor = System.Drawing.Color.White;
+            this.btnCancel.LanguageKey = null;
+            this.btnCancel.LightColor = System.Drawing.Color.FromArgb(253, 253, 253);
+            this.btnCancel.MiddleColor = System.Drawing.Color.FromArgb(214, 214, 214);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.SetLocation = false;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // btnOk
+            // 
+            this.btnOk.BackColor = System.Drawing.Color.Transparent;
+            this.btnOk.BorderColor = System.Drawing.Color.Black;
+            this.btnOk.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnOk.DeepColor = System.Drawing.Color.FromArgb(200, 200, 200);
+            resources.ApplyResources(this.btnOk, "btnOk");
+            this.btnOk.ForeColor = System.Drawing.Color.Black;
+            this.btnOk.HightColor = System.Drawing.Color.White;
+            this.btnOk.LanguageKey = null;
+            this.btnOk.LightColor = System.Drawing.Color.FromArgb(253, 253, 253);
+            this.btnOk.MiddleColor = System.Drawing.Color.FromArgb(214, 214, 214);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.SetLocation = false;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // NewVoicePromptForm
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.Window;
+            this.ControlBox = false;
+            this.Controls.Add(this.foucePanel1);
+            this.Controls.Add(this.pnlBottom);
+            this.Name = "NewVoicePromptForm";
+            this.foucePanel1.ResumeLayout(false);
+            this.pnlBottom.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
