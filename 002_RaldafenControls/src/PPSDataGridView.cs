@@ -1222,7 +1222,7 @@ namespace Raldafen.Controls
 		public ToolStripMenuItem AppliedMenuItem
 		{ get { return appliedMenuItem; } }
 
-		public void initAppliedMenu(bool value)
+		public void initAppliedMenu(bool value = true)
 		{
 			// Replaces all items with Apply alone. Passing false also disables the grid's menu and
 			// shortcuts.

@@ -374,7 +374,7 @@ namespace Raldafen.Controls
         /// A null or empty map accepts every value. allowEqual decides whether the range ends count
         /// as inside.
         /// </summary>
-        public static bool isInRangeMap(decimal value, Dictionary<decimal, decimal> RangeMap, bool allowEqual)
+        public static bool isInRangeMap(decimal value, Dictionary<decimal, decimal> RangeMap, bool allowEqual = true)
         {
             if (RangeMap == null||RangeMap.Count==0)
             {
