@@ -27,7 +27,7 @@ namespace Raldafen.Controls
                     _isReadOnly = value;
                     ShowControl();
                 }
-                this.Enabled = value;
+                this.Enabled = !value;
             }
         }
 
