@@ -1,11 +1,9 @@
-using DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 namespace RadioReference
 {
     using Raldafen.PPSLog;
-    using PPSData.Files;
     using System.IO;
     using RadioReference.ServiceReference;
     using Ionic.Zip;

@@ -1,19 +1,33 @@
 namespace RadioReference.ServiceReference {
     using System;
+    using System.Collections.Generic;
     using System.Configuration;
+    using System.IO;
+    using System.Net;
+    using System.Reflection;
+    using System.ServiceModel;
     using System.ServiceModel.Configuration;
-    using System.Web.Services;
-    using System.Web.Services.Protocols;
+    using System.Text;
+    using System.Xml;
     using System.Xml.Serialization;
 
     /// <summary>
-    /// Client of the RadioReference SOAP service (SOAP 1.1, RPC/encoded). The address is the
-    /// endpoint that the config file's system.serviceModel/client section gives for the contract
-    /// ServiceReference.RRWsdlPortType.
+    /// Client of the RadioReference SOAP service: SOAP 1.1, RPC/encoded, each operation named like
+    /// the RRWsdlPortType method and its parameters. The address is the endpoint that the config
+    /// file's system.serviceModel/client section gives for the contract
+    /// ServiceReference.RRWsdlPortType. A SOAP fault is thrown as a FaultException.
     /// </summary>
-    [WebServiceBinding(Name="RRWsdlBinding", Namespace=Ns)]
-    public class RRWsdlPortTypeClient : SoapHttpClientProtocol, RRWsdlPortType {
+    public class RRWsdlPortTypeClient : RRWsdlPortType {
         private const string Ns = "http://api.radioreference.com/soap2";
+        private const string SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
+        private const string EncodingNs = "http://schemas.xmlsoap.org/soap/encoding/";
+        private const string XmlSchemaInstanceNs = "http://www.w3.org/2001/XMLSchema-instance";
+        private const string XmlSchemaNs = "http://www.w3.org/2001/XMLSchema";
+
+        // Request and response serializers of each operation.
+        private static readonly Dictionary<string, XmlSerializer[]> s_serializers = new Dictionary<string, XmlSerializer[]>();
+
+        public string Url { get; set; }
 
         public RRWsdlPortTypeClient() {
             ClientSection client = ConfigurationManager.GetSection("system.serviceModel/client") as ClientSection;
@@ -28,190 +42,205 @@ namespace RadioReference.ServiceReference {
             throw new InvalidOperationException("Could not find an endpoint element that references the contract 'ServiceReference.RRWsdlPortType' in the configuration.");
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getTrsTalkgroups", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
+        private static XmlSerializer[] serializers(string operation) {
+            lock (s_serializers) {
+                XmlSerializer[] pair;
+                if (!s_serializers.TryGetValue(operation, out pair)) {
+                    MethodInfo method = typeof(RRWsdlPortType).GetMethod(operation);
+                    SoapReflectionImporter importer = new SoapReflectionImporter();
+                    XmlReflectionMember[] parameters = Array.ConvertAll(method.GetParameters(), p => new XmlReflectionMember { MemberName = p.Name, MemberType = p.ParameterType });
+                    XmlReflectionMember[] results = { new XmlReflectionMember { MemberName = "return", MemberType = method.ReturnType } };
+                    XmlMembersMapping request = importer.ImportMembersMapping(operation, Ns, parameters, true, true, false, XmlMappingAccess.Write);
+                    XmlMembersMapping response = importer.ImportMembersMapping(operation + "Response", Ns, results, true, true, false, XmlMappingAccess.Read);
+                    pair = XmlSerializer.FromMappings(new XmlMapping[] { request, response });
+                    s_serializers.Add(operation, pair);
+                }
+                return pair;
+            }
+        }
+
+        /// <summary>
+        /// Posts the operation with its arguments and returns the service's return value.
+        /// </summary>
+        protected object Invoke(string operation, params object[] args) {
+            XmlSerializer[] pair = serializers(operation);
+            MemoryStream body = new MemoryStream();
+            using (XmlWriter writer = XmlWriter.Create(body, new XmlWriterSettings { Encoding = new UTF8Encoding(false) })) {
+                writer.WriteStartElement("soap", "Envelope", SoapNs);
+                writer.WriteAttributeString("xmlns", "soapenc", null, EncodingNs);
+                writer.WriteAttributeString("xmlns", "tns", null, Ns);
+                writer.WriteAttributeString("xmlns", "xsi", null, XmlSchemaInstanceNs);
+                writer.WriteAttributeString("xmlns", "xsd", null, XmlSchemaNs);
+                writer.WriteStartElement("soap", "Body", SoapNs);
+                writer.WriteAttributeString("soap", "encodingStyle", SoapNs, EncodingNs);
+                pair[0].Serialize(writer, args, null, EncodingNs);
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+            }
+
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
+            request.Method = "POST";
+            request.ContentType = "text/xml; charset=utf-8";
+            request.Headers.Add("SOAPAction", "\"" + Ns + "#" + operation + "\"");
+            byte[] data = body.ToArray();
+            request.ContentLength = data.Length;
+            using (Stream stream = request.GetRequestStream())
+                stream.Write(data, 0, data.Length);
+
+            HttpWebResponse response;
+            try {
+                response = (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException e) {
+                // A fault comes back with status 500 and the fault in the body.
+                response = e.Response as HttpWebResponse;
+                if (response == null)
+                    throw;
+            }
+            using (response)
+            using (XmlReader reader = XmlReader.Create(response.GetResponseStream())) {
+                reader.MoveToContent();
+                reader.ReadStartElement("Envelope", SoapNs);
+                reader.MoveToContent();
+                while (reader.LocalName != "Body") {
+                    reader.Skip();
+                    reader.MoveToContent();
+                }
+                reader.ReadStartElement("Body", SoapNs);
+                reader.MoveToContent();
+                if (reader.LocalName == "Fault" && reader.NamespaceURI == SoapNs) {
+                    XmlDocument fault = new XmlDocument();
+                    fault.Load(reader.ReadSubtree());
+                    XmlNode text = fault.SelectSingleNode("//faultstring");
+                    throw new FaultException(text != null ? text.InnerText : "SOAP fault");
+                }
+                object[] results = (object[])pair[1].Deserialize(reader, EncodingNs);
+                return results[0];
+            }
+        }
+
         public Talkgroup[] getTrsTalkgroups(int sid, int tgCid, int tgTag, int tgDec, authInfo authInfo) {
-            return (Talkgroup[])Invoke("getTrsTalkgroups", new object[] { sid, tgCid, tgTag, tgDec, authInfo })[0];
+            return (Talkgroup[])Invoke("getTrsTalkgroups", sid, tgCid, tgTag, tgDec, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getTrsTalkgroupCats", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public TalkgroupCat[] getTrsTalkgroupCats(int sid, authInfo authInfo) {
-            return (TalkgroupCat[])Invoke("getTrsTalkgroupCats", new object[] { sid, authInfo })[0];
+            return (TalkgroupCat[])Invoke("getTrsTalkgroupCats", sid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getTrsDetails", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public Trs getTrsDetails(int sid, authInfo authInfo) {
-            return (Trs)Invoke("getTrsDetails", new object[] { sid, authInfo })[0];
+            return (Trs)Invoke("getTrsDetails", sid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getTrsBySysid", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public TrsListDef[] getTrsBySysid(string sysid, authInfo authInfo) {
-            return (TrsListDef[])Invoke("getTrsBySysid", new object[] { sysid, authInfo })[0];
+            return (TrsListDef[])Invoke("getTrsBySysid", sysid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getTrsSites", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public TrsSite[] getTrsSites(int sid, authInfo authInfo) {
-            return (TrsSite[])Invoke("getTrsSites", new object[] { sid, authInfo })[0];
+            return (TrsSite[])Invoke("getTrsSites", sid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getStatesByList", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public State[] getStatesByList(stid[] request, authInfo authInfo) {
-            return (State[])Invoke("getStatesByList", new object[] { request, authInfo })[0];
+            return (State[])Invoke("getStatesByList", request, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getCountiesByList", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public County[] getCountiesByList(ctid[] request, authInfo authInfo) {
-            return (County[])Invoke("getCountiesByList", new object[] { request, authInfo })[0];
+            return (County[])Invoke("getCountiesByList", request, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getTag", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public tag[] getTag(int id, authInfo authInfo) {
-            return (tag[])Invoke("getTag", new object[] { id, authInfo })[0];
+            return (tag[])Invoke("getTag", id, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getMode", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public mode[] getMode(int mode, authInfo authInfo) {
-            return (mode[])Invoke("getMode", new object[] { mode, authInfo })[0];
+            return (mode[])Invoke("getMode", mode, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getTrsType", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public trsTypeDef[] getTrsType(int id, authInfo authInfo) {
-            return (trsTypeDef[])Invoke("getTrsType", new object[] { id, authInfo })[0];
+            return (trsTypeDef[])Invoke("getTrsType", id, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getTrsFlavor", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public trsFlavorDef[] getTrsFlavor(int id, authInfo authInfo) {
-            return (trsFlavorDef[])Invoke("getTrsFlavor", new object[] { id, authInfo })[0];
+            return (trsFlavorDef[])Invoke("getTrsFlavor", id, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getTrsVoice", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public trsVoiceDef[] getTrsVoice(int id, authInfo authInfo) {
-            return (trsVoiceDef[])Invoke("getTrsVoice", new object[] { id, authInfo })[0];
+            return (trsVoiceDef[])Invoke("getTrsVoice", id, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getCountryList", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public Country[] getCountryList() {
-            return (Country[])Invoke("getCountryList", new object[] {  })[0];
+            return (Country[])Invoke("getCountryList");
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getCountryInfo", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public CountryInfo getCountryInfo(int coid, authInfo authInfo) {
-            return (CountryInfo)Invoke("getCountryInfo", new object[] { coid, authInfo })[0];
+            return (CountryInfo)Invoke("getCountryInfo", coid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getStateInfo", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public StateInfo getStateInfo(int stid, authInfo authInfo) {
-            return (StateInfo)Invoke("getStateInfo", new object[] { stid, authInfo })[0];
+            return (StateInfo)Invoke("getStateInfo", stid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getCountyInfo", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public CountyInfo getCountyInfo(int ctid, authInfo authInfo) {
-            return (CountyInfo)Invoke("getCountyInfo", new object[] { ctid, authInfo })[0];
+            return (CountyInfo)Invoke("getCountyInfo", ctid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getAgencyInfo", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public AgencyInfo getAgencyInfo(int aid, authInfo authInfo) {
-            return (AgencyInfo)Invoke("getAgencyInfo", new object[] { aid, authInfo })[0];
+            return (AgencyInfo)Invoke("getAgencyInfo", aid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getSubcatFreqs", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public freq[] getSubcatFreqs(int scid, authInfo authInfo) {
-            return (freq[])Invoke("getSubcatFreqs", new object[] { scid, authInfo })[0];
+            return (freq[])Invoke("getSubcatFreqs", scid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#searchCountyFreq", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public searchFreqResult[] searchCountyFreq(int ctid, decimal freq, string tone, authInfo authInfo) {
-            return (searchFreqResult[])Invoke("searchCountyFreq", new object[] { ctid, freq, tone, authInfo })[0];
+            return (searchFreqResult[])Invoke("searchCountyFreq", ctid, freq, tone, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#searchStateFreq", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public searchFreqResult[] searchStateFreq(int stid, decimal freq, string tone, authInfo authInfo) {
-            return (searchFreqResult[])Invoke("searchStateFreq", new object[] { stid, freq, tone, authInfo })[0];
+            return (searchFreqResult[])Invoke("searchStateFreq", stid, freq, tone, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#searchMetroFreq", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public searchFreqResult[] searchMetroFreq(int mid, decimal freq, string tone, authInfo authInfo) {
-            return (searchFreqResult[])Invoke("searchMetroFreq", new object[] { mid, freq, tone, authInfo })[0];
+            return (searchFreqResult[])Invoke("searchMetroFreq", mid, freq, tone, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getCountyFreqsByTag", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public freq[] getCountyFreqsByTag(int ctid, int tag, authInfo authInfo) {
-            return (freq[])Invoke("getCountyFreqsByTag", new object[] { ctid, tag, authInfo })[0];
+            return (freq[])Invoke("getCountyFreqsByTag", ctid, tag, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getAgencyFreqsByTag", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public freq[] getAgencyFreqsByTag(int aid, int tag, authInfo authInfo) {
-            return (freq[])Invoke("getAgencyFreqsByTag", new object[] { aid, tag, authInfo })[0];
+            return (freq[])Invoke("getAgencyFreqsByTag", aid, tag, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getMetroArea", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public Metro[] getMetroArea(int mid, authInfo authInfo) {
-            return (Metro[])Invoke("getMetroArea", new object[] { mid, authInfo })[0];
+            return (Metro[])Invoke("getMetroArea", mid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getMetroAreaInfo", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public County[] getMetroAreaInfo(int mid, authInfo authInfo) {
-            return (County[])Invoke("getMetroAreaInfo", new object[] { mid, authInfo })[0];
+            return (County[])Invoke("getMetroAreaInfo", mid, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getZipcodeInfo", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public ZipInfo getZipcodeInfo(int zipcode, authInfo authInfo) {
-            return (ZipInfo)Invoke("getZipcodeInfo", new object[] { zipcode, authInfo })[0];
+            return (ZipInfo)Invoke("getZipcodeInfo", zipcode, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#fccGetCallsign", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public fccCallsignDetails fccGetCallsign(string callsign, authInfo authInfo) {
-            return (fccCallsignDetails)Invoke("fccGetCallsign", new object[] { callsign, authInfo })[0];
+            return (fccCallsignDetails)Invoke("fccGetCallsign", callsign, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#fccGetRadioServiceCode", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public fccRadioServiceCode[] fccGetRadioServiceCode(string code, authInfo authInfo) {
-            return (fccRadioServiceCode[])Invoke("fccGetRadioServiceCode", new object[] { code, authInfo })[0];
+            return (fccRadioServiceCode[])Invoke("fccGetRadioServiceCode", code, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#fccGetProxCallsigns", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public proxCallsignResult[] fccGetProxCallsigns(decimal lat, decimal lon, decimal range, string unit, authInfo authInfo) {
-            return (proxCallsignResult[])Invoke("fccGetProxCallsigns", new object[] { lat, lon, range, unit, authInfo })[0];
+            return (proxCallsignResult[])Invoke("fccGetProxCallsigns", lat, lon, range, unit, authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getUserData", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public UserInfo getUserData(authInfo authInfo) {
-            return (UserInfo)Invoke("getUserData", new object[] { authInfo })[0];
+            return (UserInfo)Invoke("getUserData", authInfo);
         }
 
-        [SoapRpcMethod("http://api.radioreference.com/soap2#getUserFeedBroadcasts", RequestNamespace=Ns, ResponseNamespace=Ns)]
-        [return: SoapElement("return")]
         public userFeedBroadcast[] getUserFeedBroadcasts(authInfo authInfo) {
-            return (userFeedBroadcast[])Invoke("getUserFeedBroadcasts", new object[] { authInfo })[0];
+            return (userFeedBroadcast[])Invoke("getUserFeedBroadcasts", authInfo);
         }
     }
 }
