@@ -53,7 +53,7 @@ namespace View.Profile
         private InitSet()
         {
             // Under the data root: DataBase\Data.db, the profile template DataBase\U4PPS.db, the
-            // device base DBs DataBase\U3DB.<version>.db and one folder a model under DataBase\
+            // device base DBs DataBase\U3DB.<version>.db and the folder of each model under DataBase\
             // (tabModelNumberInfo.DBFolderName) with its U4MFG.db and U4BSS.db.
             PathsManagement.Data_Path = @"\DataBase\Data.db";
             PathsManagement.TEMPLATE_DB_PATH = @"\DataBase\U4PPS.db";
@@ -100,8 +100,7 @@ namespace View.Profile
         /// </summary>
         private void completeModel(ModelNumberInfo model)
         {
-            if (!Path.IsPathRooted(model.DBFolderName))
-                model.DBFolderName = PathsManagement.GetBaseDbFolderFullPath() + model.DBFolderName;
+            model.DBFolderName = PathsManagement.GetBaseDbFolderFullPath() + model.DBFolderName;
             ModelNumberCode code = model.ModelNumberCode;
             model.FirstBandTypeInfo = AllRFBandType.Find(b => b.Code == code.RFBandFirstCode);
             model.SecondBandTypeInfo = code.RFBandSecondCode == ModelNumberCode.NoBand ? null : AllRFBandType.Find(b => b.Code == code.RFBandSecondCode);
@@ -115,11 +114,15 @@ namespace View.Profile
             model.ProductProtocol = protocol;
         }
 
-        /// <summary>The enabled model with this number; null when there is none.</summary>
+        /// <summary>
+        /// The enabled model with this number, else the first one that begins with it (a caller may
+        /// give the leading part only); null when there is none.
+        /// </summary>
         public static ModelNumberInfo FindModelInfoInAllModel(string model)
         {
             if (string.IsNullOrEmpty(model)) return null;
-            return Instance.AllEnableModelNumbers.Find(m => m.ModelNumber == model);
+            return Instance.AllEnableModelNumbers.Find(m => m.ModelNumber == model)
+                ?? Instance.AllEnableModelNumbers.Find(m => m.ModelNumber.StartsWith(model));
         }
 
         /// <summary>Adds a profile just made to the list.</summary>

@@ -3,8 +3,8 @@ namespace View.Profile
     /// <summary>
     /// The fields of a model number, by position: product (2, "G2".."G5"), hardware (1), protocol
     /// (2, a tabProtocolCode key), software (2), first RF band (2) and second RF band (2, "XX" for
-    /// a single-band model). A 14-character model number of tabModelNumberInfo is the start of the
-    /// longer model number a device reports.
+    /// a single-band model), then further characters; a model number counts 21 characters, of the
+    /// longer one a device reports only those.
     /// </summary>
     public class ModelNumberCode
     {
