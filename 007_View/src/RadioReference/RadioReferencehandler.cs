@@ -5,7 +5,6 @@ using System.Linq;
 using DataBase;
 using RadioReference.ServiceReference;
 using Raldafen.SQLite;
-using View.Control;
 using View.P25TSystem;
 using Raldafen.Controls;
 using View.Zone;
