@@ -23,8 +23,14 @@ static void set_error(char ***error, const char *msg)
 void *sqlite_open(const char *filename, int mode, char ***error)
 {
     sqlite3 *db = NULL;
+    char *path = strdup(filename), *c;
+    int rc;
     (void)mode;
-    if (sqlite3_open(filename, &db) != SQLITE_OK) {
+    /* The program names its files with Windows separators; here they are '/'. */
+    for (c = path; *c; c++) if (*c == '\\') *c = '/';
+    rc = sqlite3_open(path, &db);
+    free(path);
+    if (rc != SQLITE_OK) {
         set_error(error, db != NULL ? sqlite3_errmsg(db) : "out of memory");
         sqlite3_close(db);
         return NULL;
