@@ -254,6 +254,45 @@ namespace View.Common
         }
         #endregion
 
+        #region Display
+        /// <summary>
+        /// The alert of a group or call: its mode, with the tone's name when the mode plays a tone
+        /// (Tone, Tone &amp; Vibrate).
+        /// </summary>
+        public static string GetAlertToneDisplay(int alertMode, string alertToneID, Dictionary<string, string> alertToneMap)
+        {
+            string mode = Common.comboBoxString(NameValueVModel.AlertModeData(), alertMode.ToString());
+            string tone;
+            if ((alertMode == 1 || alertMode == 4) && alertToneMap != null && alertToneID != null && alertToneMap.TryGetValue(alertToneID, out tone))
+                return string.Format("{0}: {1}", mode, tone);
+            return mode;
+        }
+
+        /// <summary>
+        /// A 2-tone address "type,toneA,toneB" (tones in 0.1 Hz) in Hz: type 0 shows both tones, one
+        /// a line with <paramref name="branch"/>, any other type the first tone only.
+        /// </summary>
+        public static string Format2ToneDisplay(string address, bool branch)
+        {
+            string[] parts = (address ?? "").Split(',');
+            decimal toneA, toneB;
+            if (parts.Length < 2 || !decimal.TryParse(parts[1], out toneA))
+                return address;
+            if (parts[0] == "0" && parts.Length > 2 && decimal.TryParse(parts[2], out toneB))
+                return string.Format("{0} Hz{1}{2} Hz", toneA / 10, branch ? "\n" : ", ", toneB / 10);
+            return string.Format("{0} Hz", toneA / 10);
+        }
+
+        /// <summary>
+        /// Whether two tones (0.1 Hz) make a 2-tone address: they must differ unless
+        /// <paramref name="allowSame"/>.
+        /// </summary>
+        public static bool Check2ToneFrequencyValue(double toneA, double toneB, bool allowSame)
+        {
+            return allowSame || toneA != toneB;
+        }
+        #endregion
+
         #region Device
         /// <summary>Whether the data DB lists the device DB version among the supported ones.</summary>
         public static bool CheckSupportU3DBVersion(string dbVersion)
