@@ -474,6 +474,7 @@ namespace View.Clone
         /// </summary>
         public static string[] M5ReadFileEx(string fileName)
         {
+            M5ReadOk = false;
             try
             {
 
@@ -482,8 +483,7 @@ namespace View.Clone
 
                     using (StreamReader sReader = new StreamReader(fs, Encoding.ASCII))
                     {
-                        // Files shorter than 2000 bytes are ignored. The previous sCodeplugVar is
-                        // returned and M5ReadOk is left unchanged.
+                        // Files shorter than 2000 bytes are refused: M5ReadOk stays false.
                         if (fs.Length >= 2000)
                         {
                             buffer = new byte[513];

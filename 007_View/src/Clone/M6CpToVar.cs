@@ -12,11 +12,11 @@ namespace View.Clone
             // Takes the caller's array without copying it; ChannelF writes a clamped delay value
             // back into it.
             M6_Codeplug = aArray;
+            sCodeplugVar = new string[800];
             ChannelF();
             FunctionSwitches();
             ModelOptions();
-            // Returns the shared static array itself, so a later call changes what an earlier
-            // caller holds, and slots for empty channels keep values from the previous file.
+            // Each call fills a new array; slots of empty channels stay null.
             return sCodeplugVar;
         }
 
