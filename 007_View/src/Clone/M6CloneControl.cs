@@ -137,7 +137,7 @@ namespace View.Clone
             String sError = "";
             if (String.IsNullOrEmpty(ppsLabel_filePath.Text))
             {
-                sError = "Please select M5 CodePlug file.";
+                sError = "Please select M6 CodePlug file.";
                 BaseErrorP.ErrorProviderAddError(ppsLabel_filePath, sError);
                 Raldafen.Controls.PPSMessageBox.PromptInfo(sError, this);
                 return;
@@ -481,14 +481,14 @@ namespace View.Clone
 
                         if (varSW_Switch_Mode == 10)
                         {
-                            rScanPriReceive["CurrentMode"] = (int)ReceivingModeType.Scan;
+                            rScanPriReceive["CurrentMode"] = (int)ReceivingModeType.NormalScan;
                             // The alert tone plays only when the file's voice memo value is
                             // non-zero. Scan, priority and priority-scan use 3, 4 and 5.
                             rScanPriReceive["AlertToneID"] = varVoice_Memo == 0 ? 0 : 3;    // SWITCH_SCAN_MODE_ALERT;
                         }
                         else if (varSW_Switch_Mode == 11)
                         {
-                            rScanPriReceive["CurrentMode"] = (int)ReceivingModeType.Priority;
+                            rScanPriReceive["CurrentMode"] = (int)ReceivingModeType.PriorityScan;
                             rScanPriReceive["AlertToneID"] = varVoice_Memo == 0 ? 0 : 4;    // SWITCH_PRIORITY_MODE_ALERT;
                         }
                         else if (varSW_Switch_Mode == 12)
@@ -672,7 +672,7 @@ namespace View.Clone
             if (row == null)
                 return "";
 
-            row["CurrentMode"] = isMonitor ? (int)ReceivingModeType.Monitor : (int)ReceivingModeType.SelectiveCall;
+            row["CurrentMode"] = isMonitor ? (int)ReceivingModeType.MonitorMode : (int)ReceivingModeType.SelectiveCall;
             row["ChannelName"] = channelName;
             row["AlertToneID"] = isMonitor ? 2 : 1;
 
