@@ -284,6 +284,21 @@ namespace View.Common
         }
 
         /// <summary>
+        /// A P25 sub-group tone address "0,a,b" or "1,a" (indexes into the sub tone list of
+        /// <paramref name="protocolType"/>, as GroupList.ParseP25SubValue writes it) as the indexes
+        /// entered, one a line with <paramref name="branch"/>.
+        /// </summary>
+        public static string FormatP25SubGroupTwoToneDisplay_New(ProtocolType protocolType, string address, bool branch)
+        {
+            string[] parts = (address ?? "").Split(',');
+            if (parts.Length < 2)
+                return address;
+            if (parts[0] == "0" && parts.Length > 2)
+                return string.Format("{0}{1}{2}", parts[1], branch ? "\n" : ", ", parts[2]);
+            return parts[1];
+        }
+
+        /// <summary>
         /// Whether two tones (0.1 Hz) make a 2-tone address: they must differ unless
         /// <paramref name="allowSame"/>.
         /// </summary>
