@@ -120,6 +120,77 @@ namespace New_PPS.Tests
             Assert.True(shown);
         }
 
+        public int Sum(int a, int b)
+        {
+            return a + b;
+        }
+
+        [Fact]
+        public void WaitForm_RunsItsWorkAndReturnsTheResult()
+        {
+            object result = WaitForm.WaitShown(GetType().GetMethod("Sum"), new object[] { 2, 3 }, "Please wait", "Working", this);
+            Assert.Equal(5, result);
+        }
+
+        [Fact]
+        public void WinWaitForm_RunsItsWorkAndReturnsTheResult()
+        {
+            Controls.WinWaitForm wait = new Controls.WinWaitForm(50, true);
+            wait.setmethod(GetType().GetMethod("Sum"), new object[] { 4, 5 }, this);
+            wait.setText("Please wait", "Preparing the data...");
+            Assert.Equal(DialogResult.OK, wait.ShowDialog());
+            Assert.Equal(9, wait.Result);
+        }
+
+        /// <summary>
+        /// Types text into the cell's editor and ends the edit, closing the range prompt if one
+        /// shows. Xvfb has no window manager to hand the editor the focus, so its arrival is
+        /// raised as the grid's focus change would.
+        /// </summary>
+        private static void Enter(PPSDataGridView dgv, string text)
+        {
+            dgv.CurrentCell = dgv.Rows[0].Cells[0];
+            Assert.True(dgv.BeginEdit(true));
+            NumericUpDownEditingControl editor = Assert.IsType<NumericUpDownEditingControl>(dgv.EditingControl);
+            Raise(editor, "OnGotFocus", EventArgs.Empty);
+            // What typing does: the text goes into the box inside the up-down control.
+            editor.Controls.OfType<TextBox>().Single().Text = text;
+            Timer closer = new Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (PPSMessageBox box in Application.OpenForms.OfType<PPSMessageBox>().ToList())
+                    box.Close();
+            };
+            closer.Start();
+            dgv.EndEdit();
+            dgv.CurrentCell = dgv.Rows[1].Cells[0];
+            closer.Dispose();
+        }
+
+        [Fact]
+        public void NumericUpDownColumn_TakesAValueInRangeAndRejectsOneOutOfRange()
+        {
+            DataTable table = new DataTable("tabEncryptionKeyList");
+            table.Columns.Add("CKR", typeof(int));
+            table.Rows.Add(10);
+            table.Rows.Add(20);
+            using (Form form = new Form())
+            {
+                PPSDataGridView dgv = new PPSDataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false };
+                NumericUpDownColumn column = new NumericUpDownColumn { DataPropertyName = "CKR", Increment = 1 };
+                column.RangeMap = new System.Collections.Generic.Dictionary<decimal, decimal> { { 0, 4095 } };
+                dgv.Columns.Add(column);
+                form.Controls.Add(dgv);
+                form.Show();
+                dgv.DataSource = table;
+
+                Enter(dgv, "100");
+                Assert.Equal(100, table.Rows[0]["CKR"]);
+                Enter(dgv, "5000");
+                Assert.Equal(100, table.Rows[0]["CKR"]);
+            }
+        }
+
         [Fact]
         public void LKeyU4_HasATextForEveryKey()
         {
