@@ -254,7 +254,7 @@ namespace View.EditProfileUI
         /// </summary>
         /// <param name="freqList"></param>
         /// <param name="createZoneKnob"></param>
-        public void AgencyImportEventHandler(List<RadioReference.ServiceReference.freq> freqList, bool createZoneKnob)
+        public void AgencyImportEventHandler(List<global::RadioReference.ServiceReference.freq> freqList, bool createZoneKnob)
         {
             // Uses the same profile selection rules as dealWithTrunking.
             String profilePath = "";

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using DataBase;
 using RadioReference.ServiceReference;
 using Raldafen.SQLite;
 using View.P25TSystem;
@@ -11,7 +10,6 @@ using View.Zone;
 using View.Common;
 using Raldafen.PPSLog;
 using View.Profile;
-using View.Account;
 
 namespace View.RadioReference
 {

@@ -1,0 +1,43 @@
+// TEMPORARY build scaffold, not part of the program: one stand-in a line for each page class that
+// StepMenuhandler.getProfileStepControl names and that is not in the build yet, so that the menu,
+// the profile editor and the page bases can compile while the pages are written. A page's line goes
+// as soon as its real class compiles; this file and its csproj line go when no line is left.
+namespace View.AlertTone { public class AlertToneTotalControl : System.Windows.Forms.UserControl { } }
+namespace View.Clone { public class M5CloneControl : System.Windows.Forms.UserControl { } }
+namespace View.Clone { public class M6CloneControl : System.Windows.Forms.UserControl { } }
+namespace View.DefaultProfileUpdate { public class CheckModelNoStep1 : System.Windows.Forms.UserControl { } }
+namespace View.DefaultProfileUpdate { public class CreateMultiU3dbStep1 : System.Windows.Forms.UserControl { } }
+namespace View.DetailReport { public class DetailReportControl : System.Windows.Forms.UserControl { } }
+namespace View.DeviceConnection { public class DeviceConnectionWindow : System.Windows.Forms.UserControl { } }
+namespace View.FrequencySetting { public class FreqSettingControl : System.Windows.Forms.UserControl { } }
+namespace View.FrequencySetting { public class FrequencyWindow : System.Windows.Forms.UserControl { } }
+namespace View.FunctionListSetting { public class FunctionSelectionControl : System.Windows.Forms.UserControl { } }
+namespace View.GeneralSetting { public class AlertToneSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.GeneralSetting { public class DisplayFormatSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.GeneralSetting { public class DutyStatusSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.GeneralSetting { public class EngineerParameterSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.GeneralSetting { public class KeyLEDSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.GeneralSetting { public class OORSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.GeneralSetting { public class RecvBacklightSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.GeneralSetting { public class TGHoldAndRemoveSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.GeneralSetting { public class VoiceDataMsgSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.GroupSetting { public class GroupSetting : System.Windows.Forms.UserControl { } }
+namespace View.GroupSetting { public class GroupingList : System.Windows.Forms.UserControl { } }
+namespace View.HomeScreen { public class HomeScreenSetting : System.Windows.Forms.UserControl { } }
+namespace View.LogLevelSetting { public class LogLevelSettingWindow : System.Windows.Forms.UserControl { } }
+namespace View.P25TSystem { public class P25TSyetemTotal : System.Windows.Forms.UserControl { } }
+namespace View.P25TSystem { public class P25TSystemResourceFuncPage : System.Windows.Forms.UserControl { } }
+namespace View.P25TSystem { public class P25TrunkingSystemWindow : System.Windows.Forms.UserControl { } }
+namespace View.PSAndDRTSetting { public class PSAndDrtSetting : System.Windows.Forms.UserControl { } }
+namespace View.Profile { public class ExportLogUI : System.Windows.Forms.UserControl { } }
+namespace View.Profile { public class ExportProfileUI : System.Windows.Forms.UserControl { public ExportProfileUI(bool multiple) { } } }
+namespace View.Profile { public class ImportProfileUI : System.Windows.Forms.UserControl { public ImportProfileUI(bool multiple) { } } }
+namespace View.ProgramVersion { public class ProgramView : System.Windows.Forms.UserControl { } }
+namespace View.ProtocolSetting { public class ProtocolControl : System.Windows.Forms.UserControl { } }
+namespace View.ProtocolSetting { public class ProtocolList : System.Windows.Forms.UserControl { } }
+namespace View.SecureSetting { public class SecureSetting : System.Windows.Forms.UserControl { } }
+namespace View.SuperPassword { public class SuperPasswordControl : System.Windows.Forms.UserControl { } }
+namespace View.UserGroupInformationSetting { public class UserGroupInformationWindow : System.Windows.Forms.UserControl { } }
+namespace View.UserSetting { public class UserPwd : System.Windows.Forms.UserControl { } }
+namespace View.VoicePrompt { public class VoicePromptResourceControl : System.Windows.Forms.UserControl { } }
+namespace View.Zone { public class ZoneListControl : System.Windows.Forms.UserControl { } }
