@@ -922,7 +922,12 @@ namespace Raldafen.Controls
                    // Index is read just before each removal, so it reflects rows already removed
                    // from the list.
                    setrow = Math.Max(setrow, dgvr.Index);
-                   Rows.Remove(dgvr);
+                   // Under Mono, Rows.Remove takes a bound row off the grid only; the row is
+                   // deleted from its DataTable instead, and the grid follows that.
+                   if (dgvr.DataBoundItem is DataRowView)
+                       ((DataRowView)dgvr.DataBoundItem).Delete();
+                   else
+                       Rows.Remove(dgvr);
                 }
                 m_deleting = false;
                 Type objDataType = this.DataSource.GetType();

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Global;
 using NAudio.Wave;
@@ -13,7 +12,7 @@ namespace New_PPS.Tests
     /// Alert tones and voice prompts: the codecs, the player and the two resource managers, run
     /// under Mono and Xvfb on WAV files the tests make.
     /// </summary>
-    public class AudioTests : IDisposable
+    public partial class AudioTests : IDisposable, IClassFixture<DataRoot>
     {
         private readonly string m_dir;
 
