@@ -551,7 +551,7 @@ namespace PpsLanguage.Properties {
         }
         
         /// <summary>
-        ///   查詢類似 Please enter the text of title line 的當地語系化字串。
+        ///   查詢類似 Please enter the text of home screen line 的當地語系化字串。
         /// </summary>
         public static string frmHomeScreenDetail_InputTileLine {
             get {
