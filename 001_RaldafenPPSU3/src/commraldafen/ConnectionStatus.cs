@@ -40,9 +40,11 @@ namespace commraldafen
 
         private ConnectionStatus()
         {
-            Port = 32769;
-            // LOAD FROM SETTINGS (waits for View.Setting.PpsSettingDataRepository):
-            // ConnType = repository.GetConnType(); IP/Port = repository.GetPPSUsbSetting().IP/Port.
+            View.Setting.PpsSettingDataRepository repository = new View.Setting.PpsSettingDataRepository();
+            ConnType = repository.GetConnType();
+            View.Setting.USBSetting setting = repository.GetPPSUsbSetting();
+            IP = setting.IP;
+            Port = setting.Port;
         }
     }
 }
