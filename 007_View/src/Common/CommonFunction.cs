@@ -301,5 +301,16 @@ namespace View.Common
             return new BaseDataRepository().GetSupportU3DBVersion().Split(',').Contains(dbVersion);
         }
         #endregion
+
+        #region Zone
+        /// <summary>
+        /// Whether the profile takes acknowledgements on its talk groups: its database holds the
+        /// dispatch centre acknowledgement setting (tabDispathCenterACK).
+        /// </summary>
+        public static bool isSupportACKFunction(string profileDbPath)
+        {
+            return new Raldafen.SQLite.SQLiteDataBase(profileDbPath).TableExist("tabDispathCenterACK");
+        }
+        #endregion
     }
 }

@@ -103,6 +103,8 @@ namespace View.Profile
         P25TSubGroup_UniAddr = 902,
         P25TSubGroup_TwoToneType2 = 903,
 
+        CHN = 10,
+
     }
     #endregion
 

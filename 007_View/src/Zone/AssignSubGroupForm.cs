@@ -23,7 +23,7 @@ namespace View.Zone
         {
             // Must run before init, because it creates assignSubGroupControl1.
             this.InitializeComponent();
-            this.Text = string.Format("Assign {0} Sub-Group", View.Common.Common.GetProtocolShortName(pType));
+            this.Text = string.Format("Assign {0} Sub-Group", global::View.Common.Common.GetProtocolShortName(pType));
             // This is a static setting, so it turns off cross-thread checking for every form in
             // the process, and it stays off after this dialog closes.
             Form.CheckForIllegalCrossThreadCalls = false;
@@ -69,7 +69,7 @@ namespace View.Zone
             this.btnCancel = new Raldafen.Controls.PPSButton();
             this.btnOk = new Raldafen.Controls.PPSButton();
             this.foucePanel1 = new Raldafen.Controls.FoucePanel();
-            this.assignSubGroupControl1 = new View.Zone.AssignSubGroupControl();
+            this.assignSubGroupControl1 = new global::View.Zone.AssignSubGroupControl();
             this.pnlBottom.SuspendLayout();
             this.foucePanel1.SuspendLayout();
             this.SuspendLayout();

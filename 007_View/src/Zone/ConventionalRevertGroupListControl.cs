@@ -163,7 +163,7 @@ namespace View.Zone
                     // Rows are added in reverse grouping order, and each knob is docked Top.
                     // SubGroupList_Click reverses the panel collection again to get the IDs back
                     // in grouping order.
-                    foreach (DataRow row in rows.Reverse())//change order.
+                    foreach (DataRow row in Enumerable.Reverse(rows))//change order.
                     {
                         string groupID = row["GroupID"].ToString();
                         // Groups listed in the grouping but missing from the group table are

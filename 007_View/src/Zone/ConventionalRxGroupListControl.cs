@@ -7,10 +7,7 @@ using System.Windows.Forms;
 using View.BaseControl;
 using View.Common;
 using View.Profile;
-using Raldafen.Control.Common;
 using Raldafen.Controls;
-using View.Themes;
-using Raldafen.PCMaintenance;
 
 namespace View.Zone
 {
@@ -177,7 +174,7 @@ namespace View.Zone
                     // Rows are added in reverse because Dock = Top stacks each new control above
                     // the previous one. The panel therefore shows the grouping order, while
                     // Controls holds it reversed.
-                    foreach (DataRow dr in rowsRxGroup.Reverse())
+                    foreach (DataRow dr in Enumerable.Reverse(rowsRxGroup))
                     {
                         string GroupID = dr["GroupID"].ToString();
                         if (!m_gMap.ContainsKey(GroupID)) continue;

@@ -4,14 +4,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Global.Profile;
 using Raldafen.Controls;
 using Global;
 using View.Profile;
 using View.BaseControl;
-using DataBase;
-using DataBase.Protocol;
-using DataBase.Common;
 using System.Xml.Linq;
 
 namespace View.Zone

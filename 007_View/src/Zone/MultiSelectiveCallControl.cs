@@ -52,9 +52,7 @@ namespace View.Zone
         private void updateMenu()
         {
             funcBar1.Items.Clear();
-            // This is a text literal rather than a Title, so clicking it finds its page only if
-            // zoneKnobInfoControl1.Title has this exact text.
-            funcBar1.Items.Add("Zone Knob Information");
+            funcBar1.Items.Add(zoneKnobInfoControl1.Title);
             funcBar1.Items.Add(multiSelectiveCallProtocolSettingControl1.Title);
             funcBar1.Items.Add(conventionalReceiveOptionControl1.Title);
 
@@ -298,13 +296,13 @@ namespace View.Zone
 
             // Each group list gets its own slot's protocol, which may be None.
             conventionalRxGroupListControl_Tone.init(ChannelID, recvMode,
-                ToneProtocol, tabChannelGroupList, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabGroup_New);
+                ToneProtocol, tabChannelGroupList, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabGroup_New, null);
 
             conventionalRxGroupListControl_mdc.init(ChannelID, recvMode,
-                MDCProtocol, tabChannelGroupList, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabGroup_New);
+                MDCProtocol, tabChannelGroupList, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabGroup_New, null);
 
             conventionalRxGroupListControl_digital.init(ChannelID, recvMode,
-                DigitalProtocol, tabChannelGroupList, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabGroup_New);
+                DigitalProtocol, tabChannelGroupList, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabGroup_New, null);
 
 
             channelSecureSettingControl1.init(protocolList, recvMode, Row_tabAdvancedConvCHKnob);

@@ -6,7 +6,6 @@ namespace View.Zone
     using System.Windows.Forms;
     using View.BaseControl;
     using System.Xml.Xsl;
-    using CommraldafenProtocal;
     using Raldafen.Controls;
     /// <summary>
     /// 通信协议SA控件

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using View.Common;
-using View.P25;
 using Raldafen.Controls;
 using View.BaseControl;
 
