@@ -37,7 +37,6 @@ namespace View.ProtocolSetting { public class ProtocolControl : System.Windows.F
 namespace View.ProtocolSetting { public class ProtocolList : System.Windows.Forms.UserControl { } }
 namespace View.SecureSetting { public class SecureSetting : System.Windows.Forms.UserControl { } }
 namespace View.SuperPassword { public class SuperPasswordControl : System.Windows.Forms.UserControl { } }
-namespace View.UserGroupInformationSetting { public class UserGroupInformationWindow : System.Windows.Forms.UserControl { } }
 namespace View.UserSetting { public class UserPwd : System.Windows.Forms.UserControl { } }
 namespace View.VoicePrompt { public class VoicePromptResourceControl : System.Windows.Forms.UserControl { } }
 namespace View.Zone { public class ZoneListControl : System.Windows.Forms.UserControl { } }
