@@ -49,7 +49,8 @@ namespace View.EditProfileUI
                 if (control is EditProfileControl)
                 {
                     EditProfileControl controlLog = (control as EditProfileControl);
-                    controlLog.ShowHideHelpWin(profileStatusbar1.imageButton_help.ButtonStatus == ButtonStatus.Down);
+                    // A press toggles the button between Normal and Active; only Normal hides help.
+                    controlLog.ShowHideHelpWin(profileStatusbar1.imageButton_help.ButtonStatus != ButtonStatus.Normal);
                 }
             }
         }

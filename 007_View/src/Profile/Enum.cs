@@ -130,4 +130,28 @@ namespace View.Profile
         RadioCompatibleTrunkingMode = 129, //收发兼容模式/集群TG
     };
     #endregion
+    /// <summary>Squelch (sub-audio) type of a tabRecvSaList row: 0 none, 1 CTCSS, 2 CDCSS.</summary>
+    public enum SaType
+    {
+        None = 0,
+        CTCSS = 1,
+        CDCSS = 2,
+    };
+
+    /// <summary>Alert mode of a talk group (tabGroup_New.AlertMode), NameValueVModel.AlertModeData's values.</summary>
+    public enum AlertMode
+    {
+        Mode1 = 1,
+        Mode2 = 2,
+        Mode3 = 3,
+        Mode4 = 4,
+    };
+
+    /// <summary>Transmit power of a channel (TxPowerLevel of the knob tables); new channels take 2.</summary>
+    public enum TxPowerLevel
+    {
+        Low = 1,
+        Medium = 2,
+        High = 3,
+    };
 }
