@@ -2,11 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Raldafen.Controls;
-using Raldafen.Utility;
-using Raldafen.EventCenter;
-using PPSLog;
-using DataBase;
-using RadioReference;
 
 using View.BaseControl;
 using View.Common;
