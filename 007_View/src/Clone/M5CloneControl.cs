@@ -10,7 +10,6 @@ using View.Profile;
 using View.BaseControl;
 using View.Zone;
 using PpsLanguage.Properties;
-using Raldafen.Utility;
 using System.IO;
 
 namespace View.Clone
