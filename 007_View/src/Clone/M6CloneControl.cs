@@ -322,12 +322,11 @@ namespace View.Clone
             int individualIndex = 1;
             int groupIndex = 1;
             bool isTone2 = false;
-            string varF2Frequency = sCodeplugVar[intM6Name.VAR_F1_Frequency + 1];
             List<NameValueVModel> lstData = NameValueVModel.keyAliasData(db);
             string NameAlias = lstData.Count > 0 ? lstData[0].Value.ToString() : "";
             // Walks 75 call slots, which are five receive channels with 15 slots each. In every
-            // block of 15, slots 0-9 are individual calls and slots 10-14 are group calls. Only
-            // block 1 is read when F2's frequency is "0".
+            // block of 15, slots 0-9 are individual calls and slots 10-14 are group calls. The
+            // walk stops at the first channel whose frequency is "0", as the channel list does.
             for (int i = 0; i < 75; i++)
             {
                 string keyName = "";
@@ -336,9 +335,7 @@ namespace View.Clone
                 string varDutyCall = "";
                 string varAlertTone = "";
 
-                // The test only looks at F2. If F2 is set but F3, F4 or F5 is "0", those blocks
-                // are still read, using offsets receivedCHID - 1 from each VAR_ field.
-                if (i > 14 && varF2Frequency == "0")
+                if (sCodeplugVar[intM6Name.VAR_F1_Frequency + i / 15] == "0")
                     break;
 
                 if (i < 15)
