@@ -64,6 +64,12 @@ CREATE TABLE tabImportOldVoiceDataConfig (OldDataPath VARCHAR(260));
 -- 2-tone tone tables.
 CREATE TABLE tabTwoToneTable (ID VARCHAR(8), Pretime INTEGER, Tone1TxDuration INTEGER, Gap1TxDuration INTEGER, Tone2TxDuration INTEGER, Gap2TxDuration INTEGER, LongToneDuration INTEGER, LongToneTxGap INTEGER, LongToneRxTmout INTEGER, SignallingActivityTimeout INTEGER, RxTimeout INTEGER, MinToneDuration INTEGER);
 INSERT INTO tabTwoToneTable VALUES('1', 600, 1000, 0, 3000, 0, 8000, 0, 5000, 200, 3500, 400);
+-- The M5/M6 clone pages take the preset of each tone system a codeplug names (IDs 0-4); those
+-- share the timing of the first.
+INSERT INTO tabTwoToneTable VALUES('0', 600, 1000, 0, 3000, 0, 8000, 0, 5000, 200, 3500, 400);
+INSERT INTO tabTwoToneTable VALUES('2', 600, 1000, 0, 3000, 0, 8000, 0, 5000, 200, 3500, 400);
+INSERT INTO tabTwoToneTable VALUES('3', 600, 1000, 0, 3000, 0, 8000, 0, 5000, 200, 3500, 400);
+INSERT INTO tabTwoToneTable VALUES('4', 600, 1000, 0, 3000, 0, 8000, 0, 5000, 200, 3500, 400);
 CREATE TABLE tabTwoToneTableGroup (ToneTableID VARCHAR(8), ToneGroupID INTEGER, ToneGroupName VARCHAR(32));
 CREATE TABLE tabTwoToneTableFreqSets (ToneTableID VARCHAR(8), ToneGroupID INTEGER, ToneFreq INTEGER);
 -- 5-Tone presets by table ID (FiveToneSetting: the first row stands in for a missing one); the
