@@ -922,7 +922,13 @@ namespace Raldafen.Controls
                    // Index is read just before each removal, so it reflects rows already removed
                    // from the list.
                    setrow = Math.Max(setrow, dgvr.Index);
-                   Rows.Remove(dgvr);
+                   // A bound row is deleted from its data view: under Mono, Rows.Remove leaves the
+                   // data row in place, and the next rebind shows it again.
+                   DataRowView drv = dgvr.DataBoundItem as DataRowView;
+                   if (drv != null)
+                       drv.Delete();
+                   else
+                       Rows.Remove(dgvr);
                 }
                 m_deleting = false;
                 Type objDataType = this.DataSource.GetType();

@@ -34,6 +34,12 @@ namespace View.Common
             return list("0", "Black (Off)", "1", "Green", "2", "Blue", "3", "Cyan", "4", "Red", "5", "Yellow", "6", "Magenta", "7", "White");
         }
 
+        /// <summary>The key strap options of tabGroup_New.KeyStrapOption (View.Profile.KeyOptions).</summary>
+        public static List<NameValueVModel> KeyOptionData()
+        {
+            return list("0", "Clear", "1", "Secure", "2", "Enhanced Privacy");
+        }
+
         /// <summary>
         /// The alert tones a profile (or, given the public AlertToneTotal.db, the library) offers:
         /// the default tone (9999), the chirp tone (10000), tones 1 to 8, then the custom tones.

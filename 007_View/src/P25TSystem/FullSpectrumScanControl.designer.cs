@@ -1,10 +1,10 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using View.AddrBaseControl;
+using View.BaseControl;
 namespace View.P25TSystem
 {
-    using System.ComponentModel;
-    using System.Drawing;
-    using System.Windows.Forms;
-    using View.AddrBaseControl;
-    using View.BaseControl;
     partial class FullSpectrumScanControl
     {
         /// <summary> 

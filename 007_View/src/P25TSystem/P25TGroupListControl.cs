@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using PpsLanguage.Properties;
 using Global;
-using Global.AddControls;
 using Raldafen.Controls;
 using View;
 using View.BaseControl;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Raldafen.Core;
 
 using View.Common;
 using View.BaseControl;

@@ -15,8 +15,6 @@ using View.Common;
 using View.GroupSetting;
 using View.VoicePlay;
 using View.AddrBaseControl;
-using View.FreqBaseControl;
-using View.RecallBaseControl;
 using View.BaseControl;
 
 namespace View.P25TSystem
@@ -169,9 +167,9 @@ namespace View.P25TSystem
 
                         // The display columns are derived values, so they are rebuilt from the raw
                         // address columns rather than trusted from the clipboard.
-                        nr["P25TSub1"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType1, nr["P25TSub1Addr"], isPara: true);
-                        nr["P25TSub2"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType2, nr["P25TSub2Addr"], isPara: true);
-                        nr["P25TSub3"] = GroupList.addrToString(ProtocolType.P25TSubGroup_UniAddr, nr["P25TSub3Addr"], isPara: true);
+                        nr["P25TSub1"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType1, nr["P25TSub1Addr"], branch: true);
+                        nr["P25TSub2"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType2, nr["P25TSub2Addr"], branch: true);
+                        nr["P25TSub3"] = GroupList.addrToString(ProtocolType.P25TSubGroup_UniAddr, nr["P25TSub3Addr"], branch: true);
 
                         m_tabSubGroup.Rows.Add(nr);
                     }
@@ -384,9 +382,9 @@ namespace View.P25TSystem
                 r["RecordFlag"] = Convert.ToInt32(r["RecordFlag"]);
                 r["RelayDisplay"] = GroupList.relayToDisplay(r["Relay"].ToString());
 
-                r["P25TSub1"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType1, r["P25TSub1Addr"], isPara: true);
-                r["P25TSub2"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType2, r["P25TSub2Addr"], isPara: true);
-                r["P25TSub3"] = GroupList.addrToString(ProtocolType.P25TSubGroup_UniAddr, r["P25TSub3Addr"], isPara: true);
+                r["P25TSub1"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType1, r["P25TSub1Addr"], branch: true);
+                r["P25TSub2"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType2, r["P25TSub2Addr"], branch: true);
+                r["P25TSub3"] = GroupList.addrToString(ProtocolType.P25TSubGroup_UniAddr, r["P25TSub3Addr"], branch: true);
             }
             // The DataSource is set only after the derived columns are filled, so the grid binds
             // with them present.
@@ -572,7 +570,7 @@ namespace View.P25TSystem
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         dgv.Rows[e.RowIndex].Cells[Column_P25TSub3.Index].Value = frm.getAddr();
-                        dgv.Rows[e.RowIndex].Cells[Column_P25TSub3Display.Index].Value = GroupList.addrToString(ProtocolType.P25TSubGroup_UniAddr, dgv.Rows[e.RowIndex].Cells[Column_P25TSub3.Index].Value, isPara: true);
+                        dgv.Rows[e.RowIndex].Cells[Column_P25TSub3Display.Index].Value = GroupList.addrToString(ProtocolType.P25TSubGroup_UniAddr, dgv.Rows[e.RowIndex].Cells[Column_P25TSub3.Index].Value, branch: true);
                     }
                     frm.Dispose();
                 }
@@ -584,7 +582,7 @@ namespace View.P25TSystem
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         dgv.Rows[e.RowIndex].Cells[Column_P25TSub1.Index].Value = frm.getAddr();
-                        dgv.Rows[e.RowIndex].Cells[Column_P25TSub1Display.Index].Value = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType1, dgv.Rows[e.RowIndex].Cells[Column_P25TSub1.Index].Value, isPara: true);
+                        dgv.Rows[e.RowIndex].Cells[Column_P25TSub1Display.Index].Value = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType1, dgv.Rows[e.RowIndex].Cells[Column_P25TSub1.Index].Value, branch: true);
                     }
                     frm.Dispose();
                 }
@@ -596,7 +594,7 @@ namespace View.P25TSystem
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         dgv.Rows[e.RowIndex].Cells[Column_P25TSub2.Index].Value = frm.getAddr();
-                        dgv.Rows[e.RowIndex].Cells[Column_P25TSub2Display.Index].Value = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType2, dgv.Rows[e.RowIndex].Cells[Column_P25TSub2.Index].Value, isPara: true);
+                        dgv.Rows[e.RowIndex].Cells[Column_P25TSub2Display.Index].Value = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType2, dgv.Rows[e.RowIndex].Cells[Column_P25TSub2.Index].Value, branch: true);
                     }
                     frm.Dispose();
                 }
@@ -670,7 +668,7 @@ namespace View.P25TSystem
             BaseImport baseI = new BaseImport(this, dgv, ColumanNameList);
 
             // Show ImportForm
-            if (!baseI.ShowImportForm(isDisplayImage: true)) return;
+            if (!baseI.ShowImportForm(DeleteEnable: true)) return;
 
             //Check format and Start Import
             bool result = baseI.StartImportCheck();
@@ -759,7 +757,7 @@ namespace View.P25TSystem
                     ErrorList.Add(string.Format(BaseImport.GetErrorText(1), Column_P25TSub1Display.HeaderText, row_index)); //Input value do not meet the rule
                     continue;
                 }
-                rowNew["P25TSub1"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType1, strP25TSub1, isPara: true);
+                rowNew["P25TSub1"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType1, strP25TSub1, branch: true);
                 rowNew["P25TSub1Addr"] = strP25TSub1;
                 #endregion
 
@@ -771,7 +769,7 @@ namespace View.P25TSystem
                     ErrorList.Add(string.Format(BaseImport.GetErrorText(1), Column_P25TSub2Display.HeaderText, row_index)); //Input value do not meet the rule
                     continue;
                 }
-                rowNew["P25TSub2"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType2, strP25TSub2, isPara: true);
+                rowNew["P25TSub2"] = GroupList.addrToString(ProtocolType.P25TSubGroup_TwoToneType2, strP25TSub2, branch: true);
                 rowNew["P25TSub2Addr"] = strP25TSub2;
                 #endregion
 
@@ -783,7 +781,7 @@ namespace View.P25TSystem
                     ErrorList.Add(string.Format(BaseImport.GetErrorText(1), Column_P25TSub3Display.HeaderText, row_index)); //Input value do not meet the rule
                     continue;
                 }
-                rowNew["P25TSub3"] = GroupList.addrToString(ProtocolType.P25TSubGroup_UniAddr, strP25TSub3, isPara: true);
+                rowNew["P25TSub3"] = GroupList.addrToString(ProtocolType.P25TSubGroup_UniAddr, strP25TSub3, branch: true);
                 rowNew["P25TSub3Addr"] = strP25TSub3;
                 #endregion
 

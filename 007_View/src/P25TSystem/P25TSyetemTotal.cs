@@ -739,7 +739,7 @@ namespace View.P25TSystem
             string newDb = newP25Trunking(m_profileDB.ConnectionString, nr);
             List<DataTable> tabList = getP25TSystemTable(newDb);
             EditSystemForm es = new EditSystemForm(-1, nr, m_tabP25TrunkingSecurity,
-                 tabList[0], tabList[1], tabList[2], tabList[3],rxRange);
+                 tabList[0], tabList[1], tabList[2], tabList[3],rxRange, null, false);
             es.StartPosition = FormStartPosition.CenterParent;
             es.addFromHelp(m_profileDB);
             if (es.ShowDialog() == DialogResult.OK)

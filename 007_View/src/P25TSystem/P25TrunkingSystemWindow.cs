@@ -1,14 +1,9 @@
 using System.Windows.Forms;
 using PPSLog;
-using Raldafen.Core;
-using Raldafen.Core.Log;
-using DataBase.DBOperate;
-using DataBase.TableModel;
 
 using View.Common;
 using View.BaseControl;
 using Raldafen.Controls;
-using View.BaseForm;
 using View.Profile;
 
 namespace View.P25TSystem

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Raldafen.Controls;
 
-using DataBase;
 
 using View.P25TSystem;
 using PpsLanguage.Properties;

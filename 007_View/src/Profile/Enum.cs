@@ -128,4 +128,15 @@ namespace View.Profile
         RadioCompatibleTrunkingMode = 129, //收发兼容模式/集群TG
     };
     #endregion
+
+    /// <summary>
+    /// The key strap option of a talk group (tabGroup_New.KeyStrapOption): a group pasted or added
+    /// takes Enhanced_Privacy (2), individual calls and sub groups take Clear (0).
+    /// </summary>
+    public enum KeyOptions
+    {
+        Clear = 0,
+        Secure = 1,
+        Enhanced_Privacy = 2,
+    }
 }

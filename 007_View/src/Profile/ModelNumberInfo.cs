@@ -32,6 +32,20 @@ namespace View.Profile
         /// <summary>Null for a single-band model.</summary>
         public RFBandTypeInfo SecondBandTypeInfo { get; set; }
 
+        /// <summary>The model's RF bands as its product code counts them: "S" single or "D" dual band, by band ID.</summary>
+        public MfgProductCode mfgProductCode
+        {
+            get
+            {
+                return new MfgProductCode()
+                {
+                    RFBandSingleDual = SecondBandTypeInfo == null ? "S" : "D",
+                    RFFirstBandTypeID = FirstBandTypeInfo == null ? 0 : FirstBandTypeInfo.ID,
+                    RFSecondBandTypeID = SecondBandTypeInfo == null ? 0 : SecondBandTypeInfo.ID,
+                };
+            }
+        }
+
         public string BandTypeDisplayName
         {
             get
@@ -94,5 +108,13 @@ namespace View.Profile
             string name;
             return map != null && map.TryGetValue(code, out name) ? name : code;
         }
+    }
+
+    /// <summary>The RF band part of a model's product code.</summary>
+    public class MfgProductCode
+    {
+        public string RFBandSingleDual { get; set; }
+        public int RFFirstBandTypeID { get; set; }
+        public int RFSecondBandTypeID { get; set; }
     }
 }

@@ -15,6 +15,8 @@ namespace View.Profile
         public string Name { get; set; }
         /// <summary>The same as Name.</summary>
         public string name { get { return Name; } set { Name = value; } }
+        /// <summary>The name menus show for the band; tabRFBandTypeInfo keeps only one name.</summary>
+        public string ShortName { get { return Name; } }
         public int MinFreq { get; set; }
         public int MaxFreq { get; set; }
         public string Comment { get; set; }
