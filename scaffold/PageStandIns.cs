@@ -13,22 +13,12 @@ namespace View.FrequencySetting { public class FreqSettingControl : System.Windo
 namespace View.FrequencySetting { public class FrequencyWindow : System.Windows.Forms.UserControl { } }
 namespace View.FunctionListSetting { public class FunctionSelectionControl : System.Windows.Forms.UserControl { } }
 namespace View.GeneralSetting { public class AlertToneSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.GeneralSetting { public class DisplayFormatSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.GeneralSetting { public class DutyStatusSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.GeneralSetting { public class EngineerParameterSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.GeneralSetting { public class KeyLEDSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.GeneralSetting { public class OORSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.GeneralSetting { public class RecvBacklightSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.GeneralSetting { public class TGHoldAndRemoveSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.GeneralSetting { public class VoiceDataMsgSettingWindow : System.Windows.Forms.UserControl { } }
 namespace View.GroupSetting { public class GroupSetting : System.Windows.Forms.UserControl { } }
 namespace View.GroupSetting { public class GroupingList : System.Windows.Forms.UserControl { } }
-namespace View.HomeScreen { public class HomeScreenSetting : System.Windows.Forms.UserControl { } }
 namespace View.LogLevelSetting { public class LogLevelSettingWindow : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSyetemTotal : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSystemResourceFuncPage : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TrunkingSystemWindow : System.Windows.Forms.UserControl { } }
-namespace View.PSAndDRTSetting { public class PSAndDrtSetting : System.Windows.Forms.UserControl { } }
 namespace View.Profile { public class ExportLogUI : System.Windows.Forms.UserControl { } }
 namespace View.Profile { public class ExportProfileUI : System.Windows.Forms.UserControl { public ExportProfileUI(bool multiple) { } } }
 namespace View.Profile { public class ImportProfileUI : System.Windows.Forms.UserControl { public ImportProfileUI(bool multiple) { } } }

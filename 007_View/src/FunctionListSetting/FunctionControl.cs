@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Raldafen.Controls;
 using PPSLog;
-using DataBase;
 
 using View.BaseControl;
 using View.Common;

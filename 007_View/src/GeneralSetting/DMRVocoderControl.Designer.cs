@@ -1,4 +1,3 @@
-using Parameter;
 
 namespace View.GeneralSetting
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using PPSLog;
-using DataBase;
-using Parameter;
 
 namespace View.GeneralSetting
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Raldafen.Controls;
-using Raldafen.ProfileHandler;
 using View.BaseControl;
 using PpsLanguage.Properties;
 

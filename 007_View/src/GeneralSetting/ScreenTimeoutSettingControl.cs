@@ -1,4 +1,3 @@
-using DataBase;
 using System;
 using System.Collections.Generic;
 using System.Data;

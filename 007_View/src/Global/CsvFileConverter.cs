@@ -54,6 +54,46 @@ namespace Global
         }
 
         /// <summary>
+        /// Reads a text file that holds several tables, such as the body of an EKF file. Each table
+        /// is a block of lines: its name alone on the first line, then its column names and rows as
+        /// readCsvFile reads them; a blank line ends the block. Trailing zero bytes (the padding of
+        /// a decrypted EKF body) are dropped.
+        /// </summary>
+        public static bool readTxtFile(string path, out List<DataTable> tables)
+        {
+            tables = new List<DataTable>();
+            try
+            {
+                if (!File.Exists(path))
+                    return false;
+                string text = File.ReadAllText(path, Encoding.Default).TrimEnd('\0').Replace("\r\n", "\n");
+                foreach (string block in text.Split(new string[] { "\n\n" }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    List<List<string>> lines = parse(block);
+                    if (lines.Count < 2)
+                        continue;
+                    DataTable dt = new DataTable(lines[0][0]);
+                    foreach (string name in lines[1])
+                        dt.Columns.Add(name);
+                    for (int i = 2; i < lines.Count; i++)
+                    {
+                        DataRow row = dt.NewRow();
+                        for (int j = 0; j < dt.Columns.Count && j < lines[i].Count; j++)
+                            row[j] = lines[i][j];
+                        dt.Rows.Add(row);
+                    }
+                    tables.Add(dt);
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.exceptionToLog(e);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Splits the text into lines of fields. Blank lines are skipped.
         /// </summary>
         private static List<List<string>> parse(string text)

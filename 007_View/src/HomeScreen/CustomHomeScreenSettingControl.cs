@@ -243,7 +243,10 @@ namespace View.HomeScreen
                 Bitmap logoImg = readImageFromFile(logoPath);
                 // Gives the logo the same DPI as the canvas, so DrawImage at a point keeps its
                 // pixel size instead of scaling it by the DPI ratio.
-                logoImg.SetResolution(saveImg.HorizontalResolution, saveImg.VerticalResolution);
+                // A bitmap made under Mono's libgdiplus has no resolution (0), which SetResolution
+                // refuses; then both have none and the logo keeps its pixel size anyway.
+                if (saveImg.HorizontalResolution > 0)
+                    logoImg.SetResolution(saveImg.HorizontalResolution, saveImg.VerticalResolution);
                 Image img = null;
                 // A logo-only layout stretches the logo over the whole 320x75 banner. The other
                 // layouts use a 75x75 square, which fits the gap left before text x 78 or after
@@ -303,7 +306,10 @@ namespace View.HomeScreen
             {
                 string dir = Path.GetDirectoryName(SaveImagePath);
                 if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
-                saveImg.Save(SaveImagePath);
+                // Image files go through FileStreams here and below: managed file access follows
+                // MONO_IOMAP's mapping of the backslash paths, which the native image codec does not.
+                using (FileStream stream = File.Create(SaveImagePath))
+                    saveImg.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
                 saveImg.Dispose();
                 preView.Image = readImageFromFile(SaveImagePath);
             }
@@ -403,7 +409,8 @@ namespace View.HomeScreen
         graphics.Save();
         graphics.Dispose();
         image.Dispose();
-        bitmap.Save(blackBgPath);
+        using (FileStream stream = File.Create(blackBgPath))
+            bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
         bitmap.Dispose();
         //保存刊头
         string logoPath = dbpath + @"\Logo.png";
@@ -473,10 +480,11 @@ namespace View.HomeScreen
         {
             Raldafen.PPSLog.Log.debug("readImageFromFile [{0}]", file);
             Bitmap aa = null;
-            // new Bitmap(file) keeps the file locked while the bitmap lives. Copying into a fresh
-            // bitmap and disposing the source frees the file, so it can then be overwritten or
-            // copied over, as Save does with Logo.png.
-            Bitmap photo = new Bitmap(file);
+            // A bitmap keeps its file open while it lives. Copying into a fresh bitmap and
+            // disposing the source frees the file, so it can then be overwritten or copied over, as
+            // Save does with Logo.png. The file is read through a FileStream, as above.
+            FileStream stream = File.OpenRead(file);
+            Bitmap photo = new Bitmap(stream);
             try
             {
             aa = new Bitmap(photo.Width, photo.Height);
@@ -491,6 +499,7 @@ namespace View.HomeScreen
                 // Runs a second time after the dispose inside try; calling Dispose again on the
                 // same bitmap does nothing more.
                 if (photo != null) photo.Dispose();
+                stream.Dispose();
             }
             return aa;
         }
@@ -506,7 +515,8 @@ namespace View.HomeScreen
             // Scales to exactly the given size and ignores the aspect ratio. The source resolution
             // is copied so that later drawing at a point keeps that size.
             System.Drawing.Bitmap b = new System.Drawing.Bitmap(imgToResize, size);
-            b.SetResolution(imgToResize.HorizontalResolution, imgToResize.VerticalResolution);
+            if (imgToResize.HorizontalResolution > 0)
+                b.SetResolution(imgToResize.HorizontalResolution, imgToResize.VerticalResolution);
             return b;
         }
 

@@ -3,8 +3,6 @@ using System.Data;
 using View.BaseControl;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using LogControl = Raldafen.Log.Log;
-using Raldafen.Log;
 using System.Drawing;
 
 namespace View.HomeScreen

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Control.SecureSetting;
 using Raldafen.Controls;
 using Raldafen.SQLite;
 using View.BaseControl;

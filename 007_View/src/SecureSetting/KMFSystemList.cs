@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
-using Raldafen.Cooperation;
 using View.Common;
 using System.Linq;
 using Raldafen.PPSLog;

@@ -94,11 +94,8 @@ namespace View.SecureSetting
             m_p25otarRow = p25OtarRow;
 
             textBoxControl_KMFIPAddress.Setting = m_kmfRow["KMFIPAddr"].ToString();
-            // The two port fields are crossed: the KMF UDP port control holds SubscriberOTARPort
-            // and the other control holds KMFUDPPort. Save crosses them back the same way, so a
-            // round trip keeps each column; change both places together or the ports swap.
-            numbericUpDownControl_KMFUDPPort.Value = Convert.ToInt32(m_kmfRow["SubscriberOTARPort"]);
-            numbericUpDownControl_SubOTARPort.Value = Convert.ToInt32(m_kmfRow["KMFUDPPort"]);
+            numbericUpDownControl_KMFUDPPort.Value = Convert.ToInt32(m_kmfRow["KMFUDPPort"]);
+            numbericUpDownControl_SubOTARPort.Value = Convert.ToInt32(m_kmfRow["SubscriberOTARPort"]);
             numbericUpDownControl_IndividualRSI.Value = Convert.ToInt32(m_p25otarRow["P25OTARRadioID"]);
             (comboBoxControl_NetworkAddressType.SettingComboBox as ComboBox).SelectedIndex = Convert.ToInt32(m_p25otarRow["NetworkAddrType"]);
             TextBoxControl_SUIPAddress.Setting = m_kmfRow["SubscriberIPAddr"].ToString();
@@ -196,8 +193,8 @@ namespace View.SecureSetting
         public override bool Save()
         {
             m_kmfRow["KMFIPAddr"] = textBoxControl_KMFIPAddress.Setting;
-            m_kmfRow["SubscriberOTARPort"] = Convert.ToInt32(numbericUpDownControl_KMFUDPPort.Value);
-            m_kmfRow["KMFUDPPort"] = Convert.ToInt32(numbericUpDownControl_SubOTARPort.Value);
+            m_kmfRow["KMFUDPPort"] = Convert.ToInt32(numbericUpDownControl_KMFUDPPort.Value);
+            m_kmfRow["SubscriberOTARPort"] = Convert.ToInt32(numbericUpDownControl_SubOTARPort.Value);
             m_kmfRow["SubscriberIPAddr"] = TextBoxControl_SUIPAddress.Setting;
             
 
