@@ -59,9 +59,6 @@ namespace View.BaseControl
             this.tableLayoutPanel1.Controls.Add(this.label_title, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.label_No, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.panel_point, 0, 0);
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 0F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // The column and row styles are set here: Mono cannot apply a TableLayoutPanel's
             // LayoutSettings from resources, and TitleNoWidth sizes column 1.
