@@ -2,7 +2,6 @@
 // StepMenuhandler.getProfileStepControl names and that is not in the build yet, so that the menu,
 // the profile editor and the page bases can compile while the pages are written. A page's line goes
 // as soon as its real class compiles; this file and its csproj line go when no line is left.
-namespace View.AlertTone { public class AlertToneTotalControl : System.Windows.Forms.UserControl { } }
 namespace View.Clone { public class M5CloneControl : System.Windows.Forms.UserControl { } }
 namespace View.Clone { public class M6CloneControl : System.Windows.Forms.UserControl { } }
 namespace View.DefaultProfileUpdate { public class CheckModelNoStep1 : System.Windows.Forms.UserControl { } }
@@ -13,8 +12,6 @@ namespace View.FrequencySetting { public class FreqSettingControl : System.Windo
 namespace View.FrequencySetting { public class FrequencyWindow : System.Windows.Forms.UserControl { } }
 namespace View.FunctionListSetting { public class FunctionSelectionControl : System.Windows.Forms.UserControl { } }
 namespace View.GeneralSetting { public class AlertToneSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.GroupSetting { public class GroupSetting : System.Windows.Forms.UserControl { } }
-namespace View.GroupSetting { public class GroupingList : System.Windows.Forms.UserControl { } }
 namespace View.LogLevelSetting { public class LogLevelSettingWindow : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSyetemTotal : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSystemResourceFuncPage : System.Windows.Forms.UserControl { } }
@@ -23,10 +20,7 @@ namespace View.Profile { public class ExportLogUI : System.Windows.Forms.UserCon
 namespace View.Profile { public class ExportProfileUI : System.Windows.Forms.UserControl { public ExportProfileUI(bool multiple) { } } }
 namespace View.Profile { public class ImportProfileUI : System.Windows.Forms.UserControl { public ImportProfileUI(bool multiple) { } } }
 namespace View.ProgramVersion { public class ProgramView : System.Windows.Forms.UserControl { } }
-namespace View.ProtocolSetting { public class ProtocolControl : System.Windows.Forms.UserControl { } }
-namespace View.ProtocolSetting { public class ProtocolList : System.Windows.Forms.UserControl { } }
 namespace View.SecureSetting { public class SecureSetting : System.Windows.Forms.UserControl { } }
 namespace View.SuperPassword { public class SuperPasswordControl : System.Windows.Forms.UserControl { } }
 namespace View.UserSetting { public class UserPwd : System.Windows.Forms.UserControl { } }
-namespace View.VoicePrompt { public class VoicePromptResourceControl : System.Windows.Forms.UserControl { } }
 namespace View.Zone { public class ZoneListControl : System.Windows.Forms.UserControl { } }

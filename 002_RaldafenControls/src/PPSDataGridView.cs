@@ -610,6 +610,16 @@ namespace Raldafen.Controls
                 }
                 else
                 {
+                    // Mono shows the raw value of a bound combo cell: show its item's DisplayMember.
+                    DataGridViewComboBoxColumn combo = e.ColumnIndex < 0 ? null : Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+                    if (combo != null && e.Value != null && combo.DataSource is System.Collections.IList && combo.ValueMember != "" && combo.DisplayMember != "")
+                        foreach (object item in (System.Collections.IList)combo.DataSource)
+                            if (Convert.ToString(item.GetType().GetProperty(combo.ValueMember).GetValue(item, null)) == e.Value.ToString())
+                            {
+                                e.Value = item.GetType().GetProperty(combo.DisplayMember).GetValue(item, null);
+                                e.FormattingApplied = true;
+                                break;
+                            }
                     base.OnCellFormatting(e);
                 }
         }

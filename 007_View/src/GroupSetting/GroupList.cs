@@ -133,16 +133,16 @@ namespace View.GroupSetting
                         CopyRow(dest, lis[0].Rows[i]);
 
                         // recover other colum
-                        dest["TwoTone"] = this.addrToString(ProtocolType.TwoTone, dest["TwoToneAddr"], true);
-                        dest["FiveTone"] = this.addrToString(ProtocolType.FiveSixTone, dest["FiveToneAddr"], true);
-                        dest["MDC"] = this.addrToString(ProtocolType.MDC1200, dest["MDCAddr"], true);
+                        dest["TwoTone"] = addrToString(ProtocolType.TwoTone, dest["TwoToneAddr"], true);
+                        dest["FiveTone"] = addrToString(ProtocolType.FiveSixTone, dest["FiveToneAddr"], true);
+                        dest["MDC"] = addrToString(ProtocolType.MDC1200, dest["MDCAddr"], true);
                         dest["UDC"] = string.IsNullOrEmpty( dest["UDCAddr"].ToString() ) ? 0 : 1;
 
-                        dest["DMR"] = this.addrToString(ProtocolType.DMR, dest["DMRAddr"], true);
-                        dest["P25"] = this.addrToString(ProtocolType.P25C, dest["P25Addr"], true);
-                        dest["P25Sub1"] = this.addrToString(ProtocolType.P25CSubGroup_TwoToneType1, dest["P25Sub1Addr"], true);
-                        dest["P25Sub2"] = this.addrToString(ProtocolType.P25CSubGroup_TwoToneType2, dest["P25Sub2Addr"], true);
-                        dest["P25Sub3"] = this.addrToString(ProtocolType.P25CSubGroup_UniAddr, dest["P25Sub3Addr"], true);
+                        dest["DMR"] = addrToString(ProtocolType.DMR, dest["DMRAddr"], true);
+                        dest["P25"] = addrToString(ProtocolType.P25C, dest["P25Addr"], true);
+                        dest["P25Sub1"] = addrToString(ProtocolType.P25CSubGroup_TwoToneType1, dest["P25Sub1Addr"], true);
+                        dest["P25Sub2"] = addrToString(ProtocolType.P25CSubGroup_TwoToneType2, dest["P25Sub2Addr"], true);
+                        dest["P25Sub3"] = addrToString(ProtocolType.P25CSubGroup_UniAddr, dest["P25Sub3Addr"], true);
 
                         // Each pasted row gets a fresh GroupID so it never collides with the
                         // copied group. A clashing name is replaced by the next free "Group" name,

@@ -6,7 +6,6 @@ using System.Data;
 
 using View.MenuBar;
 
-using DataBase;
 
 namespace View.GroupSetting
 {

@@ -6,12 +6,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Raldafen.Controls;
-using Raldafen.CPS;
-using Raldafen.CPS.Struct;
 using Raldafen.PPSLog;
 using View.BaseControl;
 using View.Common;
-using View.ConventionalProfileManager;
 using View.Profile;
 using View.Setting;
 

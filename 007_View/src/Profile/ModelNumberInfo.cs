@@ -62,13 +62,25 @@ namespace View.Profile
             get
             {
                 List<string> names = new List<string>();
-                foreach (ProtocolType p in new ProtocolType[] { ProtocolType.TwoTone, ProtocolType.FiveSixTone, ProtocolType.MDC1200,
-                    ProtocolType.DVOA, ProtocolType.DMR, ProtocolType.P25C, ProtocolType.P25T })
-                {
-                    if (isEnable(p)) names.Add(View.Common.Common.GetProtocolShortName(p));
-                }
+                foreach (ProtocolType p in GetProtocolList(false))
+                    names.Add(View.Common.Common.GetProtocolShortName(p));
                 return string.Join(", ", names);
             }
+        }
+
+        /// <summary>
+        /// The signalling protocols the model offers, in menu order; conventionalOnly leaves out
+        /// P25 trunking.
+        /// </summary>
+        public List<ProtocolType> GetProtocolList(bool conventionalOnly)
+        {
+            List<ProtocolType> list = new List<ProtocolType>();
+            foreach (ProtocolType p in new ProtocolType[] { ProtocolType.TwoTone, ProtocolType.FiveSixTone, ProtocolType.MDC1200,
+                ProtocolType.DVOA, ProtocolType.DMR, ProtocolType.P25C, ProtocolType.P25T })
+            {
+                if (isEnable(p) && !(conventionalOnly && p == ProtocolType.P25T)) list.Add(p);
+            }
+            return list;
         }
 
         public string HardwareDisplayName

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using Raldafen.Controls;
 using View.Common;
 using View.Profile;
-using View.ProtocolSetting.ProtocolProfilePropertyGrid;
 
 namespace View.ProtocolSetting
 {

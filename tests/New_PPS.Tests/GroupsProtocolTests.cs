@@ -1,0 +1,324 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Raldafen.Controls;
+using Raldafen.SQLite;
+using View.AddrBaseControl;
+using View.BaseControl;
+using View.GroupSetting;
+using View.MenuBar;
+using View.Profile;
+using View.ProtocolSetting;
+using Xunit;
+
+namespace New_PPS.Tests
+{
+    /// <summary>
+    /// "Protocol Parameter Setting" and "Group ID Setting" of a new profile, and the "Protocol List"
+    /// and "Grouping List" resource lists, built as the profile editor builds a page and driven as a
+    /// user drives them.
+    /// </summary>
+    public class GroupsProtocolTests : IClassFixture<DataRoot>
+    {
+        #region Driving the forms
+
+
+        /// <summary>
+        /// Runs the steps in order from a timer, which ticks in whatever message loop runs, the
+        /// modal dialogs' too: a step returns true once it has done its part. Clicks that open a
+        /// dialog are posted (Post), so that no step waits inside a dialog.
+        /// </summary>
+        private static void Drive(params Func<bool>[] steps)
+        {
+            int next = 0;
+            bool busy = false;
+            Exception failure = null;
+            DateTime deadline = DateTime.Now.AddSeconds(60);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (DateTime.Now > deadline && failure == null)
+                    failure = new TimeoutException("the steps stopped at step " + next);
+                if (failure != null)
+                {
+                    // Closing the dialogs ends their message loops, down to Drive's own.
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        open.Close();
+                    return;
+                }
+                if (busy || next >= steps.Length)
+                    return;
+                busy = true;
+                try
+                {
+                    if (steps[next]())
+                        next++;
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                busy = false;
+            };
+            timer.Start();
+            while (next < steps.Length && failure == null)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            timer.Dispose();
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                open.Close();
+            if (failure != null)
+                throw new Exception("step " + next + " failed", failure);
+        }
+
+        /// <summary>Runs an action that may open a dialog after the current step returns.</summary>
+        private static bool Later(Control c, Action action)
+        {
+            c.BeginInvoke(action);
+            return true;
+        }
+
+        private static bool Post(Control c)
+        {
+            c.BeginInvoke((MethodInvoker)(() => Click(c)));
+            return true;
+        }
+
+        /// <summary>Mouse down, click, mouse click and mouse up, in the order a left click raises them.</summary>
+        private static void Click(Control c)
+        {
+            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
+            Raise(c, "OnMouseDown", args);
+            Raise(c, "OnClick", EventArgs.Empty);
+            Raise(c, "OnMouseClick", args);
+            Raise(c, "OnMouseUp", args);
+        }
+
+        private static void Raise(Control c, string method, EventArgs args)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
+                .Invoke(c, new object[] { args });
+        }
+
+        /// <summary>A click on a grid cell, as the grid raises it.</summary>
+        private static bool PostCellClick(PPSDataGridView dgv, int row, string column)
+        {
+            dgv.BeginInvoke((MethodInvoker)(() =>
+            {
+                dgv.CurrentCell = dgv.Rows[row].Cells[column];
+                Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(dgv.Columns[column].Index, row));
+            }));
+            return true;
+        }
+
+        private static T Shown<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+        }
+
+        private static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
+        private static T Find<T>(Control root, string name = null) where T : Control
+        {
+            return All(root).OfType<T>().First(c => name == null || c.Name == name);
+        }
+
+        /// <summary>Answers the message box that shows text with its button named answer.</summary>
+        private static bool Answer(string text, string answer)
+        {
+            PPSMessageBox box = Shown<PPSMessageBox>();
+            if (box == null)
+                return false;
+            Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
+            if (answer == null)
+                box.Close();
+            else
+                Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
+            return true;
+        }
+
+        /// <summary>Presses a dialog's OK after doing its part (or with nothing to do).</summary>
+        private static Func<bool> InDialog<T>(Action<T> fill, string button = "btnOk") where T : Form
+        {
+            return () =>
+            {
+                T dialog = Shown<T>();
+                if (dialog == null)
+                    return false;
+                if (fill != null)
+                    fill(dialog);
+                Post(Find<Control>(dialog, button));
+                return true;
+            };
+        }
+
+        /// <summary>Picks a file in the open file dialog, as typing its path and pressing Open.</summary>
+        private static bool PickFile(string path)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible
+                && All(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Open"));
+            if (dialog == null)
+                return false;
+            All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Button open = All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open");
+            open.BeginInvoke((MethodInvoker)(() => open.PerformClick()));
+            return true;
+        }
+
+        private static Form Host(Control page)
+        {
+            Form host = new Form { ClientSize = new System.Drawing.Size(1000, 700) };
+            page.Dock = DockStyle.Fill;
+            host.Controls.Add(page);
+            host.Show();
+            Application.DoEvents();
+            return host;
+        }
+
+        #endregion
+
+        #region The profile and its pages
+
+        /// <summary>A profile of a shipped model, made as "Create New Profile" makes it.</summary>
+        private static string NewProfile()
+        {
+            string model = InitSet.Instance.AllEnableModelNumbers[0].ModelNumber;
+            string error = "";
+            Assert.True(new ProfileManagerBiz().PrepareNewDB(true, model, ref error), error);
+            return ProfileManagerBiz.NewProfilePath;
+        }
+
+        private static void DeleteProfile(string path)
+        {
+            InitSet.Instance.AllProfileInfos.RemoveAll(p => p.DBFileAbsolutePath == path);
+            File.Delete(path);
+            if (Directory.Exists(path.Replace(".db", "")))
+                Directory.Delete(path.Replace(".db", ""), true);
+        }
+
+        /// <summary>A step page as the editor builds it: from the menu id, on the profile's database.</summary>
+        private static BasePageControl Step(string id, string path)
+        {
+            BasePageControl page = StepMenuhandler.getProfileStepControl(id) as BasePageControl;
+            page.setProfileDB(new SQLiteDataBase(path));
+            page.SetModelNumberInfo(InitSet.FindModelInfoInAllModel(InitSet.Instance.AllProfileInfos.First(p => p.DBFileAbsolutePath == path).Model));
+            page.init();
+            return page;
+        }
+
+        /// <summary>A resource list as the editor's resource pane builds it.</summary>
+        private static BasePageControl Resource(string id, string path)
+        {
+            BasePageControl page = StepMenuhandler.getProfileStepControl(id) as BasePageControl;
+            page.TitleVisible = false;
+            page.setProfileDB(new SQLiteDataBase(path));
+            page.init();
+            page.setForResource();
+            return page;
+        }
+
+        private static DataTable Table(string path, string name)
+        {
+            return new SQLiteDataBase(path).GetTableByName(name);
+        }
+
+        #endregion
+
+        private static readonly ProtocolType[] Kinds = { ProtocolType.TwoTone, ProtocolType.FiveSixTone, ProtocolType.MDC1200,
+            ProtocolType.DVOA, ProtocolType.DMR, ProtocolType.P25C, ProtocolType.P25T };
+
+        private static Func<bool> AddProtocol(ProtocolList list, ProtocolType kind)
+        {
+            return () =>
+            {
+                Click(Find<Button>(list, "button_add"));
+                ContextMenuStrip menu = (ContextMenuStrip)typeof(ProtocolList).GetField("contextMenuStrip1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                menu.Items.OfType<ToolStripMenuItem>().Single(i => Convert.ToInt32(i.Tag) == (int)kind).PerformClick();
+                menu.Close();
+                return true;
+            };
+        }
+
+        [Fact]
+        public void ProtocolPage_AddsEditsAndDeletesEachKindAndSavesThem()
+        {
+            string path = NewProfile();
+            try
+            {
+                ProtocolControl page = (ProtocolControl)Step("Protocol Parameter Setting", path);
+                Form host = Host(page);
+                ProtocolList list = Find<ProtocolList>(page);
+                PPSDataGridView dgv = list.Dgv;
+                List<Func<bool>> steps = Kinds.Select(k => AddProtocol(list, k)).ToList();
+                steps.Add(() =>
+                {
+                    Assert.Equal(Kinds.Length, dgv.RowCount);
+                    // Each new row is current: its own parameter page shows.
+                    Assert.True(Find<P25CSetting>(page).Visible);
+                    // The MDC1200 protocol: its activity timeout.
+                    dgv.CurrentCell = dgv.Rows[2].Cells["Column_Alias"];
+                    Find<ParameterNumbericUpDownControl>(Find<MDCSetting>(page)).NumericUpDown.Value = 1200;
+                    // The DMR protocol: time slot 2.
+                    dgv.CurrentCell = dgv.Rows[4].Cells["Column_Alias"];
+                    Find<ParameterComboBoxControl>(Find<DMRSetting>(page), "comboBoxControl_repeaterSlot").SettingComboBox.SelectedIndex = 1;
+                    // The 2-Tone protocol: its minimum tone duration, and its alias.
+                    dgv.CurrentCell = dgv.Rows[0].Cells["Column_Alias"];
+                    Find<ParameterNumbericUpDownControl>(Find<TwoToneSetting>(page), "numbericUpDownControl_SignalDetectWaitTime").NumericUpDown.Value = 700;
+                    dgv.Rows[0].Cells["Column_Alias"].Value = "Paging";
+                    // The DVOA protocol goes.
+                    dgv.CurrentCell = dgv.Rows[3].Cells["Column_Alias"];
+                    dgv.Rows[3].Selected = true;
+                    return Post(Find<Button>(list, "button_delete"));
+                });
+                steps.Add(() => Answer("", "Yes"));
+                bool saved = false;
+                steps.Add(() =>
+                {
+                    Assert.Equal(Kinds.Length - 1, dgv.RowCount);
+                    return Later(page, () => saved = page.EnableExist(false));
+                });
+                steps.Add(() => saved);
+                Drive(steps.ToArray());
+                host.Close();
+
+                DataTable protocols = Table(path, "tabProtocolSetting");
+                Assert.Equal(new[] { 1, 2, 4, 5, 8, 9 }, protocols.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["ProtocolType"])).OrderBy(t => t));
+                Func<ProtocolType, string> id = k => protocols.Select("ProtocolType = " + (int)k)[0]["ID"].ToString();
+                Assert.Equal("Paging", protocols.Select("ProtocolType = 1")[0]["ProtocolName"]);
+                Assert.Equal("1200", Table(path, "tabMDCUDCSignaling").Select("ID = '" + id(ProtocolType.MDC1200) + "'")[0]["SignallingActivityTimeout"].ToString());
+                Assert.Equal("1", Table(path, "tabDMRRepeaterSetting").Select("ID = '" + id(ProtocolType.DMR) + "'")[0]["TimeSlot"].ToString());
+                Assert.Equal("700", Table(path, "tabTwoToneSignaling").Select("ID = '" + id(ProtocolType.TwoTone) + "'")[0]["MinToneDuration"].ToString());
+                Assert.Single(Table(path, "tabMDCUDCSignaling").Rows);
+                foreach (string t in new[] { "tabFiveToneSignaling", "tabFiveToneRepeaterSetting", "tabFiveToneFreqSets", "tabP25Signaling", "tabP25TSignaling" })
+                    Assert.Single(Table(path, t).Rows);
+
+                // Reopened, the page shows what was saved.
+                page = (ProtocolControl)Step("Protocol Parameter Setting", path);
+                host = Host(page);
+                dgv = Find<ProtocolList>(page).Dgv;
+                dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Column_ID"].Value.ToString() == id(ProtocolType.MDC1200)).Cells["Column_Alias"];
+                Assert.Equal(1200, Find<ParameterNumbericUpDownControl>(Find<MDCSetting>(page)).NumericUpDown.Value);
+                host.Close();
+            }
+            finally
+            {
+                DeleteProfile(path);
+            }
+        }
+    }
+}
