@@ -18,14 +18,26 @@ using Xunit;
 
 namespace New_PPS.Tests
 {
+    /// <summary>The pages share the display: these tests run alone, after the others.</summary>
+    [CollectionDefinition("GroupsProtocol", DisableParallelization = true)]
+    public class GroupsProtocolCollection { }
+
     /// <summary>
     /// "Protocol Parameter Setting" and "Group ID Setting" of a new profile, and the "Protocol List"
     /// and "Grouping List" resource lists, built as the profile editor builds a page and driven as a
     /// user drives them.
     /// </summary>
+    [Collection("GroupsProtocol")]
     public class GroupsProtocolTests : IClassFixture<DataRoot>
     {
+        public GroupsProtocolTests()
+        {
+            // As after the login: pages docked to fill keep the size their host gives them.
+            InitSet.AppStart = true;
+        }
+
         #region Driving the forms
+
 
 
         /// <summary>
@@ -44,6 +56,9 @@ namespace New_PPS.Tests
             {
                 if (DateTime.Now > deadline && failure == null)
                     failure = new TimeoutException("the steps stopped at step " + next);
+                Form left = next >= steps.Length ? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal) : null;
+                if (left != null && failure == null)
+                    failure = new InvalidOperationException("a dialog was left open: " + left.Text);
                 if (failure != null)
                 {
                     // Closing the dialogs ends their message loops, down to Drive's own.
@@ -252,6 +267,261 @@ namespace New_PPS.Tests
                 menu.Close();
                 return true;
             };
+        }
+
+        /// <summary>Adds protocols on "Protocol Parameter Setting" and saves the page.</summary>
+        private static void AddProtocols(string path, params ProtocolType[] kinds)
+        {
+            ProtocolControl page = (ProtocolControl)Step("Protocol Parameter Setting", path);
+            Form host = Host(page);
+            ProtocolList list = Find<ProtocolList>(page);
+            bool saved = false;
+            List<Func<bool>> steps = kinds.Select(k => AddProtocol(list, k)).ToList();
+            steps.Add(() => Later(page, () => saved = page.EnableExist(false)));
+            steps.Add(() => saved);
+            Drive(steps.ToArray());
+            host.Close();
+        }
+
+        /// <summary>Shows the tab of Group ID Setting whose funcBar label has the tag.</summary>
+        private static void Tab(GroupSetting page, int tag)
+        {
+            Click(All(Find<funcBar>(page)).OfType<Label>().Single(l => Convert.ToInt32(l.Tag) == tag));
+        }
+
+        private static Func<bool> SetDigit(decimal value)
+        {
+            return InDialog<DigitAddrForm>(f => Find<ParameterDigitAddrControl>(f).NumericUpDown.Value = value);
+        }
+
+        [Fact]
+        public void GroupPage_AddsEditsAndDeletesGroupsMembersGroupingsAndThePagerAndSavesThem()
+        {
+            string path = NewProfile();
+            try
+            {
+                AddProtocols(path, ProtocolType.TwoTone, ProtocolType.MDC1200, ProtocolType.DMR, ProtocolType.P25C);
+                GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
+                Form host = Host(page);
+                GroupList groups = Find<GroupList>(page);
+                PPSDataGridView gdgv = Find<PPSDataGridView>(groups);
+                MemberList members = Find<MemberList>(page);
+                PPSDataGridView mdgv = members.dgv;
+                PagerID pager = Find<PagerID>(page);
+                GroupingList groupings = Find<GroupingList>(page);
+                bool saved = false;
+                Drive(
+                    // Two groups through the "Add" dialog, the first with an MDC1200 TGID, and a third.
+                    () => Post(Find<Button>(groups, "button_add")),
+                    InDialog<NewGroupForm>(f =>
+                    {
+                        Find<ParameterTextBoxControl>(f, "textBoxControl_GroupAlias").SettingTextBox.Text = "Fire";
+                        Find<ParameterCheckBoxControl>(f, "checkBoxControl_MDC").SettingCheckBox.Checked = true;
+                        Find<ParameterDigitAddrControl>(f, "digitAddrControl_MDCAddr").NumericUpDown.Value = 57601;
+                    }),
+                    () => Post(Find<Button>(groups, "button_add")),
+                    InDialog<NewGroupForm>(f => Find<ParameterTextBoxControl>(f, "textBoxControl_GroupAlias").SettingTextBox.Text = "Police"),
+                    () => Post(Find<Button>(groups, "button_add")),
+                    InDialog<NewGroupForm>(null),
+                    // The second group: a DMR TGID and a 2-Tone address through their cells.
+                    () => gdgv.RowCount == 3 && PostCellClick(gdgv, 1, "Column_DMR"),
+                    SetDigit(202),
+                    () => PostCellClick(gdgv, 1, "Column_2Tone"),
+                    InDialog<TwoToneForm>(null),
+                    // The third group goes.
+                    () =>
+                    {
+                        gdgv.ClearSelection();
+                        gdgv.Rows[2].Selected = true;
+                        return Post(Find<Button>(groups, "button_delete"));
+                    },
+                    () => Answer("", "Yes"),
+                    // A grouping of the MDC1200 talk groups, with the first group ticked.
+                    () =>
+                    {
+                        Assert.Equal(2, gdgv.RowCount);
+                        Tab(page, 1);
+                        Click(Find<Button>(groupings, "button_add"));
+                        ContextMenuStrip menu = (ContextMenuStrip)typeof(GroupingList).GetField("contextMenuStrip1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(groupings);
+                        ToolStripMenuItem mdc = menu.Items.OfType<ToolStripMenuItem>().Single(i => Convert.ToInt32(i.Tag) == (int)ProtocolType.MDC1200);
+                        menu.Close();
+                        return Later(groupings, () => mdc.PerformClick());
+                    },
+                    InDialog<GroupingEditForm>(f => Find<PPSDataGridView>(Find<GroupList>(f)).Rows[0].Cells["Column_Select"].Value = true),
+                    // Two individual IDs, the second with an MDC1200 ID.
+                    () =>
+                    {
+                        Tab(page, 3);
+                        Click(Find<Button>(members, "button_add"));
+                        Click(Find<Button>(members, "button_add"));
+                        return PostCellClick(mdgv, 1, "Column_MemberMDC");
+                    },
+                    SetDigit(300),
+                    // The pager: its alias and its MDC1200 individual ID.
+                    () =>
+                    {
+                        Tab(page, 2);
+                        Find<ParameterTextBoxControl>(pager, "textBoxControl_PagerAlias").SettingTextBox.Text = "Unit 7";
+                        return Post(Find<ParameterButtonControl>(pager, "buttonControl_MDC").SettingButton);
+                    },
+                    SetDigit(77),
+                    () => Later(page, () => saved = page.EnableExist(false)),
+                    () => saved);
+                host.Close();
+
+                DataTable tabGroup = Table(path, "tabGroup_New");
+                Assert.Equal(new[] { "Fire", "Police" }, tabGroup.Rows.Cast<DataRow>().Select(r => r["GroupName"].ToString()).OrderBy(n => n));
+                DataRow fire = tabGroup.Select("GroupName = 'Fire'")[0], police = tabGroup.Select("GroupName = 'Police'")[0];
+                Assert.Equal("57601", fire["MDCAddr"].ToString());
+                Assert.Equal("202", police["DMRAddr"].ToString());
+                Assert.Equal("0,3305,5691", police["TwoToneAddr"].ToString());
+                DataTable grouping = Table(path, "tabGroupGrouping");
+                Assert.Equal(((int)ProtocolType.MDC1200).ToString(), ((DataRow)Assert.Single(grouping.Rows))["Type"].ToString());
+                Assert.Equal(fire["GroupID"].ToString(), ((DataRow)Assert.Single(Table(path, "tabGroupingOfGroup").Rows))["GroupID"].ToString());
+                DataTable tabMember = Table(path, "tabMember_New");
+                Assert.Equal(3, tabMember.Rows.Count);
+                Assert.Equal("Call 2", Assert.Single(tabMember.Select("MDCAddr = '300'"))["MemberName"]);
+                DataRow pagerRow = tabMember.Select("RadioNo = '99999'")[0];
+                Assert.Equal("Unit 7", pagerRow["MemberName"]);
+                Assert.Equal("77", pagerRow["MDCAddr"].ToString());
+
+                // Reopened, the pages show what was saved.
+                page = (GroupSetting)Step("Group ID Setting", path);
+                host = Host(page);
+                Assert.Equal(2, Find<PPSDataGridView>(Find<GroupList>(page)).RowCount);
+                Assert.Equal(2, Find<MemberList>(page).dgv.RowCount);
+                Assert.Equal("Unit 7", Find<ParameterTextBoxControl>(Find<PagerID>(page), "textBoxControl_PagerAlias").SettingTextBox.Text);
+                host.Close();
+            }
+            finally
+            {
+                DeleteProfile(path);
+            }
+        }
+
+        [Fact]
+        public void GroupPage_ImportsACsvOfGroupsAndLeavesOutRowsWithAddressesOutOfRange()
+        {
+            string path = NewProfile();
+            string csv = Path.Combine(Path.GetTempPath(), "groups_" + Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                AddProtocols(path, ProtocolType.MDC1200, ProtocolType.DMR);
+                // As the list exports itself: the relay "Always On" over two lines, the third
+                // row's MDC1200 TGID below the group range (57344-65535).
+                File.WriteAllText(csv, "TG Alias,Alert Mode,Relay Control,Background Color,MDC1200,DMR\r\n"
+                    + "Ambulance,Vibrate,\"Always\nOn\",Blue,57400,5000\r\n"
+                    + "Rescue,Tone,30 sec,Red,57401,\r\n"
+                    + "Bad,Tone,Off,Red,100,\r\n");
+                GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
+                Form host = Host(page);
+                GroupList groups = Find<GroupList>(page);
+                bool saved = false;
+                Drive(
+                    () => Post(Find<Button>(groups, "button_Import")),
+                    () => Shown<ImportFrom>() != null && Post(Find<Control>(Shown<ImportFrom>(), "btnBrowse")),
+                    () => PickFile(csv),
+                    () => Find<Control>(Shown<ImportFrom>(), "btnOk").Enabled && Post(Find<Control>(Shown<ImportFrom>(), "btnOk")),
+                    () => Answer("2 item(s) successfully imported.There are some errors:", "OK"),
+                    () => Later(page, () => saved = page.EnableExist(false)),
+                    () => saved);
+                host.Close();
+
+                DataTable tabGroup = Table(path, "tabGroup_New");
+                Assert.Equal(new[] { "Ambulance", "Rescue" }, tabGroup.Rows.Cast<DataRow>().Select(r => r["GroupName"].ToString()).OrderBy(n => n));
+                DataRow ambulance = tabGroup.Select("GroupName = 'Ambulance'")[0], rescue = tabGroup.Select("GroupName = 'Rescue'")[0];
+                Assert.Equal(new[] { "2", "65535", "2", "57400", "57400", "5000" },
+                    new[] { "AlertMode", "Relay", "BackgroundColor", "MDCAddr", "UDCAddr", "DMRAddr" }.Select(c => ambulance[c].ToString()));
+                Assert.Equal(new[] { "1", "30", "4", "57401", "" },
+                    new[] { "AlertMode", "Relay", "BackgroundColor", "MDCAddr", "DMRAddr" }.Select(c => rescue[c].ToString()));
+            }
+            finally
+            {
+                File.Delete(csv);
+                DeleteProfile(path);
+            }
+        }
+
+        [Fact]
+        public void ProtocolPage_FlagsADetectGapAboveTheSystemGapAndDoesNotSave()
+        {
+            string path = NewProfile();
+            try
+            {
+                ProtocolControl page = (ProtocolControl)Step("Protocol Parameter Setting", path);
+                Form host = Host(page);
+                P25CSetting p25 = Find<P25CSetting>(page);
+                bool? saved = null;
+                Drive(
+                    AddProtocol(Find<ProtocolList>(page), ProtocolType.P25C),
+                    () =>
+                    {
+                        // The Rx gap must not exceed the system's gap between two tone addresses.
+                        Find<ParameterNumbericUpDownControl>(p25, "numbericUpDownControl_tg2").NumericUpDown.Value = 1000;
+                        Find<ParameterNumbericUpDownControl>(p25, "numbericUpDownControl_gap").NumericUpDown.Value = 2000;
+                        return Later(page, () => saved = page.EnableExist(true));
+                    },
+                    () => Answer("must be smaller than", "OK"),
+                    () => saved == false);
+                host.Close();
+                Assert.Empty(Table(path, "tabProtocolSetting").Rows);
+                Assert.Empty(Table(path, "tabP25Signaling").Rows);
+            }
+            finally
+            {
+                DeleteProfile(path);
+            }
+        }
+
+        [Fact]
+        public void ResourceLists_ApplyTheirCurrentRowToTheStep()
+        {
+            string path = NewProfile();
+            try
+            {
+                AddProtocols(path, ProtocolType.MDC1200, ProtocolType.DMR);
+                // A talk group with an MDC1200 TGID and a grouping of it.
+                GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
+                Form host = Host(page);
+                GroupingList groupings = Find<GroupingList>(page);
+                bool saved = false;
+                Drive(
+                    () => Post(Find<Button>(Find<GroupList>(page), "button_add")),
+                    InDialog<NewGroupForm>(f => Find<ParameterCheckBoxControl>(f, "checkBoxControl_MDC").SettingCheckBox.Checked = true),
+                    () =>
+                    {
+                        Tab(page, 1);
+                        Click(Find<Button>(groupings, "button_add"));
+                        ContextMenuStrip menu = (ContextMenuStrip)typeof(GroupingList).GetField("contextMenuStrip1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(groupings);
+                        ToolStripMenuItem mdc = menu.Items.OfType<ToolStripMenuItem>().Single(i => Convert.ToInt32(i.Tag) == (int)ProtocolType.MDC1200);
+                        menu.Close();
+                        return Later(groupings, () => mdc.PerformClick());
+                    },
+                    InDialog<GroupingEditForm>(f => Find<PPSDataGridView>(Find<GroupList>(f)).Rows[0].Cells["Column_Select"].Value = true),
+                    () => Later(page, () => saved = page.EnableExist(false)),
+                    () => saved);
+                host.Close();
+
+                foreach (string id in new[] { "Protocol List", "Grouping List" })
+                {
+                    BasePageControl list = Resource(id, path);
+                    host = Host(list);
+                    PPSDataGridView dgv = Find<PPSDataGridView>(list);
+                    Assert.True(dgv.ReadOnly);
+                    List<string> applied = new List<string>();
+                    list.ApplyRowChangedEventHandler += (tab, key) => applied.Add(tab + ":" + key);
+                    dgv.CurrentCell = dgv.Rows[dgv.RowCount - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    dgv.AppliedMenuItem.PerformClick();
+                    host.Close();
+                    string table = id == "Protocol List" ? "tabProtocolSetting" : "tabGroupGrouping";
+                    DataTable rows = Table(path, table);
+                    Assert.Equal(new[] { table + ":" + rows.Rows[rows.Rows.Count - 1][id == "Protocol List" ? "ID" : "GroupingID"] }, applied);
+                }
+            }
+            finally
+            {
+                DeleteProfile(path);
+            }
         }
 
         [Fact]

@@ -370,7 +370,8 @@ namespace View.GroupSetting
         {
             if (string.IsNullOrWhiteSpace(value))
                 return 0;
-            string strData = value.Trim();
+            // relayToDisplay breaks "Always On" over two lines.
+            string strData = value.Trim().Replace("\n", " ");
             int relay = 0;
             if (strData.Equals("Off", StringComparison.OrdinalIgnoreCase) 
                 || strData.Equals("Always On", StringComparison.OrdinalIgnoreCase))

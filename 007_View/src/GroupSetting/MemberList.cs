@@ -216,6 +216,14 @@ namespace View.GroupSetting
                 hasDMR = GroupList.hadRow(tabProtocol, String.Format("ProtocolType = '{0}'", (int)ProtocolType.DMR));
                 hasP25 = GroupList.hadRow(tabProtocol, String.Format("ProtocolType = '{0}'", (int)ProtocolType.P25C));
             }
+            // The alert columns list their choices as the talk group list does; paste and import
+            // read them back from these data sources.
+            Column_MemberAlertMode.Items.Clear();
+            Column_MemberAlertMode.DisplayMember = Column_MemberAlertTone.DisplayMember = Column_MemberBackgroundColor.DisplayMember = "Name";
+            Column_MemberAlertMode.ValueMember = Column_MemberAlertTone.ValueMember = Column_MemberBackgroundColor.ValueMember = "Value";
+            Column_MemberAlertMode.DataSource = NameValueVModel.AlertModeData();
+            Column_MemberAlertTone.DataSource = NameValueVModel.AlertToneData(m_profileDB.ConnectionString);
+            Column_MemberBackgroundColor.DataSource = NameValueVModel.BackgroundColorData();
             Column_Member2Tone.Visible = false;
             Column_Member5Tone.Visible = has5tone;
             Column_MemberMDC.Visible = hasMDC542;
