@@ -72,6 +72,16 @@ INSERT INTO tabTwoToneTable VALUES('3', 600, 1000, 0, 3000, 0, 8000, 0, 5000, 20
 INSERT INTO tabTwoToneTable VALUES('4', 600, 1000, 0, 3000, 0, 8000, 0, 5000, 200, 3500, 400);
 CREATE TABLE tabTwoToneTableGroup (ToneTableID VARCHAR(8), ToneGroupID INTEGER, ToneGroupName VARCHAR(32));
 CREATE TABLE tabTwoToneTableFreqSets (ToneTableID VARCHAR(8), ToneGroupID INTEGER, ToneFreq INTEGER);
+-- One 2-Tone table of two groups (frm2ToneTableGroup, the address dialogs' tone picker); the
+-- frequencies are in 0.1 Hz.
+INSERT INTO tabTwoToneTableGroup VALUES('1', 1, 'Group 1');
+INSERT INTO tabTwoToneTableGroup VALUES('1', 2, 'Group 2');
+INSERT INTO tabTwoToneTableFreqSets VALUES('1', 1, 3305);
+INSERT INTO tabTwoToneTableFreqSets VALUES('1', 1, 3492);
+INSERT INTO tabTwoToneTableFreqSets VALUES('1', 1, 3689);
+INSERT INTO tabTwoToneTableFreqSets VALUES('1', 2, 5691);
+INSERT INTO tabTwoToneTableFreqSets VALUES('1', 2, 6011);
+INSERT INTO tabTwoToneTableFreqSets VALUES('1', 2, 6352);
 -- 5-Tone presets by table ID (FiveToneSetting: the first row stands in for a missing one); the
 -- frequencies are in 0.1 Hz.
 CREATE TABLE tabFiveToneTable (ID VARCHAR(8), SrcIdTxFlag INTEGER, Link2TxType INTEGER, AckTxType INTEGER, NormalDigitTxDur INTEGER, FirstSrcIdTxDur INTEGER, FirstDestIdTxDur INTEGER, LinkrTxDur INTEGER, Link2TxDur INTEGER, LinkaTxDur INTEGER, LeadOutTxDur INTEGER, NoSigActTimeout INTEGER, ACKWaitTimeout INTEGER, RxToneGap INTEGER, RxTimeout INTEGER, ACKWaitFlag INTEGER, DigitNum INTEGER, ToneDigit1 INTEGER, ToneDigit2 INTEGER, ToneDigit3 INTEGER, ToneDigit4 INTEGER, ToneDigit5 INTEGER, ToneDigit6 INTEGER, ToneDigit7 INTEGER, RepeaterAccessTxType INTEGER, FirstRepeaterIdTxDuration INTEGER, Tonelink1TxDuration INTEGER);
