@@ -8,7 +8,6 @@ namespace View.Clone { public class M6CloneControl : System.Windows.Forms.UserCo
 namespace View.DefaultProfileUpdate { public class CheckModelNoStep1 : System.Windows.Forms.UserControl { } }
 namespace View.DefaultProfileUpdate { public class CreateMultiU3dbStep1 : System.Windows.Forms.UserControl { } }
 namespace View.DetailReport { public class DetailReportControl : System.Windows.Forms.UserControl { } }
-namespace View.DeviceConnection { public class DeviceConnectionWindow : System.Windows.Forms.UserControl { } }
 namespace View.FrequencySetting { public class FreqSettingControl : System.Windows.Forms.UserControl { } }
 namespace View.FrequencySetting { public class FrequencyWindow : System.Windows.Forms.UserControl { } }
 namespace View.FunctionListSetting { public class FunctionSelectionControl : System.Windows.Forms.UserControl { } }
@@ -24,7 +23,6 @@ namespace View.GeneralSetting { public class VoiceDataMsgSettingWindow : System.
 namespace View.GroupSetting { public class GroupSetting : System.Windows.Forms.UserControl { } }
 namespace View.GroupSetting { public class GroupingList : System.Windows.Forms.UserControl { } }
 namespace View.HomeScreen { public class HomeScreenSetting : System.Windows.Forms.UserControl { } }
-namespace View.LogLevelSetting { public class LogLevelSettingWindow : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSyetemTotal : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSystemResourceFuncPage : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TrunkingSystemWindow : System.Windows.Forms.UserControl { } }
@@ -32,12 +30,14 @@ namespace View.PSAndDRTSetting { public class PSAndDrtSetting : System.Windows.F
 namespace View.Profile { public class ExportLogUI : System.Windows.Forms.UserControl { } }
 namespace View.Profile { public class ExportProfileUI : System.Windows.Forms.UserControl { public ExportProfileUI(bool multiple) { } } }
 namespace View.Profile { public class ImportProfileUI : System.Windows.Forms.UserControl { public ImportProfileUI(bool multiple) { } } }
+namespace View.Profile { public class ProfileListUI : System.Windows.Forms.UserControl { public ProfileListUI(EntryType entryType) { } } }
+namespace View.Profile { public class SelectNewModelNumberControl : System.Windows.Forms.UserControl { } }
 namespace View.ProgramVersion { public class ProgramView : System.Windows.Forms.UserControl { } }
 namespace View.ProtocolSetting { public class ProtocolControl : System.Windows.Forms.UserControl { } }
 namespace View.ProtocolSetting { public class ProtocolList : System.Windows.Forms.UserControl { } }
+namespace View.ReadDevice { public class ReadProfileFromDeviceControl : System.Windows.Forms.UserControl { } }
 namespace View.SecureSetting { public class SecureSetting : System.Windows.Forms.UserControl { } }
 namespace View.SuperPassword { public class SuperPasswordControl : System.Windows.Forms.UserControl { } }
 namespace View.UserGroupInformationSetting { public class UserGroupInformationWindow : System.Windows.Forms.UserControl { } }
-namespace View.UserSetting { public class UserPwd : System.Windows.Forms.UserControl { } }
 namespace View.VoicePrompt { public class VoicePromptResourceControl : System.Windows.Forms.UserControl { } }
 namespace View.Zone { public class ZoneListControl : System.Windows.Forms.UserControl { } }

@@ -39,7 +39,7 @@ namespace New_PPS {
             statusbar1.init();
             statusbar1.trunkingImportEventHandler += new TrunkingImportEvent(statusbar1_trunkingImportEventHandler);
             MainMenuHandler.Instance.init(this);
-            menubar_Func.addMemuList(MainMenuHandler.Instance.getMenuList(), MenuStyle.Root, MainMenuHandler.Instance, false);
+            menubar_Func.addMemuList(MainMenuHandler.Instance.getMenuList(), MenuStyle.MenuStyle_MainMenu, MainMenuHandler.Instance, false);
             MainMenuHandler.Instance.StartFunc(new FuncMenuItem("Welcome",""));
 
             if (SystemInformation.HighContrast) {

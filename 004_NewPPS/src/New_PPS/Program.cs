@@ -405,9 +405,13 @@ namespace New_PPS
             foreach (Process p in ps) {
                 //根据进程ID排除当前进程
                 if (p.Id != process.Id) {
+                    // A process that ended after GetProcesses has no name left to read; it is
+                    // no running copy.
+                    string name;
+                    try { name = p.ProcessName; } catch (InvalidOperationException) { continue; }
                     // Matching is by process name only, and the first match wins. When this
                     // returns true, Main does nothing more.
-                    if (p.ProcessName == process.ProcessName) {
+                    if (name == process.ProcessName) {
                         //如果满足条件则把当前已经打开的进程窗口激活。  
                         SetForegroundWindow(p.MainWindowHandle);
                         return true;

@@ -392,6 +392,14 @@ namespace View.MenuBar
                 return new View.VoicePrompt.VoicePromptResourceControl();            
   
             
+            //Create profile. "Import Data From Excel" has no page.
+            if (Id == "Create New Profile")
+                return new View.Profile.SelectNewModelNumberControl();
+            if (Id == "Copy from the Existing Profile")
+                return new View.Profile.ProfileListUI(EntryType.CreateOrgByCopy);
+            if (Id == "Read Profile from Device")
+                return new View.ReadDevice.ReadProfileFromDeviceControl();
+
             //Program
             if (Id == "DetailReportAndProgram")
                 return new View.ProgramVersion.ProgramView();

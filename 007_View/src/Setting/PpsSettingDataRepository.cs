@@ -83,6 +83,28 @@ namespace View.Setting
             return db.SaveDataTableEx(users);
         }
 
+        /// <summary>Deletes the account with the ID.</summary>
+        public bool DeleteUserPwd(string userId)
+        {
+            SQLiteDataBase db = open();
+            DataTable users = db.GetTableByName(UserTable);
+            DataRow row = users.Rows.Cast<DataRow>().FirstOrDefault(r => r["LoginUserId"].ToString() == userId);
+            if (row == null) return false;
+            row.Delete();
+            return db.SaveDataTableEx(users);
+        }
+
+        /// <summary>Records now as the last login of the account with the ID.</summary>
+        public bool UpdateLastLoginTime(string userId)
+        {
+            SQLiteDataBase db = open();
+            DataTable users = db.GetTableByName(UserTable);
+            DataRow row = users.Rows.Cast<DataRow>().FirstOrDefault(r => r["LoginUserId"].ToString() == userId);
+            if (row == null) return false;
+            row["SysLastestLoginDateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            return db.SaveDataTableEx(users);
+        }
+
         /// <summary>The connection type, a PPSConnType value.</summary>
         public int GetConnType()
         {

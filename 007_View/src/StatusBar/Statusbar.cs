@@ -131,14 +131,14 @@ namespace View.StatusBar
             imageButton_reference.ButtonStatus = ButtonStatus.Normal;
             // Removing the handlers first keeps exactly one subscription per handler across
             // repeated clicks, since removing an absent handler does nothing in .NET.
-            RadioReference.RadioReferenceStarter.Instance().AgencyImportEventHandler -= Statusbar_AgencyImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().trunkingImportEventHandler -= Statusbar_trunkingImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().ConventionalImportEventHandler -= Statusbar_ConventionalImportEventHandler;
+            RadioReferenceStarter.Instance().AgencyImportEventHandler -= Statusbar_AgencyImportEventHandler;
+            RadioReferenceStarter.Instance().trunkingImportEventHandler -= Statusbar_trunkingImportEventHandler;
+            RadioReferenceStarter.Instance().ConventionalImportEventHandler -= Statusbar_ConventionalImportEventHandler;
 
-            RadioReference.RadioReferenceStarter.Instance().AgencyImportEventHandler += Statusbar_AgencyImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().trunkingImportEventHandler += Statusbar_trunkingImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().ConventionalImportEventHandler += Statusbar_ConventionalImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().start(false);
+            RadioReferenceStarter.Instance().AgencyImportEventHandler += Statusbar_AgencyImportEventHandler;
+            RadioReferenceStarter.Instance().trunkingImportEventHandler += Statusbar_trunkingImportEventHandler;
+            RadioReferenceStarter.Instance().ConventionalImportEventHandler += Statusbar_ConventionalImportEventHandler;
+            RadioReferenceStarter.Instance().start(false);
         }
 
         /// <summary>
