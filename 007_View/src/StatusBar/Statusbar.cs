@@ -23,6 +23,8 @@ namespace View.StatusBar
             // The direct call below sets the initial state, because no device-change event may
             // fire before the control is first shown.
             U3DeviceList.Instance.DeviceChange += new DeviceChangeHandler(Instance_DeviceChange);
+            // The device list outlives the window: a closed status bar takes no more changes.
+            Disposed += (s, e) => U3DeviceList.Instance.DeviceChange -= Instance_DeviceChange;
             Instance_DeviceChange(null,null);
         }
         public event TrunkingImportEvent trunkingImportEventHandler = null;
