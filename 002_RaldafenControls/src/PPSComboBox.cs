@@ -10,8 +10,8 @@ namespace Raldafen.Controls
     [ComVisible(false)]
     public class PPSComboBox : System.Windows.Forms.ComboBox, ILocalization, IControlLayout
     {
-        // Made here, before the base constructor, which under Mono already raises
-        // OnDropDownStyleChanged (it sets DropDownStyle).
+        // Made here, before the base constructor runs: under Mono, ComboBox's constructor sets
+        // DropDownStyle, which calls OnDropDownStyleChanged below.
         TextBox _textbox = new TextBox();
         bool _isReadOnly;
 
