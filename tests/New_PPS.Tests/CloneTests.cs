@@ -20,7 +20,6 @@ namespace New_PPS.Tests
     /// layouts the readers take (intM5Name, intM6Name) is cloned on the page the step menu builds,
     /// as a user does it (file, model, Clone, OK), into a new profile of the data root.
     /// </summary>
-    [Collection("Clone")]
     public class CloneTests : IClassFixture<DataRoot>, IDisposable
     {
         private readonly List<string> m_before;
