@@ -16,7 +16,7 @@ namespace New_PPS.Tests
     /// The profile editor and its Basic Information and Frequency steps, run as a user runs them
     /// on a profile made as "Create New Profile" makes one.
     /// </summary>
-    public class EditorTests : IClassFixture<DataRoot>, IDisposable
+    public partial class EditorTests : IClassFixture<DataRoot>, IDisposable
     {
         private readonly string m_dir;
 
@@ -28,8 +28,12 @@ namespace New_PPS.Tests
 
         public void Dispose()
         {
+            RemoveProfiles();
             Directory.Delete(m_dir, true);
         }
+
+        /// <summary>Closes and deletes the profiles a test made (EditorStepTests.cs).</summary>
+        partial void RemoveProfiles();
 
         #region Driving the forms
 
@@ -133,7 +137,10 @@ namespace New_PPS.Tests
             if (box == null)
                 return false;
             Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
-            Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
+            if (answer == null)
+                box.Close();
+            else
+                Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
             return true;
         }
 
@@ -179,5 +186,6 @@ namespace New_PPS.Tests
             Assert.Equal(new[] { "Police", "155.47500" }, sheet.GetRow(2).Cells.Select(c => c.StringCellValue));
             Assert.Null(sheet.GetRow(3));
         }
+
     }
 }
