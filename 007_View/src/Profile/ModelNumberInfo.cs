@@ -88,6 +88,15 @@ namespace View.Profile
             return info == null ? "" : info.BandTypeDisplayName;
         }
 
+        /// <summary>
+        /// Whether the model's channels may also be 20 kHz wide, besides 12.5 and 25 kHz. The
+        /// reference data holds no model that does.
+        /// </summary>
+        public bool isSupportBandWidth20KHz()
+        {
+            return false;
+        }
+
         private bool isEnable(ProtocolType p)
         {
             switch (p)
