@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using PpsLanguage.Properties;
 using Raldafen.Controls;
 using Raldafen.SQLite;
 using View.BaseControl;
 using View.EditProfileUI;
+using View.FrequencySetting;
 using View.Profile;
 using View.UserGroupInformationSetting;
 using Xunit;
@@ -21,6 +23,14 @@ namespace New_PPS.Tests
 
         partial void RemoveProfiles()
         {
+            // Closing saves the open step; a test that failed may leave a value that is refused.
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (PPSMessageBox box in Application.OpenForms.OfType<PPSMessageBox>().ToList())
+                    box.Close();
+            };
+            closer.Start();
             foreach (string path in m_profiles)
             {
                 EditProfileController.Instance().closeProfileEditUI(path);
@@ -28,6 +38,7 @@ namespace New_PPS.Tests
                 File.Delete(path);
                 if (Directory.Exists(path.Replace(".db", ""))) Directory.Delete(path.Replace(".db", ""), true);
             }
+            closer.Dispose();
         }
 
         /// <summary>A profile of the first shipped model, made as "Create New Profile" makes it.</summary>
@@ -58,6 +69,58 @@ namespace New_PPS.Tests
         private static DataTable Table(string path, string table)
         {
             return new SQLiteDataBase(path).ExcDataTable("select * from " + table, table);
+        }
+
+        /// <summary>Opens the profile and walks with Next to the Conventional Frequency Setting step.</summary>
+        private static FreqSettingControl OpenFrequencies(string path, out EditProfileForm form)
+        {
+            form = Open(path);
+            while (Find<Label>(form, "label_title").Text != "Conventional Frequency Setting")
+            {
+                Click(Tool(form, "toolBarImageButton_next"));
+                Application.DoEvents();
+            }
+            return Find<FreqSettingControl>(form);
+        }
+
+        /// <summary>
+        /// Types text into a cell as a user does, through the cell's editing control, and returns
+        /// the message the grid shows for it (null for none).
+        /// </summary>
+        private static string Type(DataGridView dgv, int row, string column, string text)
+        {
+            dgv.CurrentCell = dgv.Rows[row].Cells[column];
+            Assert.True(dgv.BeginEdit(true));
+            Control editor = dgv.EditingControl;
+            if (editor is NumericUpDownEditingControl)
+            {
+                Raise(editor, "OnGotFocus", EventArgs.Empty);
+                editor = editor.Controls.OfType<TextBox>().Single();
+            }
+            editor.Text = text;
+            string message = null;
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (PPSMessageBox box in Application.OpenForms.OfType<PPSMessageBox>().ToList())
+                {
+                    message = string.Join(" ", All(box).OfType<PPSLabel>().Select(l => l.Text));
+                    box.Close();
+                }
+            };
+            closer.Start();
+            // Leaving the box, as the user does, corrects an entry out of range and says so.
+            if (dgv.EditingControl is NumericUpDownEditingControl)
+                Raise(dgv.EditingControl, "OnLostFocus", EventArgs.Empty);
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            dgv.EndEdit();
+            dgv.CurrentCell = dgv.Rows[row].Cells["Column_Flag"];
+            closer.Dispose();
+            return message;
         }
 
         /// <summary>
@@ -148,6 +211,97 @@ namespace New_PPS.Tests
                 () => Answer("The User Group Name can not be left blank!", LKeyU4.P_61_Confirm));
             Assert.Equal("Rescue", Table(path, "tabOrganization_New").Rows[0]["OrgName"]);
             name.SettingTextBox.Text = "Rescue";
+        }
+
+        /// <summary>
+        /// Conventional Frequency Setting: three frequencies added, two named and tuned, one
+        /// deleted; a frequency outside the model's band is refused with a message and the old
+        /// one kept; Save stores the two in the profile.
+        /// </summary>
+        [Fact]
+        public void Frequencies_AreAddedEditedDeletedAndStored_OneOutOfBandRefused()
+        {
+            string path = NewProfile();
+            EditProfileForm form;
+            FreqSettingControl page = OpenFrequencies(path, out form);
+            PPSDataGridView dgv = page.dgv;
+            Button add = Find<Button>(page, "button_add");
+            for (int i = 0; i < 3; i++)
+                Click(add);
+            Assert.Equal(3, dgv.RowCount);
+            Assert.Null(Type(dgv, 0, "Column_Alias", "Fire"));
+            Assert.Null(Type(dgv, 0, "Column_RxFreq", "151.25"));
+            Assert.Null(Type(dgv, 1, "Column_Alias", "Police"));
+            Assert.Null(Type(dgv, 1, "Column_RxFreq", "155.475"));
+            Assert.Contains("not in the valid range", Type(dgv, 1, "Column_RxFreq", "460.125"));
+            Assert.Equal("155.47500", dgv.Rows[1].Cells["Column_RxFreq"].FormattedValue);
+            dgv.ClearSelection();
+            dgv.Rows[2].Selected = true;
+            Drive(
+                () => { Post(Find<Button>(page, "button_delete")); return true; },
+                () => Answer(LKeyU4.P_12_QueryDelete, LKeyU4.P_70_Yes),
+                () => { Post(Tool(form, "toolBarImageButton_save")); return true; },
+                () => Answer(LKeyU4.P_16_SaveSuccess, null));
+
+            DataTable stored = Table(path, "tabConvFreqList");
+            Assert.Equal(new[] { "Fire 151250000", "Police 155475000" },
+                stored.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["RxFreq"]).OrderBy(n => n));
+        }
+
+        /// <summary>
+        /// The Frequency list goes out as CSV through its Export button and a RadioReference.com
+        /// CSV comes in through Import: the rows in the model's band are offered, picked and
+        /// added, the one outside it is not.
+        /// </summary>
+        [Fact]
+        public void Frequencies_ExportToCsvAndImportARadioReferenceCsv()
+        {
+            string path = NewProfile();
+            EditProfileForm form;
+            FreqSettingControl page = OpenFrequencies(path, out form);
+            Click(Find<Button>(page, "button_add"));
+            Type(page.dgv, 0, "Column_Alias", "Fire");
+            string exported = Path.Combine(m_dir, "Conventional_Frequency_List.csv");
+            string rr = Path.Combine(m_dir, "rr.csv");
+            File.WriteAllText(rr, "Frequency Output,Frequency Input,FCC Callsign,Agency/Category,Description,Alpha Tag,PL Tone,Mode,Class,Tag\r\n"
+                + "154.4300,,KAB123,Fire,Fire Dispatch,FD Dispatch,123.0 PL,FM,BM,Fire Dispatch\r\n"
+                + "460.1250,,KAB124,Police,Police Main,PD Main,127.3 PL,FM,BM,Law Dispatch\r\n"
+                + "155.7000,,KAB125,EMS,EMS Operations,EMS Ops,,FM,BM,EMS-Tac\r\n");
+            Drive(
+                () => { Post(Find<Button>(page, "button_Export")); return true; },
+                () => PickFile(exported, "Save"),
+                () => Answer("Export Success!", LKeyU4.P_61_Confirm));
+            string csv = File.ReadAllText(exported);
+            Assert.Contains("Frequency Alias", csv);
+            Assert.Contains("Fire", csv);
+            Assert.Contains("136.00000", csv);
+
+            Raise(Find<Button>(page, "button_Import"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(FreqSettingControl).GetField("contextMenuStrip1",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(page);
+            ToolStripItem fromRR = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Import .csv from RadioReference.com");
+            menu.Close();
+            Drive(
+                () => { page.BeginInvoke((MethodInvoker)(() => fromRR.PerformClick())); return true; },
+                () => PickFile(rr, "Open"),
+                () =>
+                {
+                    View.AddrBaseControl.ImportSelectFrom pick = Shown<View.AddrBaseControl.ImportSelectFrom>();
+                    if (pick == null) return false;
+                    // Ticks the rows that can be ticked: those in the model's band.
+                    PPSDataGridView offered = Find<PPSDataGridView>(pick);
+                    offered.CurrentCell = null;
+                    foreach (DataRow row in ((DataTable)offered.DataSource).Rows)
+                        if (row["Error"].ToString() != "False")
+                            row["Select"] = true;
+                    Post(Find<PPSButton>(pick, "btnOk"));
+                    return true;
+                },
+                () => Shown<View.AddrBaseControl.ImportSelectFrom>() == null,
+                () => { Post(Tool(form, "toolBarImageButton_save")); return true; },
+                () => Answer(LKeyU4.P_16_SaveSuccess, null));
+            Assert.Equal(new[] { "EMS Ops 155700000", "FD Dispatch 154430000", "Fire 136000000" },
+                Table(path, "tabConvFreqList").Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["RxFreq"]).OrderBy(n => n));
         }
     }
 }
