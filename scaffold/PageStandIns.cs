@@ -8,25 +8,25 @@ namespace View.Clone { public class M6CloneControl : System.Windows.Forms.UserCo
 namespace View.DefaultProfileUpdate { public class CheckModelNoStep1 : System.Windows.Forms.UserControl { } }
 namespace View.DefaultProfileUpdate { public class CreateMultiU3dbStep1 : System.Windows.Forms.UserControl { } }
 namespace View.DetailReport { public class DetailReportControl : System.Windows.Forms.UserControl { } }
-namespace View.DeviceConnection { public class DeviceConnectionWindow : System.Windows.Forms.UserControl { } }
 namespace View.FrequencySetting { public class FreqSettingControl : System.Windows.Forms.UserControl { } }
 namespace View.FrequencySetting { public class FrequencyWindow : System.Windows.Forms.UserControl { } }
 namespace View.FunctionListSetting { public class FunctionSelectionControl : System.Windows.Forms.UserControl { } }
 namespace View.GeneralSetting { public class AlertToneSettingWindow : System.Windows.Forms.UserControl { } }
 namespace View.GroupSetting { public class GroupSetting : System.Windows.Forms.UserControl { } }
 namespace View.GroupSetting { public class GroupingList : System.Windows.Forms.UserControl { } }
-namespace View.LogLevelSetting { public class LogLevelSettingWindow : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSyetemTotal : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSystemResourceFuncPage : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TrunkingSystemWindow : System.Windows.Forms.UserControl { } }
 namespace View.Profile { public class ExportLogUI : System.Windows.Forms.UserControl { } }
 namespace View.Profile { public class ExportProfileUI : System.Windows.Forms.UserControl { public ExportProfileUI(bool multiple) { } } }
 namespace View.Profile { public class ImportProfileUI : System.Windows.Forms.UserControl { public ImportProfileUI(bool multiple) { } } }
+namespace View.Profile { public class ProfileListUI : System.Windows.Forms.UserControl { public ProfileListUI(EntryType entryType) { } } }
+namespace View.Profile { public class SelectNewModelNumberControl : System.Windows.Forms.UserControl { } }
 namespace View.ProgramVersion { public class ProgramView : System.Windows.Forms.UserControl { } }
 namespace View.ProtocolSetting { public class ProtocolControl : System.Windows.Forms.UserControl { } }
 namespace View.ProtocolSetting { public class ProtocolList : System.Windows.Forms.UserControl { } }
+namespace View.ReadDevice { public class ReadProfileFromDeviceControl : System.Windows.Forms.UserControl { } }
 namespace View.SecureSetting { public class SecureSetting : System.Windows.Forms.UserControl { } }
 namespace View.SuperPassword { public class SuperPasswordControl : System.Windows.Forms.UserControl { } }
-namespace View.UserSetting { public class UserPwd : System.Windows.Forms.UserControl { } }
 namespace View.VoicePrompt { public class VoicePromptResourceControl : System.Windows.Forms.UserControl { } }
 namespace View.Zone { public class ZoneListControl : System.Windows.Forms.UserControl { } }
