@@ -834,8 +834,8 @@ namespace View.FrequencySetting
                 ToolStripMenuItem importitem1 = new ToolStripMenuItem("Import from Raldafen .csv file", null, new EventHandler(Import_Raldafen_csv));
                 this.contextMenuStrip1.Items.Add(importitem1);
             }
-            Point point = button_add.PointToClient(Cursor.Position); ;
-            contextMenuStrip1.Show(button_add, point);
+            Point point = button_Import.PointToClient(Cursor.Position); ;
+            contextMenuStrip1.Show(button_Import, point);
         }
         private void Import_RadioReference_csv(object sender, EventArgs e)
         {
@@ -850,12 +850,12 @@ namespace View.FrequencySetting
             DataTable csvTab = null;
             if (!Global.CsvFileConverter.readCsvFile(path, ref csvTab,false))
             {
-                PPSMessageBox.PromptInfo(LKeyU4.frmCsvFile_M_Illegal);
+                PPSMessageBox.PromptInfo("Failed to read the file. Please check whether the file exists or is in use.");
                 return;
             }
             else if (!this.CheckRadioReference(csvTab))
             {
-                PPSMessageBox.PromptInfo("Failed to read the file. Please check whether the file exists or is in use.");
+                PPSMessageBox.PromptInfo(LKeyU4.frmCsvFile_M_Illegal);
                 return;
             }
             else

@@ -61,9 +61,8 @@ namespace View.excel
                 oleCon.Open();
                 System.Data.DataTable dta = oleCon.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
 
-                // The sheet name is read from the first schema row, in column sheetNo + 1, so
-                // sheetNo indexes schema columns and not the sheets listed in the rows.
-                string strSheetName = dta.Rows[0][sheetNo + 1].ToString().Trim();
+                // The schema lists one sheet a row; its TABLE_NAME column holds the name.
+                string strSheetName = dta.Rows[sheetNo]["TABLE_NAME"].ToString().Trim();
                 string strCmd = string.Format("select * from [{0}]", strSheetName);
                 OleDbCommand oleCmd = new OleDbCommand(strCmd, oleCon);
                 OleDbDataAdapter oleAdp = new OleDbDataAdapter(strCmd, oleCon);
