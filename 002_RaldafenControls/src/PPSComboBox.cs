@@ -10,7 +10,9 @@ namespace Raldafen.Controls
     [ComVisible(false)]
     public class PPSComboBox : System.Windows.Forms.ComboBox, ILocalization, IControlLayout
     {
-        TextBox _textbox;
+        // Made before the base constructor runs: Mono's ComboBox constructor already raises
+        // OnDropDownStyleChanged, which writes to it.
+        TextBox _textbox = new TextBox();
         bool _isReadOnly;
 
         [Browsable(true)]
@@ -55,7 +57,6 @@ namespace Raldafen.Controls
 
         public PPSComboBox()
         {
-            _textbox = new TextBox();
         }
 
         #region ILocalization Members
