@@ -108,7 +108,7 @@ namespace New_PPS
             string s = ConfigurationManager.AppSettings["IsFirstRun"].ToString();
             if (s.ToLower() == "true") {
                 ImportOldVoiceDate();
-                System.Configuration.Configuration cfa = ConfigurationManager.OpenExeConfiguration(Path.GetFileName(Application.ExecutablePath));
+                System.Configuration.Configuration cfa = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
                 cfa.AppSettings.Settings["IsFirstRun"].Value = "false";
                 cfa.Save();
             }
