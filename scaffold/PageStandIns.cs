@@ -29,9 +29,6 @@ namespace View.P25TSystem { public class P25TSyetemTotal : System.Windows.Forms.
 namespace View.P25TSystem { public class P25TSystemResourceFuncPage : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TrunkingSystemWindow : System.Windows.Forms.UserControl { } }
 namespace View.PSAndDRTSetting { public class PSAndDrtSetting : System.Windows.Forms.UserControl { } }
-namespace View.Profile { public class ExportLogUI : System.Windows.Forms.UserControl { } }
-namespace View.Profile { public class ExportProfileUI : System.Windows.Forms.UserControl { public ExportProfileUI(bool multiple) { } } }
-namespace View.Profile { public class ImportProfileUI : System.Windows.Forms.UserControl { public ImportProfileUI(bool multiple) { } } }
 namespace View.ProgramVersion { public class ProgramView : System.Windows.Forms.UserControl { } }
 namespace View.ProtocolSetting { public class ProtocolControl : System.Windows.Forms.UserControl { } }
 namespace View.ProtocolSetting { public class ProtocolList : System.Windows.Forms.UserControl { } }

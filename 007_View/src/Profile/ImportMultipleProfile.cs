@@ -179,7 +179,7 @@ namespace View.Profile
             ProfileManagerBiz bizProfileManager = new ProfileManagerBiz();
             // Decoding targets a subfolder, so the next step can detect a name clash with profiles
             // already moved into the temp folder.
-            result = bizProfileManager.CreateDBFile(FilePath, out profileHead, tempPath + "//tempSon");
+            result = bizProfileManager.CreateDBFile(FilePath, ref profileHead, tempPath + "//tempSon");
             if (result == true)
             {
                 result = CreateNewDBIntoTemp(tempPath, tempPath + "//tempSon", ref ID);
@@ -345,7 +345,7 @@ namespace View.Profile
                         // A multi import never asks. Every clash is added as a new profile.
                         if (isSingle == false)
                         {
-                            if (!bizProfileManager.AddNewProfile(filePath, out reason))
+                            if (!bizProfileManager.AddNewProfile(filePath, ref reason))
                             {
                                 Log.exception("AddNewProfile fail");
                                 PPSMessageBox.Error(reason);
@@ -363,7 +363,7 @@ namespace View.Profile
                             DialogResult dr = PPSMessageBox.MutilQuestion(string.Format(LKeyU4.frmImport_SameProfile, drv.Row["OrgName"].ToString()), LKeyU4.frmImport_ForceCopy, LKeyU4.frmImport_MakeNew, LKeyU4.P_29_Cancel);
                             if (dr == System.Windows.Forms.DialogResult.Yes)
                             {
-                                if (!bizProfileManager.OverwriteProfile(filePath, destFileAbsolutionPath, out reason))
+                                if (!bizProfileManager.OverwriteProfile(filePath, destFileAbsolutionPath, ref reason))
                                 {
 
                                     Log.exception("OverwriteProfile fail");
@@ -374,7 +374,7 @@ namespace View.Profile
                             }
                             else if (dr == System.Windows.Forms.DialogResult.OK)
                             {
-                                if (!bizProfileManager.AddNewProfile(filePath, out reason))
+                                if (!bizProfileManager.AddNewProfile(filePath, ref reason))
                                 {
                                     Log.exception("AddNewProfile fail");
                                     PPSMessageBox.Error(reason);
@@ -390,7 +390,7 @@ namespace View.Profile
                     }
                     else
                     {
-                        if (!bizProfileManager.CopyProfile(filePath, destFileAbsolutionPath, out reason))
+                        if (!bizProfileManager.CopyProfile(filePath, destFileAbsolutionPath, ref reason))
                         {
                             Log.exception("CopyProfile fail");
                             Log.exception(reason);
@@ -477,7 +477,7 @@ namespace View.Profile
             ProfileManagerBiz bizProfileManager = new ProfileManagerBiz();
             // The chosen file is decoded straight into the temp folder. No rename step is needed
             // because the folder was just emptied.
-            result = bizProfileManager.CreateDBFile(labSingleFilePath.Text, out profileHead, tempPath);
+            result = bizProfileManager.CreateDBFile(labSingleFilePath.Text, ref profileHead, tempPath);
             Log.debug("End DecodeToDBFile");
 
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PpsLanguage.Properties;
-using Raldafen.Common;
 using Raldafen.PPS.U3.BussinessLayer;
 using Raldafen.Controls;
 using View.BaseControl;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using View.BaseControl;
 using View.EditProfileUI;
-using Ivp.Utility.Profile.Biz;
 using PpsLanguage.Properties;
 using Raldafen.Controls;
 

@@ -157,6 +157,45 @@ namespace View.Profile
             return org.Rows.Count > 0 ? org.Rows[0]["ID"].ToString() : "";
         }
 
+        /// <summary>tabOrganization_New.OrgName</summary>
+        public string GetProfileName()
+        {
+            DataTable org = table("tabOrganization_New");
+            return org.Rows.Count > 0 ? org.Rows[0]["OrgName"].ToString() : "";
+        }
+
+        /// <summary>The hardware block of the profile's radio (tabHardWareBlock.Code).</summary>
+        public bool UpdateHardwareCode(string code)
+        {
+            return updateFirstRow("tabHardWareBlock", "Code", code);
+        }
+
+        /// <summary>
+        /// The protocol mode of the profile's radio, 1: 64, 2: 66, 3: 67 (tabProtocolMode of the
+        /// model's BSS database, CommraldafenMode).
+        /// </summary>
+        public bool UpdateProtolcolModel(int mode)
+        {
+            return updateFirstRow("tabProtocolMode", "CommraldafenMode", mode);
+        }
+
+        private bool updateFirstRow(string name, string column, object value)
+        {
+            try
+            {
+                DataTable t = table(name);
+                if (t.Rows.Count == 0)
+                    t.Rows.Add(t.NewRow());
+                t.Rows[0][column] = value;
+                return save(t);
+            }
+            catch (Exception ex)
+            {
+                Log.exceptionToLog(ex);
+                return false;
+            }
+        }
+
         /// <summary>
         /// Puts the frequencies of a new profile into its model's band: the channel frequencies on
         /// <paramref name="freq"/>, the free scan ranges from <paramref name="freq"/> to

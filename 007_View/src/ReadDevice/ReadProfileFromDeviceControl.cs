@@ -545,7 +545,7 @@ namespace View.ReadDevice
             U4PPSDataRepository repository = new U4PPSDataRepository(dbPath);
             // The model number is written first. A failure in any later step returns false, but
             // the model number has already been changed.
-            if (!repository.UpdateModelNumber(modelNo))
+            if (!repository.SaveModel(modelNo))
             {
                 return false;
             }

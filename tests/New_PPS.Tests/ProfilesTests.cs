@@ -1,0 +1,666 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ionic.Zip;
+using PpsLanguage.Properties;
+using Raldafen.Controls;
+using Raldafen.PPS.U3.BussinessLayer;
+using commraldafen;
+using Raldafen.PPS.U3.CommraldafenLayer;
+using Raldafen.PPSLog;
+using Raldafen.SQLite;
+using View.BaseControl;
+using View.Profile;
+using View.ReadDevice;
+using View.ResourcesDefine;
+using View.UpdateVersion;
+using Xunit;
+
+namespace New_PPS.Tests
+{
+    /// <summary>
+    /// The profile pages of the main menu (create, copy from the list, read from the radio,
+    /// import, export, trace log) and the upgrade of an older profile, driven as a user drives
+    /// them, on profiles the tests make in the data root. Each test removes the profiles it made.
+    /// </summary>
+    public class ProfilesTests : IClassFixture<DataRoot>, IDisposable
+    {
+        private const string VhfModel = "G2B67AAV1XX0000000000";
+        private const string UhfModel = "G2B67AAU1XX0000000000";
+
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "ProfilesTests-" + Guid.NewGuid().ToString("N"));
+        private readonly string m_org = PathsManagement.GetOrgDbPathFolder().Replace('\\', '/');
+        private readonly HashSet<string> m_before;
+
+        public ProfilesTests()
+        {
+            Directory.CreateDirectory(m_dir);
+            m_before = new HashSet<string>(InitSet.Instance.AllProfileInfos.Select(p => p.Guid));
+        }
+
+        public void Dispose()
+        {
+            foreach (ProfileInfo p in Made())
+                Remove(p.Guid);
+            Directory.Delete(m_dir, true);
+        }
+
+        #region Profiles
+
+        /// <summary>The profiles made since the test began.</summary>
+        private List<ProfileInfo> Made()
+        {
+            return InitSet.Instance.AllProfileInfos.Where(p => !m_before.Contains(p.Guid)).ToList();
+        }
+
+        /// <summary>A new profile of the model, as "Create New Profile" makes it.</summary>
+        private ProfileInfo MakeProfile(string model)
+        {
+            string error = "";
+            Assert.True(new ProfileManagerBiz().PrepareNewDB(true, model, ref error), error);
+            return InitSet.Instance.AllProfileInfos.Single(p => p.DBFileAbsolutePath == ProfileManagerBiz.NewProfilePath);
+        }
+
+        private string DbOf(string guid)
+        {
+            return m_org + guid + ".db";
+        }
+
+        private void Remove(string guid)
+        {
+            File.Delete(DbOf(guid));
+            if (Directory.Exists(m_org + guid))
+                Directory.Delete(m_org + guid, true);
+            InitSet.Instance.AllProfileInfos.RemoveAll(p => p.Guid == guid);
+        }
+
+        private static string Field(string db, string table, string column)
+        {
+            return new SQLiteDataBase(db).GetTableByName(table).Rows[0][column].ToString();
+        }
+
+        private static void SetField(string db, string table, string column, object value)
+        {
+            SQLiteDataBase database = new SQLiteDataBase(db);
+            DataTable t = database.GetTableByName(table);
+            t.Rows[0][column] = value;
+            Assert.True(database.SaveDataTableEx(t, false));
+        }
+
+        #endregion
+
+        #region Driving the pages
+
+        /// <summary>
+        /// Runs the steps in order from a timer, which ticks in whatever message loop runs, the
+        /// modal dialogs' too: a step returns true once it has done its part. Clicks that open a
+        /// dialog are posted (Post), so that no step waits inside a dialog.
+        /// </summary>
+        private static void Drive(params Func<bool>[] steps)
+        {
+            int next = 0;
+            Exception failure = null;
+            DateTime deadline = DateTime.Now.AddSeconds(60);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (next >= steps.Length || failure != null)
+                    return;
+                try
+                {
+                    if (steps[next]())
+                        next++;
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            };
+            timer.Start();
+            while (next < steps.Length && failure == null && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            timer.Dispose();
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                open.Close();
+            if (failure != null)
+                throw failure;
+            Assert.True(next == steps.Length, "the steps stopped at step " + next);
+        }
+
+        private static Func<bool> Post(Control c)
+        {
+            return () =>
+            {
+                c.BeginInvoke((MethodInvoker)(() => Click(c)));
+                return true;
+            };
+        }
+
+        /// <summary>Mouse down, click and mouse up, in the order a left click raises them.</summary>
+        private static void Click(Control c)
+        {
+            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
+            Raise(c, "OnMouseDown", args);
+            Raise(c, "OnClick", EventArgs.Empty);
+            Raise(c, "OnMouseUp", args);
+        }
+
+        private static void Raise(Control c, string method, EventArgs args)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
+                .Invoke(c, new object[] { args });
+        }
+
+        private static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
+        private static T Find<T>(Control root, string name = null) where T : Control
+        {
+            return All(root).OfType<T>().First(c => name == null || c.Name == name);
+        }
+
+        private static Form Dialog(string button)
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible
+                && All(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == button));
+        }
+
+        /// <summary>Types the path into the open or save file dialog and presses its button.</summary>
+        private static Func<bool> FileDialog(string button, string path)
+        {
+            return () =>
+            {
+                Form dialog = Dialog(button);
+                if (dialog == null)
+                    return false;
+                All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Button b = All(dialog).OfType<Button>().First(x => x.Text.Replace("&", "") == button);
+                b.BeginInvoke((MethodInvoker)(() => b.PerformClick()));
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// Opens the folder browser's tree down to the folder (My Computer, the file system, then
+        /// folder by folder), selects it and presses OK.
+        /// </summary>
+        private static Func<bool> PickFolder(string folder)
+        {
+            return () =>
+            {
+                Form dialog = Dialog("Make New Folder");
+                if (dialog == null)
+                    return false;
+                TreeView tree = All(dialog).OfType<TreeView>().Single();
+                Func<TreeNode, string, TreeNode> child = (node, path) =>
+                {
+                    node.Expand();
+                    return node.Nodes.Cast<TreeNode>().First(n => (string)n.GetType().GetField("realPath",
+                        BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(n) == path);
+                };
+                TreeNode at = child(child(tree.Nodes[0], "MyComputer://"), "/");
+                string walked = "";
+                foreach (string part in folder.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+                    at = child(at, walked += "/" + part);
+                tree.SelectedNode = at;
+                Button ok = All(dialog).OfType<Button>().First(b => b.Text == "OK");
+                ok.BeginInvoke((MethodInvoker)(() => ok.PerformClick()));
+                return true;
+            };
+        }
+
+        /// <summary>Answers the message box that shows text with its button named answer.</summary>
+        private static Func<bool> Answer(string text, string answer)
+        {
+            return () =>
+            {
+                PPSMessageBox box = Application.OpenForms.OfType<PPSMessageBox>().FirstOrDefault(f => f.Visible);
+                if (box == null)
+                    return false;
+                Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
+                if (answer == null)
+                    box.Close();
+                else
+                    Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
+                return true;
+            };
+        }
+
+        private static Func<bool> NoDialog()
+        {
+            return () => !Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal);
+        }
+
+        private static Form Host(Control page)
+        {
+            Form host = new Form { ClientSize = new System.Drawing.Size(900, 600) };
+            page.Dock = DockStyle.Fill;
+            host.Controls.Add(page);
+            host.Show();
+            Application.DoEvents();
+            return host;
+        }
+
+        /// <summary>Selects the row of the profile in a profile table.</summary>
+        private static Func<bool> Select(Control page, string guid)
+        {
+            return () =>
+            {
+                DataGridView dgv = Find<ProfileTableControl>(page).Getdgv();
+                dgv.ClearSelection();
+                dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colID"].Value.ToString() == guid).Selected = true;
+                return true;
+            };
+        }
+
+        #endregion
+
+        #region Stand-in radio
+
+        /// <summary>
+        /// stubs/radio/radio.py on a free port, with its files in a folder, and the program
+        /// connected to it as Program.Main connects (no access password).
+        /// </summary>
+        private sealed class Radio : IDisposable
+        {
+            private readonly Process m_process;
+            public readonly string Folder;
+
+            public Radio(string dir)
+            {
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                int port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                Folder = Path.Combine(dir, "radio");
+                Directory.CreateDirectory(Folder);
+                string settings = Path.Combine(dir, "radio.ini");
+                File.WriteAllText(settings, "[radio]\nmodel_number = " + VhfModel + "\nserial_number = RS00000000000077\n"
+                    + "radio_number = 1077\naccess_password =\nsw_version = V2.0-2.00B\ninternal_version = V2.0\n"
+                    + "db_version = DBV2.01\nprotocol_version = 1\nhw_version = H2.0\nmanufacture_date = 2024-02-02\n"
+                    + "factory_parameter = 0\nbands = 0x0021\nprotocol_mode = 0xFFFFFFFF\n");
+                string repo = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(repo, "stubs", "radio", "radio.py")))
+                    repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
+                ProcessStartInfo start = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"",
+                    Path.Combine(repo, "stubs", "radio", "radio.py"), port, Folder, settings));
+                start.UseShellExecute = false;
+                start.RedirectStandardOutput = true;
+                m_process = Process.Start(start);
+                ManualResetEventSlim listening = new ManualResetEventSlim();
+                m_process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("radio listening")) listening.Set(); };
+                m_process.BeginOutputReadLine();
+                Assert.True(listening.Wait(10000), "the stand-in radio did not start");
+
+                U3DeviceList.Instance.DisconnectDevices(false);
+                ConnectionStatus.Instance.ConnType = (int)View.Setting.PPSConnType.USB;
+                ConnectionStatus.Instance.IP = "127.0.0.1";
+                ConnectionStatus.Instance.Port = port;
+                U3DeviceList.Instance.InitializeNetDevices();
+                for (int i = 0; i < 400 && U3DeviceList.Instance.Devices.Count == 0; i++)
+                    Thread.Sleep(50);
+                Assert.Single(U3DeviceList.Instance.Devices);
+            }
+
+            public string Local(string radioPath)
+            {
+                return Path.Combine(Folder, radioPath.TrimStart('/'));
+            }
+
+            public void Dispose()
+            {
+                U3DeviceList.Instance.DisconnectDevices(false);
+                if (!m_process.HasExited)
+                {
+                    m_process.Kill();
+                    m_process.WaitForExit();
+                }
+            }
+        }
+
+        #endregion
+
+        [Fact]
+        public void CreateNewProfile_FiltersTheEnabledModelsAndTheRadiosModelAndMakesAProfileOfEach()
+        {
+            SelectNewModelNumberControl page = new SelectNewModelNumberControl();
+            NewModelNumberControl models = Find<NewModelNumberControl>(page);
+            DataGridView dgv = Find<DataGridView>(models, "dgv");
+            Control select = Find<ToolBarImageButton>(page, "btnSelect");
+            Form host = Host(page);
+            try
+            {
+                Assert.Equal(InitSet.Instance.AllEnableModelNumbers.Count, dgv.RowCount);
+                using (Radio radio = new Radio(m_dir))
+                {
+                    Drive(
+                        () =>
+                        {
+                            Find<ComboBoxControl>(models, "comboBoxControl_FirstBand").ValueComboBox.SelectedValue = "U1";
+                            Click(Find<Button>(models, "button_SearchCondition"));
+                            Assert.Equal(new[] { UhfModel }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_ModelNumber"].Value));
+                            dgv.Rows[0].Selected = true;
+                            return true;
+                        },
+                        Post(select),
+                        Answer(UhfModel, LKeyU4.P_70_Yes),
+                        NoDialog(),
+                        () =>
+                        {
+                            Click(Find<Button>(models, "button_SearchDevice"));
+                            Assert.Equal(new[] { VhfModel }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_ModelNumber"].Value));
+                            dgv.Rows[0].Selected = true;
+                            return true;
+                        },
+                        Post(select),
+                        Answer(VhfModel, LKeyU4.P_70_Yes),
+                        NoDialog());
+                }
+            }
+            finally
+            {
+                host.Close();
+            }
+
+            List<ProfileInfo> made = Made();
+            Assert.Equal(new[] { UhfModel, VhfModel }, made.Select(p => p.Model).OrderBy(m => m, StringComparer.Ordinal));
+            foreach (ProfileInfo p in made)
+            {
+                Assert.Equal(p.Model, Field(DbOf(p.Guid), "tabModel", "Model"));
+                Assert.Equal(p.Guid, Field(DbOf(p.Guid), "tabOrganization_New", "ID"));
+                Assert.True(Directory.Exists(m_org + p.Guid));
+            }
+            // The list shows the band of the model.
+            Assert.Equal("UHF", made.Single(p => p.Model == UhfModel).BandType);
+        }
+
+        [Fact]
+        public void CopyFromTheExistingProfile_CopiesTheSelectedProfileAndItsFilesUnderANewId()
+        {
+            ProfileInfo source = MakeProfile(UhfModel);
+            File.WriteAllText(m_org + source.Guid + "/customer.png", "logo");
+            ProfileListUI page = new ProfileListUI(EntryType.ViewAndEdit);
+            DataGridView dgv = Find<ProfileTableControl>(page).Getdgv();
+            Form host = Host(page);
+            int rows = dgv.RowCount;
+            try
+            {
+                Drive(Select(page, source.Guid), Post(Find<ToolBarImageButton>(page, "btnCopy")),
+                    Answer(source.OrgName, LKeyU4.P_70_Yes), NoDialog());
+                Assert.Equal(rows + 1, dgv.RowCount);
+            }
+            finally
+            {
+                host.Close();
+            }
+
+            ProfileInfo copy = Made().Single(p => p.Guid != source.Guid);
+            Assert.Equal(source.OrgName, copy.OrgName);
+            Assert.Equal(UhfModel, Field(DbOf(copy.Guid), "tabModel", "Model"));
+            Assert.Equal(copy.Guid, Field(DbOf(copy.Guid), "tabOrganization_New", "ID"));
+            Assert.Equal("logo", File.ReadAllText(m_org + copy.Guid + "/customer.png"));
+            Assert.Equal(source.Guid, Field(DbOf(source.Guid), "tabOrganization_New", "ID"));
+        }
+
+        [Fact]
+        public void ProfileList_DeletesTheSelectedProfileWithItsFolder()
+        {
+            ProfileInfo kept = MakeProfile(VhfModel);
+            ProfileInfo doomed = MakeProfile(VhfModel);
+            ProfileListUI page = new ProfileListUI(EntryType.ViewAndEdit);
+            DataGridView dgv = Find<ProfileTableControl>(page).Getdgv();
+            Form host = Host(page);
+            int rows = dgv.RowCount;
+            try
+            {
+                Drive(Select(page, doomed.Guid), Post(Find<ToolBarImageButton>(page, "btnDelete")),
+                    Answer(LKeyU4.P_12_QueryDelete, LKeyU4.P_70_Yes), NoDialog());
+                Assert.Equal(rows - 1, dgv.RowCount);
+            }
+            finally
+            {
+                host.Close();
+            }
+
+            Assert.False(File.Exists(DbOf(doomed.Guid)));
+            Assert.False(Directory.Exists(m_org + doomed.Guid));
+            Assert.Equal(new[] { kept.Guid }, Made().Select(p => p.Guid));
+            Assert.True(File.Exists(DbOf(kept.Guid)));
+        }
+
+        [Fact]
+        public void ExportSingleAndImportBack_OverwritesMakesNewOrSkipsTheProfileThatExists()
+        {
+            ProfileInfo profile = MakeProfile(UhfModel);
+            File.WriteAllText(m_org + profile.Guid + "/customer.png", "logo");
+            string package = Path.Combine(m_dir, "one.unipps");
+            ExportProfileUI export = new ExportProfileUI(false);
+            Form host = Host(export);
+            try
+            {
+                Drive(Select(export, profile.Guid), Post(Find<ToolBarImageButton>(export, "btnExport")),
+                    FileDialog("Save", package), Answer(LKeyU4.frmExport_M_ExportSuccess, null), NoDialog());
+            }
+            finally
+            {
+                host.Close();
+            }
+            Assert.Equal(new byte[] { 0xfe, 0xfe, 0xfe, 0xfe, 1 }, File.ReadAllBytes(package).Take(5));
+
+            // The profile changes after the export; then the package comes back three times.
+            SetField(DbOf(profile.Guid), "tabOrganization_New", "OrgName", "Edited");
+            File.Delete(m_org + profile.Guid + "/customer.png");
+            string same = string.Format(LKeyU4.frmImport_SameProfile, profile.OrgName);
+            foreach (string choice in new[] { LKeyU4.frmImport_ForceCopy, LKeyU4.frmImport_MakeNew, LKeyU4.P_29_Cancel })
+            {
+                ImportProfileUI import = new ImportProfileUI(false);
+                host = Host(import);
+                try
+                {
+                    List<Func<bool>> steps = new List<Func<bool>> {
+                        Post(Find<Button>(import, "btnSingleSelect")), FileDialog("Open", package),
+                        () => Find<ProfileTableControl>(import).GetDgvList().Count == 1,
+                        Post(Find<ToolBarImageButton>(import, "btnImport")), Answer(same, choice) };
+                    if (choice != LKeyU4.P_29_Cancel)
+                        steps.AddRange(new[] { Answer(LKeyU4.frmImport_M_ImportSuccess, null), Answer(LKeyU4.frmImport_M_ImportSuccess, null) });
+                    steps.Add(NoDialog());
+                    Drive(steps.ToArray());
+                }
+                finally
+                {
+                    host.Close();
+                }
+                if (choice == LKeyU4.frmImport_ForceCopy)
+                {
+                    Assert.Equal(profile.OrgName, Field(DbOf(profile.Guid), "tabOrganization_New", "OrgName"));
+                    Assert.Equal("logo", File.ReadAllText(m_org + profile.Guid + "/customer.png"));
+                    Assert.Single(Made());
+                }
+            }
+
+            ProfileInfo made = Made().Single(p => p.Guid != profile.Guid);
+            Assert.Equal(profile.OrgName, made.OrgName);
+            Assert.Equal(made.Guid, Field(DbOf(made.Guid), "tabOrganization_New", "ID"));
+            Assert.Equal("logo", File.ReadAllText(m_org + made.Guid + "/customer.png"));
+        }
+
+        [Fact]
+        public void ExportMultipleAndImportBack_AddsTheMissingProfileAndACopyOfTheOneThatExists()
+        {
+            ProfileInfo first = MakeProfile(UhfModel);
+            ProfileInfo second = MakeProfile(VhfModel);
+            string folder = Path.Combine(m_dir, "packages");
+            Directory.CreateDirectory(folder);
+            ExportProfileUI export = new ExportProfileUI(true);
+            DataGridView dgv = Find<ProfileTableControl>(export).Getdgv();
+            Form host = Host(export);
+            try
+            {
+                Drive(
+                    () =>
+                    {
+                        foreach (DataGridViewRow r in dgv.Rows)
+                            if (r.Cells["colID"].Value.ToString() == first.Guid || r.Cells["colID"].Value.ToString() == second.Guid)
+                                r.Cells["Column_Select"].Value = "True";
+                        return true;
+                    },
+                    Post(Find<ToolBarImageButton>(export, "btnExport")), PickFolder(folder),
+                    Answer(LKeyU4.frmExport_M_ExportSuccess, null), NoDialog());
+            }
+            finally
+            {
+                host.Close();
+            }
+            Assert.Equal(2, Directory.GetFiles(folder, "*.unipps").Length);
+
+            Remove(second.Guid);
+            ImportProfileUI import = new ImportProfileUI(true);
+            host = Host(import);
+            try
+            {
+                Drive(
+                    () =>
+                    {
+                        Find<TextBox>(import, "lblFilePath").Text = folder;
+                        return true;
+                    },
+                    () => Find<ProfileTableControl>(import).GetDgvList().Count == 2,
+                    Post(Find<ToolBarImageButton>(import, "btnImport")),
+                    Answer(LKeyU4.frmImport_M_ImportSuccess, null), NoDialog());
+            }
+            finally
+            {
+                host.Close();
+            }
+
+            List<ProfileInfo> made = Made();
+            Assert.Equal(3, made.Count);
+            Assert.Equal(VhfModel, made.Single(p => p.Guid == second.Guid).Model);
+            Assert.True(File.Exists(DbOf(second.Guid)));
+            Assert.Equal(2, made.Count(p => p.Model == UhfModel));
+        }
+
+        [Fact]
+        public void ImportSingleProfile_RefusesAFileThatIsNotAPackage()
+        {
+            string text = Path.Combine(m_dir, "notes.unipps");
+            File.WriteAllText(text, "These are notes, not a profile package.");
+            ImportProfileUI import = new ImportProfileUI(false);
+            Form host = Host(import);
+            try
+            {
+                Drive(Post(Find<Button>(import, "btnSingleSelect")), FileDialog("Open", text),
+                    () => Find<Label>(import, "labSingleFilePath").Text == text,
+                    Post(Find<ToolBarImageButton>(import, "btnImport")),
+                    Answer(LKeyU4.frmImport_M_ImportFile, null), NoDialog());
+                Assert.Equal(0, Find<ProfileTableControl>(import).GetDgvList().Count);
+            }
+            finally
+            {
+                host.Close();
+            }
+            Assert.Empty(Made());
+        }
+
+        [Fact]
+        public void ReadProfileFromDevice_AddsTheProfileTheRadioHolds()
+        {
+            // A profile as programming leaves it on the radio: the zip of its database and folder.
+            ProfileInfo profile = MakeProfile(VhfModel);
+            File.WriteAllText(m_org + profile.Guid + "/customer.png", "logo");
+            using (Radio radio = new Radio(m_dir))
+            {
+                string zip = radio.Local(U3Device.U3_U3DBZipPATH_NEW);
+                Directory.CreateDirectory(Path.GetDirectoryName(zip));
+                using (ZipFile z = new ZipFile())
+                {
+                    z.AddFile(DbOf(profile.Guid), "");
+                    z.AddDirectory(m_org + profile.Guid, profile.Guid);
+                    z.Save(zip);
+                }
+                Remove(profile.Guid);
+
+                ReadProfileFromDeviceControl page = new ReadProfileFromDeviceControl();
+                Form host = Host(page);
+                try
+                {
+                    Drive(() => Find<ToolBarImageButton>(page, "btnRead").Visible, Post(Find<ToolBarImageButton>(page, "btnRead")),
+                        Answer(LKeyU4.frmMonitorRadioDeviceList_M_ConfirmReadDevice, LKeyU4.P_70_Yes),
+                        () => Made().Count == 1, NoDialog());
+                }
+                finally
+                {
+                    host.Close();
+                }
+            }
+
+            ProfileInfo read = Made().Single();
+            Assert.Equal(profile.Guid, read.Guid);
+            Assert.Equal(VhfModel, read.Model);
+            Assert.Equal("logo", File.ReadAllText(m_org + profile.Guid + "/customer.png"));
+        }
+
+        [Fact]
+        public void ExportTraceLog_ZipsTheLogs()
+        {
+            // Program.Main keeps the logs beside the program.
+            Log.DefaultPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+            Log.error("trace log test {0}", m_dir);
+            string zip = Path.Combine(m_dir, "trace.zip");
+            ExportLogUI page = new ExportLogUI();
+            Form host = Host(page);
+            try
+            {
+                Drive(Post(Find<ToolBarImageButton>(page, "btnExport")), FileDialog("Save", zip),
+                    Answer(LKeyU4.frmExport_M_ExportSuccess, null), NoDialog());
+            }
+            finally
+            {
+                host.Close();
+            }
+            using (ZipFile z = ZipFile.Read(zip))
+            {
+                Assert.Contains(z.Entries.Where(e => e.FileName.StartsWith("log/log_")), e =>
+                {
+                    using (StreamReader reader = new StreamReader(e.OpenReader()))
+                        return reader.ReadToEnd().Contains("trace log test " + m_dir);
+                });
+            }
+        }
+
+        [Fact]
+        public void OpeningAnOlderProfile_UpgradesItToTheTemplatesVersionAndStructure()
+        {
+            ProfileInfo profile = MakeProfile(UhfModel);
+            string db = DbOf(profile.Guid);
+            SetField(db, "tabDBVersion", "MainVersion", 5);
+            SetField(db, "tabDBVersion", "SubVersion", "1");
+            new SQLiteDataBase(db).ExeNonQuery("DROP TABLE tabTGIDHoldAndRemoveSetting;");
+
+            // What the editor runs before it opens a profile.
+            Assert.True(DBUpdateChecker.CheckProfile(profile.DBFileAbsolutePath));
+
+            Assert.Equal("8", Field(db, "tabDBVersion", "MainVersion"));
+            Assert.Equal("0", Field(db, "tabDBVersion", "SubVersion"));
+            Assert.Equal("0", Field(db, "tabTGIDHoldAndRemoveSetting", "TGHoldFunc"));
+        }
+    }
+}
