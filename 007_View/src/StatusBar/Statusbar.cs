@@ -23,6 +23,8 @@ namespace View.StatusBar
             // The direct call below sets the initial state, because no device-change event may
             // fire before the control is first shown.
             U3DeviceList.Instance.DeviceChange += new DeviceChangeHandler(Instance_DeviceChange);
+            // The device list outlives the window: a closed status bar takes no more changes.
+            Disposed += (s, e) => U3DeviceList.Instance.DeviceChange -= Instance_DeviceChange;
             Instance_DeviceChange(null,null);
         }
         public event TrunkingImportEvent trunkingImportEventHandler = null;
@@ -131,14 +133,14 @@ namespace View.StatusBar
             imageButton_reference.ButtonStatus = ButtonStatus.Normal;
             // Removing the handlers first keeps exactly one subscription per handler across
             // repeated clicks, since removing an absent handler does nothing in .NET.
-            RadioReference.RadioReferenceStarter.Instance().AgencyImportEventHandler -= Statusbar_AgencyImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().trunkingImportEventHandler -= Statusbar_trunkingImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().ConventionalImportEventHandler -= Statusbar_ConventionalImportEventHandler;
+            RadioReferenceStarter.Instance().AgencyImportEventHandler -= Statusbar_AgencyImportEventHandler;
+            RadioReferenceStarter.Instance().trunkingImportEventHandler -= Statusbar_trunkingImportEventHandler;
+            RadioReferenceStarter.Instance().ConventionalImportEventHandler -= Statusbar_ConventionalImportEventHandler;
 
-            RadioReference.RadioReferenceStarter.Instance().AgencyImportEventHandler += Statusbar_AgencyImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().trunkingImportEventHandler += Statusbar_trunkingImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().ConventionalImportEventHandler += Statusbar_ConventionalImportEventHandler;
-            RadioReference.RadioReferenceStarter.Instance().start(false);
+            RadioReferenceStarter.Instance().AgencyImportEventHandler += Statusbar_AgencyImportEventHandler;
+            RadioReferenceStarter.Instance().trunkingImportEventHandler += Statusbar_trunkingImportEventHandler;
+            RadioReferenceStarter.Instance().ConventionalImportEventHandler += Statusbar_ConventionalImportEventHandler;
+            RadioReferenceStarter.Instance().start(false);
         }
 
         /// <summary>
