@@ -14,13 +14,7 @@ namespace View.GeneralSetting { public class AlertToneSettingWindow : System.Win
 namespace View.P25TSystem { public class P25TSyetemTotal : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSystemResourceFuncPage : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TrunkingSystemWindow : System.Windows.Forms.UserControl { } }
-namespace View.Profile { public class ExportLogUI : System.Windows.Forms.UserControl { } }
-namespace View.Profile { public class ExportProfileUI : System.Windows.Forms.UserControl { public ExportProfileUI(bool multiple) { } } }
-namespace View.Profile { public class ImportProfileUI : System.Windows.Forms.UserControl { public ImportProfileUI(bool multiple) { } } }
-namespace View.Profile { public class ProfileListUI : System.Windows.Forms.UserControl { public ProfileListUI(EntryType entryType) { } } }
-namespace View.Profile { public class SelectNewModelNumberControl : System.Windows.Forms.UserControl { } }
 namespace View.ProgramVersion { public class ProgramView : System.Windows.Forms.UserControl { } }
-namespace View.ReadDevice { public class ReadProfileFromDeviceControl : System.Windows.Forms.UserControl { } }
 namespace View.SecureSetting { public class SecureSetting : System.Windows.Forms.UserControl { } }
 namespace View.SuperPassword { public class SuperPasswordControl : System.Windows.Forms.UserControl { } }
 namespace View.Zone { public class ZoneListControl : System.Windows.Forms.UserControl { } }
