@@ -1522,8 +1522,9 @@ namespace Raldafen.Controls
                         }
                     }
                 }
-                // Refreshes a cell in edit mode so it shows the new value.
-                RefreshEdit();
+                // Refreshes a cell in edit mode so it shows the new value. Mono's RefreshEdit throws
+                // when no editing control is up (a check box cell); its CancelEdit reloads the cell.
+                if (EditingControl == null && Type.GetType("Mono.Runtime") != null) CancelEdit(); else RefreshEdit();
                 if (selectEvent != null) selectEvent(null,null);
             }
         }
@@ -1546,7 +1547,7 @@ namespace Raldafen.Controls
                         }
                     }
                 }
-                RefreshEdit();
+                if (EditingControl == null && Type.GetType("Mono.Runtime") != null) CancelEdit(); else RefreshEdit();
                 if (selectEvent != null) selectEvent(null, null);
             }
         }

@@ -1287,7 +1287,7 @@ namespace View.P25TSystem
             foreach (RFBandTypeInfo info in addBandTypeMenuData())
             {
                 var curB = info;
-                ToolStripMenuItem tsmi = new ToolStripMenuItem(string.Format("Import .cvs from RadioReference.com and add {0} System", curB.ShortName), null, button_importCsv_Click);
+                ToolStripMenuItem tsmi = new ToolStripMenuItem(string.Format("Import .csv from RadioReference.com and add {0} System", curB.ShortName), null, button_importCsv_Click);
                 tsmi.ForeColor = SystemColors.WindowText;
                 tsmi.Tag = string.Format("{0}_{1}", "Add", curB.Code);
                 contextMenuStrip1.Items.Add(tsmi);
