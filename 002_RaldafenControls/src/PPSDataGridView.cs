@@ -922,11 +922,10 @@ namespace Raldafen.Controls
                    // Index is read just before each removal, so it reflects rows already removed
                    // from the list.
                    setrow = Math.Max(setrow, dgvr.Index);
-                   // A bound row is deleted from its data view: under Mono, Rows.Remove leaves the
-                   // data row in place, and the next rebind shows it again.
-                   DataRowView drv = dgvr.DataBoundItem as DataRowView;
-                   if (drv != null)
-                       drv.Delete();
+                   // Under Mono, Rows.Remove takes a bound row off the grid only; the row is
+                   // deleted from its DataTable instead, and the grid follows that.
+                   if (dgvr.DataBoundItem is DataRowView)
+                       ((DataRowView)dgvr.DataBoundItem).Delete();
                    else
                        Rows.Remove(dgvr);
                 }
