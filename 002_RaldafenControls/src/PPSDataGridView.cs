@@ -594,6 +594,14 @@ namespace Raldafen.Controls
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
+            // Mono cannot format DBNull as an image (.NET shows none): a bound row that has no
+            // flag image yet shows the empty one.
+            if (e.Value == DBNull.Value && e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = Bitmap_Empty;
+                e.FormattingApplied = true;
+                return;
+            }
             if (this.isSorting) return;
                 if (e.CellStyle.Format == "X")
                 {           

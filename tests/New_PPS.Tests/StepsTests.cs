@@ -28,7 +28,7 @@ namespace New_PPS.Tests
     /// builds it, changed as a user changes it, left (which checks and saves it) and opened again.
     /// </summary>
     [Collection("Steps")]
-    public class StepsTests : IClassFixture<DataRoot>, IDisposable
+    public partial class StepsTests : IClassFixture<DataRoot>, IDisposable
     {
         private readonly string m_profile;
         private readonly List<Form> m_hosts = new List<Form>();

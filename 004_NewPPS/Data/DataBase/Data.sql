@@ -40,16 +40,29 @@ CREATE TABLE tabHardWareBlock (Code VARCHAR(8), Name VARCHAR(32));
 CREATE TABLE tabSupportU3DBVersion (SupportedU3DBVersion VARCHAR(16));
 INSERT INTO tabSupportU3DBVersion VALUES('DBV2.01');
 
--- Functions a model can offer (its U4BSS.db tabFunctionList says which). FunctionOnOff 0: the user
--- picks it; 1: always on; 2: shown in the device function list. ParentFuncID NULL: top level.
+-- Functions a model can offer (its U4BSS.db tabFunctionList says which). FunctionOnOff
+-- (FunctionControl): 0 shown off, 1 always on (not listed), 2 the user picks it, 3 as 2 but not for
+-- a Customer login. ParentFuncID NULL: top level (Pager Function List, 8-1); a function under
+-- selected parents with FunctionOnOff 2 is listed among the device functions (8-2) by
+-- tabFunctionForUser, under its tabFunctionTypeForUser type.
 CREATE TABLE tabU4FunctionType (TypeID INTEGER, TypeName VARCHAR(32));
 INSERT INTO tabU4FunctionType VALUES(1, 'Basic Function');
+INSERT INTO tabU4FunctionType VALUES(2, 'Message Function');
 CREATE TABLE tabU4Function (FunctionID INTEGER, FunctionName VARCHAR(64), TypeID INTEGER, FunctionOnOff INTEGER, ParentFuncID VARCHAR(32));
 INSERT INTO tabU4Function VALUES(141, 'Daylight Saving Time', 1, 0, NULL);
 INSERT INTO tabU4Function VALUES(161, 'Bluetooth', 1, 0, NULL);
+INSERT INTO tabU4Function VALUES(171, 'Text Message', 2, 2, NULL);
+INSERT INTO tabU4Function VALUES(172, 'Voice Memo', 2, 2, NULL);
+INSERT INTO tabU4Function VALUES(173, 'Voice Storage', 2, 2, NULL);
+INSERT INTO tabU4Function VALUES(174, 'Message Auto Display', 2, 2, '171');
 CREATE TABLE tabFunctionForUser (FunctionID INTEGER, Sequence INTEGER, TypeForUI INTEGER);
+INSERT INTO tabFunctionForUser VALUES(174, 1, 1);
 CREATE TABLE tabFunctionTypeForUser (TypeID INTEGER, TypeName VARCHAR(32));
+INSERT INTO tabFunctionTypeForUser VALUES(1, 'Message');
+-- A voice memo is kept in the voice storage: checking it checks the storage, unchecking the
+-- storage unchecks it.
 CREATE TABLE tabRelyFunction (SonFunctionID INTEGER, FatherFunctionID INTEGER);
+INSERT INTO tabRelyFunction VALUES(172, 173);
 CREATE TABLE tabPartnerFunction (FunctionIDA INTEGER, FunctionIDB INTEGER);
 CREATE TABLE tabAOrBFunction (FunctionIDA INTEGER, FunctionIDB INTEGER);
 
