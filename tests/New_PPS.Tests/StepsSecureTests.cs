@@ -26,6 +26,17 @@ namespace New_PPS.Tests
             return true;
         }
 
+        /// <summary>Closes the plain message box (Mono draws its text) that has the caption.</summary>
+        private static bool Close(string caption)
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+            if (box == null)
+                return false;
+            Assert.Equal(caption, box.Text);
+            box.Close();
+            return true;
+        }
+
         /// <summary>Selects the grid's last row and deletes it with the list's Delete button.</summary>
         private static void DeleteLast(Control list)
         {
@@ -88,7 +99,7 @@ namespace New_PPS.Tests
         }
 
         [Fact]
-        public void SecureEkfImport_AsksThePasswordAndReplacesTheKeys()
+        public void SecureEkfImport_RefusesAWrongPasswordThenReplacesTheKeys()
         {
             string text = Path.Combine(Path.GetTempPath(), "steps-keys.txt");
             string ekf = Path.Combine(Path.GetTempPath(), "steps-keys.ekf");
@@ -97,19 +108,28 @@ namespace New_PPS.Tests
 
             BasePageControl page = Open("Secure Setting");
             Control keys = Find<EncryptionKeyControl>(page, "encryptionKeyControl1");
+            PPSDataGridView grid = Find<PPSDataGridView>(keys, "dgv");
+            int before = grid.RowCount;
             Button import = Find<Button>(keys, "button_ImportEDK");
-            Form dialog = null;
-            Drive(() => import.PerformClick(),
-                () => PickFile(ekf),
-                () => (dialog = Shown<EKFPwdConfirmForm>()) != null,
-                () =>
-                {
-                    Find<RadioButton>(dialog, "RadioOperator").Checked = true;
-                    Find<TextBox>(dialog, "tbxPassword").Text = "oper1";
-                    Find<Button>(dialog, "button1").PerformClick();
-                    return true;
-                },
-                () => Shown<EKFPwdConfirmForm>() == null);
+            foreach (string password in new[] { "admin1", "oper1" })
+            {
+                Form dialog = null;
+                Drive(() => import.PerformClick(),
+                    () => PickFile(ekf),
+                    () => (dialog = Shown<EKFPwdConfirmForm>()) != null,
+                    () =>
+                    {
+                        Find<RadioButton>(dialog, "RadioOperator").Checked = true;
+                        Find<TextBox>(dialog, "tbxPassword").Text = password;
+                        Find<Button>(dialog, "button1").PerformClick();
+                        return true;
+                    },
+                    // The administrator's password does not open the file as an operator.
+                    () => password == "oper1" || Close("Error"),
+                    () => Shown<EKFPwdConfirmForm>() == null);
+                if (password == "admin1")
+                    Assert.Equal(before, grid.RowCount);
+            }
             Leave(page);
 
             DataTable keyList = new SQLiteDataBase(m_profile).GetTableByName("tabEncryptionKeyList");
