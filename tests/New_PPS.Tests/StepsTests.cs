@@ -17,17 +17,10 @@ using Xunit;
 
 namespace New_PPS.Tests
 {
-    /// <summary>The step tests answer the message boxes and dialogs that are up, so they run alone.</summary>
-    [CollectionDefinition("Steps", DisableParallelization = true)]
-    public class StepsCollection
-    {
-    }
-
     /// <summary>
     /// The profile editor's remaining steps, each on a new profile: a page is built as the editor
     /// builds it, changed as a user changes it, left (which checks and saves it) and opened again.
     /// </summary>
-    [Collection("Steps")]
     public partial class StepsTests : IClassFixture<DataRoot>, IDisposable
     {
         private readonly string m_profile;
