@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using PpsLanguage.Properties;
 using Raldafen.SQLite;
+using View.Profile;
 using View.ResourcesDefine;
 
 namespace View.Common
@@ -78,6 +79,82 @@ namespace View.Common
             if (keys.Count == 0)
                 keys.Add(new NameValueVModel() { Name = "Default key", Value = "000000000000" });
             return keys;
+        }
+
+        /// <summary>
+        /// The receive modes a knob of the model can take (value: the mode as stored in
+        /// tabReceivingMode_NewG4.CurrentMode), None first; the trunking modes only where the model
+        /// offers P25 trunking (any model when it is not known). Radio compatible mode stands once,
+        /// its trunking variant is picked by the knob's system type.
+        /// </summary>
+        public static List<NameValueVModel> ReceiveModeData(string model)
+        {
+            ModelNumberInfo info = InitSet.FindModelInfoInAllModel(model);
+            bool trunking = info == null || info.ProductProtocol.EnableP25T;
+            List<NameValueVModel> modes = new List<NameValueVModel>();
+            foreach (ReceivingModeType mode in new ReceivingModeType[] { ReceivingModeType.None, ReceivingModeType.SelectiveCall,
+                ReceivingModeType.MonitorMode, ReceivingModeType.MultiSelectiveCall, ReceivingModeType.MultiMonitorMode,
+                ReceivingModeType.NormalScan, ReceivingModeType.PriorityScan, ReceivingModeType.SilentScan,
+                ReceivingModeType.TrunkingTGScan, ReceivingModeType.TrunkingTGMonitor, ReceivingModeType.FreeScan,
+                ReceivingModeType.RadioCompatibleMode })
+            {
+                if (!trunking && (mode == ReceivingModeType.TrunkingTGScan || mode == ReceivingModeType.TrunkingTGMonitor))
+                    continue;
+                modes.Add(new NameValueVModel() { Name = Common.ReceMode(mode, false), Value = ((int)mode).ToString() });
+            }
+            return modes;
+        }
+
+        /// <summary>
+        /// The built-in voice prompt (its ID in the default prompt list) each receive mode
+        /// announces unless the knob picks another.
+        /// </summary>
+        public static Dictionary<int, int> ReceivingModeVoicePromtMap()
+        {
+            return new Dictionary<int, int>()
+            {
+                { (int)ReceivingModeType.SelectiveCall, 1 }, { (int)ReceivingModeType.MonitorMode, 2 },
+                { (int)ReceivingModeType.NormalScan, 3 }, { (int)ReceivingModeType.PriorityScan, 4 },
+                { (int)ReceivingModeType.SilentScan, 5 }, { (int)ReceivingModeType.TrunkingTGScan, 6 },
+                { (int)ReceivingModeType.FreeScan, 7 }, { (int)ReceivingModeType.MultiSelectiveCall, 9 },
+                { (int)ReceivingModeType.MultiMonitorMode, 10 }, { (int)ReceivingModeType.TrunkingTGMonitor, 11 },
+                { (int)ReceivingModeType.RadioCompatibleMode, 12 }, { (int)ReceivingModeType.RadioCompatibleTrunkingMode, 12 },
+            };
+        }
+
+        /// <summary>
+        /// The voice prompts a knob of this receive mode can announce: none ("0"), the mode's
+        /// built-in prompt, then the profile's own channel prompts.
+        /// </summary>
+        public static List<NameValueVModel> VoicePromptData(int recvMode, SQLiteDataBase profileDB)
+        {
+            List<NameValueVModel> prompts = list("0", "None");
+            int id;
+            if (ReceivingModeVoicePromtMap().TryGetValue(recvMode, out id))
+                prompts.AddRange(View.VoicePrompt.DefaultVoicePromptListControl.ListDefaultVoicePrompt.FindAll(p => p.Value.ToString() == id.ToString()));
+            prompts.AddRange(customVoicePrompts(profileDB));
+            return prompts;
+        }
+
+        /// <summary>The voice prompts of any receive mode: none, every built-in one and the profile's own.</summary>
+        public static List<NameValueVModel> VoicePromptData(SQLiteDataBase profileDB)
+        {
+            List<NameValueVModel> prompts = list("0", "None");
+            prompts.AddRange(View.VoicePrompt.DefaultVoicePromptListControl.ListDefaultVoicePrompt);
+            prompts.AddRange(customVoicePrompts(profileDB));
+            return prompts;
+        }
+
+        /// <summary>The channel prompts of the profile's VoicePromptTotal.db (tabKnobChAnnouncement).</summary>
+        private static List<NameValueVModel> customVoicePrompts(SQLiteDataBase profileDB)
+        {
+            List<NameValueVModel> prompts = new List<NameValueVModel>();
+            if (profileDB == null || !Directory.Exists(profileDB.ConnectionString.Replace(".db", "")))
+                return prompts;
+            SQLiteDataBase db = new SQLiteDataBase(PathsManagement.ProfileVoicePromptSourcePath(profileDB.ConnectionString));
+            foreach (DataRow row in db.GetTableByName("tabKnobChAnnouncement").Rows)
+                prompts.Add(new NameValueVModel() { Name = row["VoicePromptAlias"].ToString(), Value = row["ID"].ToString() });
+            return prompts;
         }
 
         private static List<NameValueVModel> list(params string[] valueName)
