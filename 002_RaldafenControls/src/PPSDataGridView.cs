@@ -889,9 +889,13 @@ namespace Raldafen.Controls
         public void DeleteRow(int rowIndex)
         {
             if (rowIndex < 0 || rowIndex >= this.Rows.Count) return;
-            // Removing a bound row marks it deleted, and AcceptChanges drops it, so grid and table
-            // indexes line up again.
-            this.Rows.RemoveAt(rowIndex);
+            // Deleting a bound row marks it deleted, and AcceptChanges drops it, so grid and table
+            // indexes line up again. Under Mono, Rows.RemoveAt takes a bound row off the grid only,
+            // so the row is deleted from its data view instead, and the grid follows that.
+            if (this.Rows[rowIndex].DataBoundItem is DataRowView)
+                ((DataRowView)this.Rows[rowIndex].DataBoundItem).Delete();
+            else
+                this.Rows.RemoveAt(rowIndex);
             Type objDataType = this.DataSource.GetType();
 
             if (objDataType.Name.Contains("DataTable"))

@@ -1,0 +1,427 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Raldafen.Controls;
+using Raldafen.SQLite;
+using View.BaseControl;
+using View.Profile;
+using View.Zone;
+using Xunit;
+
+namespace New_PPS.Tests
+{
+    /// <summary>
+    /// The profile editor's "Zone &amp; Channel Setting" step on a profile made as "Create New
+    /// Profile" makes it, driven as a user drives it: the grid's buttons and menus, the knob
+    /// dialogs and the knob editors, then Save and the profile's database.
+    /// </summary>
+    public class ZoneTests : IClassFixture<DataRoot>, IDisposable
+    {
+        private readonly DataRoot m_root;
+        private readonly string m_profile;
+        private readonly List<Form> m_hosts = new List<Form>();
+
+        public ZoneTests(DataRoot root)
+        {
+            // As after the login: pages that fill the editor keep the size it gives them.
+            InitSet.AppStart = true;
+            m_root = root;
+            string model = InitSet.Instance.AllEnableModelNumbers[0].ModelNumber;
+            string error = "";
+            Assert.True(new ProfileManagerBiz().PrepareNewDB(true, model, ref error), error);
+            m_profile = ProfileManagerBiz.NewProfilePath;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form host in m_hosts)
+                host.Dispose();
+            InitSet.Instance.AllProfileInfos.RemoveAll(p => p.DBFileAbsolutePath == m_profile);
+            File.Delete(m_profile);
+            if (Directory.Exists(m_profile.Replace(".db", "")))
+                Directory.Delete(m_profile.Replace(".db", ""), true);
+        }
+
+        #region The page, as the profile editor opens it
+
+        /// <summary>The step page, set up as EditProfileControl.StartFunc sets up a step.</summary>
+        private ZoneListControl Open()
+        {
+            ZoneListControl page = new ZoneListControl();
+            page.ControlTitle = "Zone & Channel Setting";
+            page.SetTitleNo("7");
+            page.setProfileDB(new SQLiteDataBase(m_profile));
+            page.getHelpMap();
+            page.init();
+            Form host = new Form { ClientSize = new System.Drawing.Size(1000, 700) };
+            page.Dock = DockStyle.Fill;
+            host.Controls.Add(page);
+            host.Show();
+            m_hosts.Add(host);
+            return page;
+        }
+
+        private DataTable Table(string sql)
+        {
+            return new SQLiteDataBase(m_profile).ExcDataTable(sql, "");
+        }
+
+        private static PPSDataGridView Grid(ZoneListControl page)
+        {
+            return Find<PPSDataGridView>(page, "dgv");
+        }
+
+        /// <summary>Two conventional frequencies (as the "Frequency Setting" step stores them).</summary>
+        private void AddFrequencies()
+        {
+            new SQLiteDataBase(m_profile).ExeNonQuery("insert into tabConvFreqList values('F1', 'Ch 1', 0, 151000000, 151000000, 1, 1);"
+                + "insert into tabConvFreqList values('F2', 'Ch 2', 0, 152500000, 152500000, 1, 1);");
+        }
+
+        /// <summary>
+        /// A P25 trunking system of the profile (as "Trunking System Setting" stores it: its row and
+        /// its own database from the system template) with two talk groups, and a P25 trunking
+        /// protocol entry.
+        /// </summary>
+        private void AddTrunkingSystem()
+        {
+            string system = Path.Combine(m_profile.Replace(".db", ""), "S1.db");
+            File.Copy(Path.Combine(m_root.Root, "DataBase", "P25TSystem.db"), system);
+            new SQLiteDataBase(system).ExeNonQuery("insert into tabP25TrunkingSystem (ID, Name, WacnID, SystemID, FullSpectrumScanFlag, SUID) values('S1', 'System A', 1, 1, 0, '');"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, P25TAddr) values('G1', 'TG 100', 1, '9999', '100');"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, P25TAddr) values('G2', 'TG 200', 1, '9999', '200');");
+            new SQLiteDataBase(m_profile).ExeNonQuery("insert into tabP25TrunkingSecurity values('S1', 'S1.db', 'System A', 1, 1, 1, 1, 2, 0, 0, '', 0, '', 'V1');"
+                + "insert into tabProtocolSetting values('P25T1', '1', 'P25T 1', 9);");
+        }
+
+        #endregion
+
+        #region Driving the forms
+
+        /// <summary>
+        /// Runs the steps in order from a timer, which ticks in whatever message loop runs, the
+        /// modal dialogs' too: a step returns true once it has done its part.
+        /// </summary>
+        private static void Drive(params Func<bool>[] steps)
+        {
+            int next = 0;
+            Exception failure = null;
+            DateTime deadline = DateTime.Now.AddSeconds(60);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (next >= steps.Length || failure != null)
+                    return;
+                if (s_posted != null)
+                {
+                    failure = s_posted;
+                    s_posted = null;
+                    return;
+                }
+                try
+                {
+                    if (steps[next]())
+                        next++;
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            };
+            timer.Start();
+            while (next < steps.Length && failure == null && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            timer.Dispose();
+            failure = failure ?? s_posted;
+            s_posted = null;
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                open.Close();
+            if (failure != null)
+                throw failure;
+            Assert.True(next == steps.Length, "the steps stopped at step " + next);
+        }
+
+        /// <summary>Runs the action later, from the message loop, so a dialog it opens does not block the step.</summary>
+        private static bool Post(Control c, Action action)
+        {
+            c.BeginInvoke((MethodInvoker)(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { s_posted = ex; }
+            }));
+            return true;
+        }
+
+        /// <summary>What a posted action threw; Drive fails with it.</summary>
+        private static Exception s_posted;
+
+        private static void Click(Control c)
+        {
+            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
+            Raise(c, "OnMouseDown", args);
+            Raise(c, "OnClick", EventArgs.Empty);
+            Raise(c, "OnMouseUp", args);
+        }
+
+        private static void Raise(Control c, string method, EventArgs args)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
+                .Invoke(c, new object[] { args });
+        }
+
+        private static T Shown<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+        }
+
+        private static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
+        private static T Find<T>(Control root, string name = null) where T : Control
+        {
+            return All(root).OfType<T>().First(c => name == null || c.Name == name);
+        }
+
+        /// <summary>Answers the message box that shows text with its button named answer.</summary>
+        private static bool Answer(string text, string answer)
+        {
+            PPSMessageBox box = Shown<PPSMessageBox>();
+            if (box == null)
+                return false;
+            Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
+            Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
+            return true;
+        }
+
+
+        /// <summary>
+        /// Double-clicks a knob cell of the grid; for an empty knob it then picks the mode in the
+        /// knob dialog and presses OK. Returns the editor that opens.
+        /// </summary>
+        private static BasePageControl OpenKnob(ZoneListControl page, int zoneRow, int knob, ReceivingModeType mode)
+        {
+            PPSDataGridView dgv = Grid(page);
+            DataGridViewCellEventArgs cell = new DataGridViewCellEventArgs(dgv.Columns["Column_Knob" + knob].Index, zoneRow);
+            if (mode == ReceivingModeType.None)
+                Raise(dgv, "OnCellDoubleClick", cell);
+            else
+                Drive(
+                    () => Post(dgv, () => Raise(dgv, "OnCellDoubleClick", cell)),
+                    () =>
+                    {
+                        SelectKnobReceiveModeForm dialog = Shown<SelectKnobReceiveModeForm>();
+                        if (dialog == null)
+                            return false;
+                        Find<ParameterComboBoxControl>(dialog, "comboBoxControl_ReceiveMode").SettingComboBox.SelectedValue = ((int)mode).ToString();
+                        Click(Find<PPSButton>(dialog, "btnOk"));
+                        return true;
+                    },
+                    () => Shown<SelectKnobReceiveModeForm>() == null);
+            Assert.True(page.getSecondPanelVisible());
+            return page.getSecondPanelControl();
+        }
+
+        /// <summary>Right-clicks a cell of the grid and picks the entry of the menu that shows.</summary>
+        private static void Menu(ZoneListControl page, int zoneRow, string column, string entry)
+        {
+            PPSDataGridView dgv = Grid(page);
+            Raise(dgv, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(dgv.Columns[column].Index, zoneRow, 5, 5,
+                new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(ZoneListControl).GetField("contextMenuStrip1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == entry);
+            Assert.True(item.Enabled);
+            menu.Close();
+            item.PerformClick();
+        }
+
+        /// <summary>
+        /// The toolbar's Save: the page checks, saves and shows its timed notice. A prompt the check
+        /// shows instead fails the test with its text.
+        /// </summary>
+        private static bool SavePage(ZoneListControl page)
+        {
+            bool saved = false;
+            Drive(
+                () => Post(page, () => saved = page.EnableExist(true)),
+                () =>
+                {
+                    PPSMessageBox box = Shown<PPSMessageBox>();
+                    string text = box == null ? "" : string.Join(" ", All(box).OfType<PPSLabel>().Select(l => l.Text));
+                    if (box != null && !text.Contains(PpsLanguage.Properties.LKeyU4.P_16_SaveSuccess))
+                    {
+                        box.Close();
+                        throw new Exception("Save prompted: " + text);
+                    }
+                    return saved || box != null;
+                },
+                () => Shown<PPSMessageBox>() == null);
+            return saved;
+        }
+
+        #endregion
+
+        [Fact]
+        public void Zones_AddedRenamedAndDeleted_AreStoredInTheProfile()
+        {
+            ZoneListControl page = Open();
+            PPSDataGridView dgv = Grid(page);
+            Button add = Find<Button>(page, "button_add");
+            Click(add);
+            Click(add);
+            Click(add);
+            Assert.Equal(3, dgv.RowCount);
+            // Adding writes at once: three zones of eight empty knobs each.
+            Assert.Equal(new[] { "Zone 1", "Zone 2", "Zone 3" }, Table("select Name from tabZone_New").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal("24", Table("select count(*) from tabReceivingMode_NewG4 where CurrentMode = 0").Rows[0][0].ToString());
+
+            dgv.Rows[1].Cells["Column_ZoneAlias"].Value = "North";
+            dgv.CurrentCell = dgv.Rows[0].Cells["Column_ZoneAlias"];
+            Drive(
+                () => Post(page, () => Click(Find<Button>(page, "button_delete"))),
+                () => Answer("Zone 1", PpsLanguage.Properties.LKeyU4.P_70_Yes));
+            Assert.Equal(2, dgv.RowCount);
+            Assert.True(page.EnableExist(false));
+
+            Assert.Equal(new[] { "North", "Zone 3" }, Table("select Name from tabZone_New").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal("16", Table("select count(*) from tabReceivingMode_NewG4").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void ConventionalKnob_SetUpAndEdited_IsStoredAndReadBackAfterReopening()
+        {
+            AddFrequencies();
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+
+            SelectiveCallControl editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 2, ReceivingModeType.SelectiveCall));
+            Find<ParameterTextBoxControl>(editor, "textBoxControl_KnobAlias").SettingTextBox.Text = "Base";
+            Find<ParameterComboBoxControl>(editor, "comboBoxControl_Frequency").SettingComboBox.SelectedValue = "F2";
+            Assert.True(SavePage(page));
+            DataRow knob = Table("select * from tabReceivingMode_NewG4 where KnobIndex = 2").Rows[0];
+            Assert.Equal("Base", knob["ChannelName"].ToString());
+            Assert.Equal(((int)ReceivingModeType.SelectiveCall).ToString(), knob["CurrentMode"].ToString());
+            Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob where KnobIndex = 2").Rows[0][0].ToString());
+
+            // Reopened, the step shows the knob and its editor the stored values.
+            page = Open();
+            Assert.Contains("Base", Grid(page).Rows[0].Cells["Column_Knob2"].Value.ToString());
+            editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 2, ReceivingModeType.None));
+            Assert.Equal("Base", Find<ParameterTextBoxControl>(editor, "textBoxControl_KnobAlias").SettingTextBox.Text);
+            Assert.Equal("F2", Find<ParameterComboBoxControl>(editor, "comboBoxControl_Frequency").SettingComboBox.SelectedValue);
+
+            // Deleted from the grid's menu, the knob is empty again and its channel gone.
+            Drive(
+                () => Post(page, () => Menu(page, 0, "Column_Knob2", "Delete Knob")),
+                () => Answer("Z1/P2", PpsLanguage.Properties.LKeyU4.P_70_Yes));
+            Assert.Equal("0", Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 2").Rows[0][0].ToString());
+            Assert.Equal(0, Table("select * from tabSingleConvCHKnob").Rows.Count);
+        }
+
+        [Fact]
+        public void TrunkingKnob_TakesTheSystemAndItsTalkGroups()
+        {
+            AddTrunkingSystem();
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+
+            TrunkingKnobControl knobEditor = Assert.IsType<TrunkingKnobControl>(OpenKnob(page, 0, 1, ReceivingModeType.TrunkingTGScan));
+            TrunkingRxGroupListControl editor = Find<TrunkingRxGroupListControl>(knobEditor);
+            PPSListBox groups = Find<PPSListBox>(editor, "ppsListBox_AllGroup");
+            groups.SelectedItem = groups.Items.Cast<object>().Single(g => g.ToString().StartsWith("TG 100"));
+            Click(Find<Button>(editor, "button_AddPriority"));
+            groups.SelectedItem = groups.Items.Cast<object>().Single(g => g.ToString().StartsWith("TG 200"));
+            Click(Find<Button>(editor, "button_AddNoPriority"));
+            Assert.True(SavePage(page));
+
+            DataRow knob = Table("select * from tabP25TrunkingSystemKnob").Rows.Cast<DataRow>().Single();
+            Assert.Equal("S1", knob["P25TrunkingID"].ToString());
+            Assert.Equal("P25T1", knob["ProtocolSettingID"].ToString());
+            DataTable talkGroups = Table(string.Format("select GroupID, SeqNo from tabChannelGroup where ChannelID = '{0}' order by GroupID", knob["ChannelID"]));
+            Assert.Equal(new[] { "G1", "G2" }, talkGroups.Rows.Cast<DataRow>().Select(r => r["GroupID"].ToString()));
+            Assert.NotEqual("0", talkGroups.Rows[0]["SeqNo"].ToString());
+            Assert.Equal("0", talkGroups.Rows[1]["SeqNo"].ToString());
+            Assert.Contains("System A", Grid(page).Rows[0].Cells["Column_Knob1"].Value.ToString());
+        }
+
+        [Fact]
+        public void ScanKnob_ListsTheChannelsOfOtherKnobs()
+        {
+            AddFrequencies();
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
+            Assert.True(SavePage(page));
+            OpenKnob(page, 0, 2, ReceivingModeType.MonitorMode);
+            Assert.True(SavePage(page));
+
+            ScanKnobControl editor = Assert.IsType<ScanKnobControl>(OpenKnob(page, 0, 3, ReceivingModeType.NormalScan));
+            PPSListBox channels = Find<PPSListBox>(editor, "ppsListBox_AllCh");
+            Assert.Equal(2, channels.Items.Count);
+            for (int i = 0; i < 2; i++)
+            {
+                channels.SelectedIndex = channels.Items.Count - 1;
+                Click(Find<Button>(editor, "button_Add"));
+            }
+            Assert.True(SavePage(page));
+
+            Assert.Equal(((int)ReceivingModeType.NormalScan).ToString(), Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 3").Rows[0][0].ToString());
+            Assert.Equal(1, Table("select * from tabMultiChannelScan where KnobIndex = 3").Rows.Count);
+            List<string> knobChannels = Table("select ChannelID from tabSingleConvCHKnob order by KnobIndex desc").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+            Assert.Equal(knobChannels, Table("select ChannelID from tabMultiCHScanList order by ScanOrder").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
+        public void FreeScanKnob_ARangeNarrowerThanAStepIsFlaggedAndNotSaved()
+        {
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            FreeScanKnobControl editor = Assert.IsType<FreeScanKnobControl>(OpenKnob(page, 0, 1, ReceivingModeType.FreeScan));
+            ParameterNumbericUpDownControl start = Find<ParameterNumbericUpDownControl>(editor, "numbericUpDownControl_StartFreq");
+            ParameterNumbericUpDownControl end = Find<ParameterNumbericUpDownControl>(editor, "numbericUpDownControl_EndFreq");
+            start.Value = 150;
+            end.Value = 150;
+            bool saved = true;
+            Drive(
+                () => Post(page, () => saved = page.EnableExist(true)),
+                () => Answer(PpsLanguage.Properties.LKeyU4.ucKonbInfoSetting_M_CheckFreeScanFrequency, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
+            Assert.False(saved);
+            Assert.Equal(0, Table("select * from tabAllBandScanBandParam").Rows.Count);
+            Assert.Equal("0", Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 1").Rows[0][0].ToString());
+
+            end.Value = 160;
+            Assert.True(SavePage(page));
+            DataRow band = Table("select * from tabAllBandScanBandParam").Rows.Cast<DataRow>().Single();
+            Assert.Equal("150000000", band["StartFreq"].ToString());
+            Assert.Equal("160000000", band["EndFreq"].ToString());
+        }
+
+        [Fact]
+        public void ResourcePaneApply_PutsTheFrequencyIntoTheOpenChannel()
+        {
+            AddFrequencies();
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
+
+            // The editor hands an "apply" of the "Frequency List" pane to its step page.
+            page.NotifyApplyRowChange("tabConvFreqList", "F2");
+            Assert.True(SavePage(page));
+            Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob").Rows[0][0].ToString());
+        }
+    }
+}
