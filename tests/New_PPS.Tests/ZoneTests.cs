@@ -324,6 +324,23 @@ namespace New_PPS.Tests
             Assert.Equal("Base", Find<ParameterTextBoxControl>(editor, "textBoxControl_KnobAlias").SettingTextBox.Text);
             Assert.Equal("F2", Find<ParameterComboBoxControl>(editor, "comboBoxControl_Frequency").SettingComboBox.SelectedValue);
 
+            // Its mode changed to another of the same kind through the mode dialog, it keeps its channel.
+            Drive(
+                () => Post(editor, () => Click(Find<Button>(editor, "button_recvMode"))),
+                () =>
+                {
+                    ChangeRecvModeForm dialog = Shown<ChangeRecvModeForm>();
+                    if (dialog == null)
+                        return false;
+                    Find<ParameterComboBoxControl>(dialog, "comboBoxControl_ReceiveMode").SettingComboBox.SelectedValue = ((int)ReceivingModeType.MonitorMode).ToString();
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () => Shown<ChangeRecvModeForm>() == null);
+            Assert.True(SavePage(page));
+            Assert.Equal(((int)ReceivingModeType.MonitorMode).ToString(), Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 2").Rows[0][0].ToString());
+            Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob where KnobIndex = 2").Rows[0][0].ToString());
+
             // Deleted from the grid's menu, the knob is empty again and its channel gone.
             Drive(
                 () => Post(page, () => Menu(page, 0, "Column_Knob2", "Delete Knob")),
