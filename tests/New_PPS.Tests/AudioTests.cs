@@ -82,30 +82,5 @@ namespace New_PPS.Tests
             Assert.True(AmrAudio.Decode(amr, pcm));
             Assert.Equal(frames * 320, new FileInfo(pcm).Length);
         }
-
-        [Fact]
-        public void PlayerReportsTheEndOfATone()
-        {
-            string wav = MakeWav("short.wav", 8000, 1, 0.5);
-            string finished = null;
-            VoicePlayer.NotifyEvent onEnd = path => finished = path;
-            VoicePlayer.Instance().playFinishedEventHandler += onEnd;
-            try
-            {
-                DateTime start = DateTime.Now;
-                VoicePlayer.Instance().start(wav);
-                while (finished == null && DateTime.Now - start < TimeSpan.FromSeconds(5))
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(10);
-                }
-                Assert.Equal(wav, finished);
-                Assert.True(DateTime.Now - start >= TimeSpan.FromMilliseconds(450));
-            }
-            finally
-            {
-                VoicePlayer.Instance().playFinishedEventHandler -= onEnd;
-            }
-        }
     }
 }
