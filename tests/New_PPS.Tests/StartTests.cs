@@ -21,17 +21,12 @@ using Xunit;
 
 namespace New_PPS.Tests
 {
-    [CollectionDefinition("Start", DisableParallelization = true)]
-    public class StartCollection { }
-
     /// <summary>
     /// The start, run as a user runs it: Program.Main on a thread of its own (its Login dialog,
     /// then MainForm), with the registry value the start command writes. The test's thread drives
     /// the forms through that thread (clicks are posted, as a mouse click arrives, so a dialog
-    /// they open runs its own loop). Not run beside other tests: the radio link and the windows
-    /// are the process's.
+    /// they open runs its own loop).
     /// </summary>
-    [Collection("Start")]
     public class StartTests : IClassFixture<DataRoot>, IDisposable
     {
         private Thread program;
@@ -76,6 +71,9 @@ namespace New_PPS.Tests
         /// <summary>Starts Program.Main, the program's entry point, and waits for its Login.</summary>
         private Form Start()
         {
+            // Program.Main logs beside the program (here the test host), in the Log folder that Log
+            // makes at its first use in a process; a test before may have logged elsewhere.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Log"));
             ManualResetEventSlim ready = new ManualResetEventSlim();
             program = new Thread(() =>
             {
@@ -149,6 +147,7 @@ namespace New_PPS.Tests
         {
             for (int i = 0; i < 200; i++)
             {
+                Assert.True(program.IsAlive, "the program ended: " + failure);
                 if (On(condition)) return;
                 Thread.Sleep(100);
             }
@@ -269,6 +268,7 @@ namespace New_PPS.Tests
             finally
             {
                 File.Delete(path);
+                session.AllProfileInfos.RemoveAll(p => p.Guid == guid);
             }
         }
 
