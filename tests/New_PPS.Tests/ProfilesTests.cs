@@ -12,14 +12,14 @@ using System.Windows.Forms;
 using Ionic.Zip;
 using PpsLanguage.Properties;
 using Raldafen.Controls;
-using Raldafen.PPS.U3.BussinessLayer;
 using commraldafen;
+using Raldafen.PPS.U3.BussinessLayer;
 using Raldafen.PPS.U3.CommraldafenLayer;
 using Raldafen.PPSLog;
 using Raldafen.SQLite;
 using View.BaseControl;
+using View.MenuBar;
 using View.Profile;
-using View.ReadDevice;
 using View.ResourcesDefine;
 using View.UpdateVersion;
 using Xunit;
@@ -28,8 +28,9 @@ namespace New_PPS.Tests
 {
     /// <summary>
     /// The profile pages of the main menu (create, copy from the list, read from the radio,
-    /// import, export, trace log) and the upgrade of an older profile, driven as a user drives
-    /// them, on profiles the tests make in the data root. Each test removes the profiles it made.
+    /// import, export, trace log), the upgrade of an older profile and the first run's import of
+    /// an older install, driven as a user drives them, on profiles the tests make in the data
+    /// root. Each test removes the profiles it made and restores the shared files it changed.
     /// </summary>
     public class ProfilesTests : IClassFixture<DataRoot>, IDisposable
     {
@@ -259,6 +260,12 @@ namespace New_PPS.Tests
             return host;
         }
 
+        /// <summary>The page the main menu opens for the menu item.</summary>
+        private static Control Page(string menuItem)
+        {
+            return StepMenuhandler.getProfileStepControl(menuItem);
+        }
+
         /// <summary>Selects the row of the profile in a profile table.</summary>
         private static Func<bool> Select(Control page, string guid)
         {
@@ -338,10 +345,63 @@ namespace New_PPS.Tests
 
         #endregion
 
+        /// <summary>
+        /// Keeps files as they were: each one's content (or its absence), and no file left in their
+        /// folders that was not there.
+        /// </summary>
+        private sealed class Kept : IDisposable
+        {
+            private readonly Dictionary<string, byte[]> m_files = new Dictionary<string, byte[]>();
+            private readonly Dictionary<string, HashSet<string>> m_folders = new Dictionary<string, HashSet<string>>();
+
+            public Kept(params string[] files)
+            {
+                foreach (string file in files)
+                {
+                    m_files[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
+                    string folder = Path.GetDirectoryName(file);
+                    if (!m_folders.ContainsKey(folder))
+                        m_folders[folder] = new HashSet<string>(Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0]);
+                }
+            }
+
+            public void Dispose()
+            {
+                foreach (KeyValuePair<string, HashSet<string>> folder in m_folders)
+                    if (Directory.Exists(folder.Key))
+                        foreach (string file in Directory.GetFiles(folder.Key).Where(f => !folder.Value.Contains(f)))
+                            File.Delete(file);
+                foreach (KeyValuePair<string, byte[]> file in m_files)
+                    if (file.Value != null)
+                        File.WriteAllBytes(file.Key, file.Value);
+            }
+        }
+
+        /// <summary>Sets IsFirstRun in a .config file.</summary>
+        private static void SetFirstRun(string config, string value)
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load(config);
+            ((System.Xml.XmlElement)doc.SelectSingleNode("//appSettings/add[@key='IsFirstRun']")).SetAttribute("value", value);
+            doc.Save(config);
+        }
+
+        /// <summary>Adds a row with the column values to the first table of a database.</summary>
+        private static void AddRow(string db, string table, params string[] columnValues)
+        {
+            SQLiteDataBase database = new SQLiteDataBase(db);
+            DataTable t = database.GetTableByName(table);
+            DataRow row = t.NewRow();
+            for (int i = 0; i < columnValues.Length; i += 2)
+                row[columnValues[i]] = columnValues[i + 1];
+            t.Rows.Add(row);
+            Assert.True(database.SaveDataTableEx(t, false));
+        }
+
         [Fact]
         public void CreateNewProfile_FiltersTheEnabledModelsAndTheRadiosModelAndMakesAProfileOfEach()
         {
-            SelectNewModelNumberControl page = new SelectNewModelNumberControl();
+            Control page = Page("Create New Profile");
             NewModelNumberControl models = Find<NewModelNumberControl>(page);
             DataGridView dgv = Find<DataGridView>(models, "dgv");
             Control select = Find<ToolBarImageButton>(page, "btnSelect");
@@ -397,14 +457,24 @@ namespace New_PPS.Tests
         {
             ProfileInfo source = MakeProfile(UhfModel);
             File.WriteAllText(m_org + source.Guid + "/customer.png", "logo");
-            ProfileListUI page = new ProfileListUI(EntryType.ViewAndEdit);
+            Control page = Page("Copy from the Existing Profile");
             DataGridView dgv = Find<ProfileTableControl>(page).Getdgv();
             Form host = Host(page);
             int rows = dgv.RowCount;
             try
             {
-                Drive(Select(page, source.Guid), Post(Find<ToolBarImageButton>(page, "btnCopy")),
-                    Answer(source.OrgName, LKeyU4.P_70_Yes), NoDialog());
+                Drive(Select(page, source.Guid), Post(Find<ToolBarImageButton>(page, "btnConvertNewModel")),
+                    () =>
+                    {
+                        NewModelNumberForm form = Application.OpenForms.OfType<NewModelNumberForm>().FirstOrDefault(f => f.Visible);
+                        if (form == null)
+                            return false;
+                        DataGridView models = Find<DataGridView>(form, "dgv");
+                        models.ClearSelection();
+                        models.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Column_ModelNumber"].Value.ToString() == UhfModel).Selected = true;
+                        return Post(Find<PPSButton>(form, "btnOk"))();
+                    },
+                    NoDialog());
                 Assert.Equal(rows + 1, dgv.RowCount);
             }
             finally
@@ -420,6 +490,10 @@ namespace New_PPS.Tests
             Assert.Equal(source.Guid, Field(DbOf(source.Guid), "tabOrganization_New", "ID"));
         }
 
+        /// <summary>
+        /// The list's Delete shows in the list's ViewAndEdit mode (the menu's "Copy from the
+        /// Existing Profile" opens it in CreateOrgByCopy, which shows Convert only).
+        /// </summary>
         [Fact]
         public void ProfileList_DeletesTheSelectedProfileWithItsFolder()
         {
@@ -452,7 +526,7 @@ namespace New_PPS.Tests
             ProfileInfo profile = MakeProfile(UhfModel);
             File.WriteAllText(m_org + profile.Guid + "/customer.png", "logo");
             string package = Path.Combine(m_dir, "one.unipps");
-            ExportProfileUI export = new ExportProfileUI(false);
+            Control export = Page("Export Single Profile");
             Form host = Host(export);
             try
             {
@@ -471,7 +545,7 @@ namespace New_PPS.Tests
             string same = string.Format(LKeyU4.frmImport_SameProfile, profile.OrgName);
             foreach (string choice in new[] { LKeyU4.frmImport_ForceCopy, LKeyU4.frmImport_MakeNew, LKeyU4.P_29_Cancel })
             {
-                ImportProfileUI import = new ImportProfileUI(false);
+                Control import = Page("Import Single Profile");
                 host = Host(import);
                 try
                 {
@@ -509,7 +583,7 @@ namespace New_PPS.Tests
             ProfileInfo second = MakeProfile(VhfModel);
             string folder = Path.Combine(m_dir, "packages");
             Directory.CreateDirectory(folder);
-            ExportProfileUI export = new ExportProfileUI(true);
+            Control export = Page("Export Multiple Profile");
             DataGridView dgv = Find<ProfileTableControl>(export).Getdgv();
             Form host = Host(export);
             try
@@ -532,7 +606,7 @@ namespace New_PPS.Tests
             Assert.Equal(2, Directory.GetFiles(folder, "*.unipps").Length);
 
             Remove(second.Guid);
-            ImportProfileUI import = new ImportProfileUI(true);
+            Control import = Page("Import Multiple Profile");
             host = Host(import);
             try
             {
@@ -563,7 +637,7 @@ namespace New_PPS.Tests
         {
             string text = Path.Combine(m_dir, "notes.unipps");
             File.WriteAllText(text, "These are notes, not a profile package.");
-            ImportProfileUI import = new ImportProfileUI(false);
+            Control import = Page("Import Single Profile");
             Form host = Host(import);
             try
             {
@@ -598,7 +672,7 @@ namespace New_PPS.Tests
                 }
                 Remove(profile.Guid);
 
-                ReadProfileFromDeviceControl page = new ReadProfileFromDeviceControl();
+                Control page = Page("Read Profile from Device");
                 Form host = Host(page);
                 try
                 {
@@ -610,6 +684,23 @@ namespace New_PPS.Tests
                 {
                     host.Close();
                 }
+
+                // The closed page has left the device list: the radio's next arrival reaches the
+                // list's listeners.
+                bool arrived = false;
+                DeviceChangeHandler seen = (s, e) => arrived |= e != null && e.DeviceChangeType == DeviceChangeType.DEVICEARRIVAL;
+                U3DeviceList.Instance.DeviceChange += seen;
+                try
+                {
+                    U3DeviceList.Instance.DisconnectDevices(true);
+                    for (int i = 0; i < 200 && !arrived; i++)
+                        Thread.Sleep(50);
+                }
+                finally
+                {
+                    U3DeviceList.Instance.DeviceChange -= seen;
+                }
+                Assert.True(arrived, "no arrival after the page closed");
             }
 
             ProfileInfo read = Made().Single();
@@ -625,7 +716,7 @@ namespace New_PPS.Tests
             Log.DefaultPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
             Log.error("trace log test {0}", m_dir);
             string zip = Path.Combine(m_dir, "trace.zip");
-            ExportLogUI page = new ExportLogUI();
+            Control page = Page("Export Trace Log");
             Form host = Host(page);
             try
             {
@@ -661,6 +752,75 @@ namespace New_PPS.Tests
             Assert.Equal("8", Field(db, "tabDBVersion", "MainVersion"));
             Assert.Equal("0", Field(db, "tabDBVersion", "SubVersion"));
             Assert.Equal("0", Field(db, "tabTGIDHoldAndRemoveSetting", "TGHoldFunc"));
+        }
+
+        [Fact]
+        public void FirstRun_TakesTheTonesPromptsAndTrunkingSystemsOfTheOlderInstallAndClearsTheFlag()
+        {
+            string root = PathsManagement.GetUserDataRootPath().Replace('\\', '/');
+            string oldName = "PPS-older-" + Guid.NewGuid().ToString("N");
+            string old = Path.Combine(Path.GetDirectoryName(root), oldName);
+            string tones = PathsManagement.PublicAlertToneSourcePath().Replace('\\', '/');
+            string prompts = PathsManagement.PublicVoicePromptSourcePath().Replace('\\', '/');
+            string systems = root + "/TrunkingSystem/P25TTotal.db";
+            string data = PathsManagement.GetDataDbPathFullName().Replace('\\', '/');
+            using (new Kept(tones, prompts, systems, data))
+            {
+                try
+                {
+                    // The older install beside the data root: a tone, a prompt and a trunking system.
+                    foreach (string folder in new[] { "AlertTone", "VoicePrompt", "TrunkingSystem" })
+                        Directory.CreateDirectory(Path.Combine(old, folder));
+                    File.Copy(tones, Path.Combine(old, "AlertTone/AlertToneTotal.db"));
+                    AddRow(Path.Combine(old, "AlertTone/AlertToneTotal.db"), "tabCustomAlertTone", "ID", "older-tone", "ToneAlias", "Older Tone");
+                    File.WriteAllText(Path.Combine(old, "AlertTone/older-tone.wav"), "tone");
+                    File.Copy(prompts, Path.Combine(old, "VoicePrompt/VoicePromptTotal.db"));
+                    AddRow(Path.Combine(old, "VoicePrompt/VoicePromptTotal.db"), "tabKnobChAnnouncement", "ID", "older-prompt", "VoicePromptAlias", "Older Prompt");
+                    File.WriteAllText(Path.Combine(old, "VoicePrompt/older-prompt.wav"), "prompt");
+                    File.Copy(PathsManagement.P25TTotalDBPath().Replace('\\', '/'), Path.Combine(old, "TrunkingSystem/P25TTotal.db"));
+                    AddRow(Path.Combine(old, "TrunkingSystem/P25TTotal.db"), "tabP25TrunkingSecurity", "P25TrunkingID", "older-system", "SystemName", "Older System");
+                    File.WriteAllText(Path.Combine(old, "TrunkingSystem/older-system.db"), "system");
+                    AddRow(data, "tabImportOldVoiceDataConfig", "OldDataPath", oldName);
+                    // The program's settings say it runs for the first time (read in a domain of
+                    // their own, as this process read its settings already).
+                    string config = Path.Combine(m_dir, "New_PPS.exe.config");
+                    File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
+                    SetFirstRun(config, "true");
+                    AppDomain domain = AppDomain.CreateDomain("first run", null,
+                        new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+                    try
+                    {
+                        domain.DoCallBack(FirstInit);
+                    }
+                    finally
+                    {
+                        AppDomain.Unload(domain);
+                    }
+
+                    Assert.Contains(new SQLiteDataBase(tones).GetTableByName("tabCustomAlertTone").Rows.Cast<DataRow>(), r => r["ToneAlias"].ToString() == "Older Tone");
+                    Assert.Equal("tone", File.ReadAllText(Path.Combine(Path.GetDirectoryName(tones), "older-tone.wav")));
+                    Assert.Contains(new SQLiteDataBase(prompts).GetTableByName("tabKnobChAnnouncement").Rows.Cast<DataRow>(), r => r["VoicePromptAlias"].ToString() == "Older Prompt");
+                    Assert.Equal("prompt", File.ReadAllText(Path.Combine(Path.GetDirectoryName(prompts), "older-prompt.wav")));
+                    Assert.Contains(new SQLiteDataBase(systems).GetTableByName("tabP25TrunkingSecurity").Rows.Cast<DataRow>(), r => r["SystemName"].ToString() == "Older System");
+                    Assert.Equal("system", File.ReadAllText(root + "/TrunkingSystem/older-system.db"));
+                    Assert.Contains("key=\"IsFirstRun\" value=\"false\"", File.ReadAllText(config));
+                }
+                finally
+                {
+                    if (Directory.Exists(old))
+                        Directory.Delete(old, true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// What Program.Main runs once the user has logged in (it read the session, InitSet,
+        /// before the login).
+        /// </summary>
+        private static void FirstInit()
+        {
+            Assert.NotNull(InitSet.Instance);
+            typeof(MainForm).Assembly.GetType("New_PPS.Program").GetMethod("Firstinit", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
         }
     }
 }

@@ -108,7 +108,7 @@ namespace New_PPS
             string s = ConfigurationManager.AppSettings["IsFirstRun"].ToString();
             if (s.ToLower() == "true") {
                 ImportOldVoiceDate();
-                System.Configuration.Configuration cfa = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
+                System.Configuration.Configuration cfa = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 cfa.AppSettings.Settings["IsFirstRun"].Value = "false";
                 cfa.Save();
             }

@@ -16,6 +16,12 @@ namespace View.ReadDevice
             {
                 components.Dispose();
             }
+            // Leaves the device list, which would otherwise call the disposed page on the next
+            // device change.
+            if (!IsDisposed)
+            {
+                DisposedEvent();
+            }
             base.Dispose(disposing);
         }
 
