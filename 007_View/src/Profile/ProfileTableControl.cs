@@ -359,6 +359,7 @@ namespace View.Profile
                 this.colOrgStep, this.colOrgCreateDate, this.colFinishDate, this.colPreProgramDate, this.colDBFileAbsolutePath });
             foreach (DataGridViewColumn col in this.dgv.Columns)
                 col.AutoSizeMode = col == this.colOrgName ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.AllCells;
+            this.colOrgName.MinimumWidth = 150;
             this.dgv.Dock = DockStyle.Fill;
             this.dgv.Font = new Font("Trebuchet MS", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
             this.dgv.Name = "dgv";
