@@ -15,4 +15,3 @@ namespace View.P25TSystem { public class P25TrunkingSystemWindow : System.Window
 namespace View.ProgramVersion { public class ProgramView : System.Windows.Forms.UserControl { } }
 namespace View.SecureSetting { public class SecureSetting : System.Windows.Forms.UserControl { } }
 namespace View.SuperPassword { public class SuperPasswordControl : System.Windows.Forms.UserControl { } }
-namespace View.Zone { public class ZoneListControl : System.Windows.Forms.UserControl { } }
