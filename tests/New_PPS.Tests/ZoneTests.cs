@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Raldafen.Controls;
 using Raldafen.SQLite;
 using View.BaseControl;
+using View.MenuBar;
 using View.Profile;
 using View.Zone;
 using Xunit;
@@ -49,10 +50,13 @@ namespace New_PPS.Tests
 
         #region The page, as the profile editor opens it
 
-        /// <summary>The step page, set up as EditProfileControl.StartFunc sets up a step.</summary>
+        /// <summary>
+        /// The step page the menu names for "Zone &amp; Channel Setting", set up as
+        /// EditProfileControl.StartFunc sets up a step.
+        /// </summary>
         private ZoneListControl Open()
         {
-            ZoneListControl page = new ZoneListControl();
+            ZoneListControl page = Assert.IsType<ZoneListControl>(StepMenuhandler.getProfileStepControl(StepMenuhandler.ZoneChannelStepId));
             page.ControlTitle = "Zone & Channel Setting";
             page.SetTitleNo("7");
             page.setProfileDB(new SQLiteDataBase(m_profile));
