@@ -49,7 +49,11 @@ namespace New_PPS.Tests
         public void Dispose()
         {
             foreach (ProfileInfo p in Made())
+            {
+                // Making, copying and reading a profile open it in the editor.
+                View.EditProfileUI.EditProfileController.Instance().closeProfileEditUI(p.DBFileAbsolutePath);
                 Remove(p.Guid);
+            }
             Directory.Delete(m_dir, true);
         }
 
