@@ -18,10 +18,10 @@ using Raldafen.PPS.U3.CommraldafenLayer;
 using Raldafen.PPSLog;
 using Raldafen.SQLite;
 using View.BaseControl;
+using View.EditProfileUI;
 using View.MenuBar;
 using View.Profile;
 using View.ResourcesDefine;
-using View.UpdateVersion;
 using Xunit;
 
 namespace New_PPS.Tests
@@ -49,6 +49,8 @@ namespace New_PPS.Tests
 
         public void Dispose()
         {
+            foreach (string path in Editors())
+                EditProfileController.Instance().closeProfileEditUI(path);
             foreach (ProfileInfo p in Made())
                 Remove(p.Guid);
             Directory.Delete(m_dir, true);
@@ -68,6 +70,12 @@ namespace New_PPS.Tests
             string error = "";
             Assert.True(new ProfileManagerBiz().PrepareNewDB(true, model, ref error), error);
             return InitSet.Instance.AllProfileInfos.Single(p => p.DBFileAbsolutePath == ProfileManagerBiz.NewProfilePath);
+        }
+
+        /// <summary>The profiles open in the editor.</summary>
+        private static List<string> Editors()
+        {
+            return EditProfileController.Instance().ProfileControl.Keys.ToList();
         }
 
         private string DbOf(string guid)
@@ -423,6 +431,7 @@ namespace New_PPS.Tests
                         Post(select),
                         Answer(UhfModel, LKeyU4.P_70_Yes),
                         NoDialog(),
+                        () => Editors().Contains(ProfileManagerBiz.NewProfilePath),
                         () =>
                         {
                             Click(Find<Button>(models, "button_SearchDevice"));
@@ -432,7 +441,8 @@ namespace New_PPS.Tests
                         },
                         Post(select),
                         Answer(VhfModel, LKeyU4.P_70_Yes),
-                        NoDialog());
+                        NoDialog(),
+                        () => Editors().Contains(ProfileManagerBiz.NewProfilePath));
                 }
             }
             finally
@@ -474,7 +484,7 @@ namespace New_PPS.Tests
                         models.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Column_ModelNumber"].Value.ToString() == UhfModel).Selected = true;
                         return Post(Find<PPSButton>(form, "btnOk"))();
                     },
-                    NoDialog());
+                    NoDialog(), () => Editors().Count == 1);
                 Assert.Equal(rows + 1, dgv.RowCount);
             }
             finally
@@ -483,6 +493,7 @@ namespace New_PPS.Tests
             }
 
             ProfileInfo copy = Made().Single(p => p.Guid != source.Guid);
+            Assert.Equal(new[] { copy.DBFileAbsolutePath }, Editors());
             Assert.Equal(source.OrgName, copy.OrgName);
             Assert.Equal(UhfModel, Field(DbOf(copy.Guid), "tabModel", "Model"));
             Assert.Equal(copy.Guid, Field(DbOf(copy.Guid), "tabOrganization_New", "ID"));
@@ -678,7 +689,7 @@ namespace New_PPS.Tests
                 {
                     Drive(() => Find<ToolBarImageButton>(page, "btnRead").Visible, Post(Find<ToolBarImageButton>(page, "btnRead")),
                         Answer(LKeyU4.frmMonitorRadioDeviceList_M_ConfirmReadDevice, LKeyU4.P_70_Yes),
-                        () => Made().Count == 1, NoDialog());
+                        () => Made().Count == 1, NoDialog(), () => Editors().Count == 1);
                 }
                 finally
                 {
@@ -746,8 +757,26 @@ namespace New_PPS.Tests
             SetField(db, "tabDBVersion", "SubVersion", "1");
             new SQLiteDataBase(db).ExeNonQuery("DROP TABLE tabTGIDHoldAndRemoveSetting;");
 
-            // What the editor runs before it opens a profile.
-            Assert.True(DBUpdateChecker.CheckProfile(profile.DBFileAbsolutePath));
+            // A double click on the profile in the list opens it in the editor.
+            Control page = Page("Copy from the Existing Profile");
+            DataGridView dgv = Find<ProfileTableControl>(page).Getdgv();
+            Form host = Host(page);
+            try
+            {
+                Drive(Select(page, profile.Guid),
+                    () =>
+                    {
+                        DataGridViewCellMouseEventArgs click = new DataGridViewCellMouseEventArgs(2, dgv.SelectedRows[0].Index, 5, 5,
+                            new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                        dgv.BeginInvoke((MethodInvoker)(() => Raise(dgv, "OnCellMouseDoubleClick", click)));
+                        return true;
+                    },
+                    () => Editors().Contains(profile.DBFileAbsolutePath));
+            }
+            finally
+            {
+                host.Close();
+            }
 
             Assert.Equal("8", Field(db, "tabDBVersion", "MainVersion"));
             Assert.Equal("0", Field(db, "tabDBVersion", "SubVersion"));
