@@ -594,6 +594,14 @@ namespace Raldafen.Controls
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
+            // Mono cannot format DBNull as an image (.NET shows none): a bound row that has no
+            // flag image yet shows the empty one.
+            if (e.Value == DBNull.Value && e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = Bitmap_Empty;
+                e.FormattingApplied = true;
+                return;
+            }
             if (this.isSorting) return;
                 if (e.CellStyle.Format == "X")
                 {           
@@ -610,6 +618,16 @@ namespace Raldafen.Controls
                 }
                 else
                 {
+                    // Mono shows the raw value of a bound combo cell: show its item's DisplayMember.
+                    DataGridViewComboBoxColumn combo = e.ColumnIndex < 0 ? null : Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+                    if (combo != null && e.Value != null && combo.DataSource is System.Collections.IList && combo.ValueMember != "" && combo.DisplayMember != "")
+                        foreach (object item in (System.Collections.IList)combo.DataSource)
+                            if (Convert.ToString(item.GetType().GetProperty(combo.ValueMember).GetValue(item, null)) == e.Value.ToString())
+                            {
+                                e.Value = item.GetType().GetProperty(combo.DisplayMember).GetValue(item, null);
+                                e.FormattingApplied = true;
+                                break;
+                            }
                     base.OnCellFormatting(e);
                 }
         }
@@ -889,9 +907,13 @@ namespace Raldafen.Controls
         public void DeleteRow(int rowIndex)
         {
             if (rowIndex < 0 || rowIndex >= this.Rows.Count) return;
-            // Removing a bound row marks it deleted, and AcceptChanges drops it, so grid and table
-            // indexes line up again.
-            this.Rows.RemoveAt(rowIndex);
+            // Deleting a bound row marks it deleted, and AcceptChanges drops it, so grid and table
+            // indexes line up again. Under Mono, Rows.RemoveAt takes a bound row off the grid only,
+            // so the row is deleted from its data view instead, and the grid follows that.
+            if (this.Rows[rowIndex].DataBoundItem is DataRowView)
+                ((DataRowView)this.Rows[rowIndex].DataBoundItem).Delete();
+            else
+                this.Rows.RemoveAt(rowIndex);
             Type objDataType = this.DataSource.GetType();
 
             if (objDataType.Name.Contains("DataTable"))
