@@ -1,6 +1,5 @@
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Raldafen.SQLite;
 using View.BaseControl;
@@ -30,8 +29,7 @@ namespace New_PPS.Tests
             storage.Checked = true;
             // The device function list (the bar's second tab) shows what the chosen functions
             // offer.
-            typeof(FunctionSelectionControl).GetMethod("funcBar1_FuncClickEventHandler", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(page, new object[] { new Label { Tag = "1" }, null });
+            Raise(All(Find<View.MenuBar.funcBar>(page, "funcBar1")).OfType<Label>().Single(l => l.Text == "Device Functions"), "OnClick", System.EventArgs.Empty);
             CheckBox autoDisplay = Function(page, "Message Auto Display");
             Assert.True(autoDisplay.Checked);
             autoDisplay.Checked = false;
