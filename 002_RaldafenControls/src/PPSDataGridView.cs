@@ -594,6 +594,14 @@ namespace Raldafen.Controls
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
+            // Mono cannot format DBNull as an image (.NET shows none): a bound row that has no
+            // flag image yet shows the empty one.
+            if (e.Value == DBNull.Value && e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = Bitmap_Empty;
+                e.FormattingApplied = true;
+                return;
+            }
             if (this.isSorting) return;
                 if (e.CellStyle.Format == "X")
                 {           
@@ -899,9 +907,13 @@ namespace Raldafen.Controls
         public void DeleteRow(int rowIndex)
         {
             if (rowIndex < 0 || rowIndex >= this.Rows.Count) return;
-            // Removing a bound row marks it deleted, and AcceptChanges drops it, so grid and table
-            // indexes line up again.
-            this.Rows.RemoveAt(rowIndex);
+            // Deleting a bound row marks it deleted, and AcceptChanges drops it, so grid and table
+            // indexes line up again. Under Mono, Rows.RemoveAt takes a bound row off the grid only,
+            // so the row is deleted from its data view instead, and the grid follows that.
+            if (this.Rows[rowIndex].DataBoundItem is DataRowView)
+                ((DataRowView)this.Rows[rowIndex].DataBoundItem).Delete();
+            else
+                this.Rows.RemoveAt(rowIndex);
             Type objDataType = this.DataSource.GetType();
 
             if (objDataType.Name.Contains("DataTable"))
@@ -1531,8 +1543,9 @@ namespace Raldafen.Controls
                         }
                     }
                 }
-                // Refreshes a cell in edit mode so it shows the new value.
-                RefreshEdit();
+                // Refreshes a cell in edit mode so it shows the new value. Mono's RefreshEdit throws
+                // when no editing control is up (a check box cell); its CancelEdit reloads the cell.
+                if (EditingControl == null && Type.GetType("Mono.Runtime") != null) CancelEdit(); else RefreshEdit();
                 if (selectEvent != null) selectEvent(null,null);
             }
         }
@@ -1555,7 +1568,7 @@ namespace Raldafen.Controls
                         }
                     }
                 }
-                RefreshEdit();
+                if (EditingControl == null && Type.GetType("Mono.Runtime") != null) CancelEdit(); else RefreshEdit();
                 if (selectEvent != null) selectEvent(null, null);
             }
         }
