@@ -182,15 +182,15 @@ namespace New_PPS.Tests
             };
         }
 
-        /// <summary>Picks a file in the open file dialog, as typing its path and pressing Open.</summary>
-        private static bool PickFile(string path)
+        /// <summary>Picks a file in the file dialog, as typing its path and pressing Open (or Save).</summary>
+        private static bool PickFile(string path, string button = "Open")
         {
             Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible
-                && All(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Open"));
+                && All(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == button));
             if (dialog == null)
                 return false;
             All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            Button open = All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open");
+            Button open = All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button);
             open.BeginInvoke((MethodInvoker)(() => open.PerformClick()));
             return true;
         }
@@ -434,6 +434,46 @@ namespace New_PPS.Tests
                     new[] { "AlertMode", "Relay", "BackgroundColor", "MDCAddr", "UDCAddr", "DMRAddr" }.Select(c => ambulance[c].ToString()));
                 Assert.Equal(new[] { "1", "30", "4", "57401", "" },
                     new[] { "AlertMode", "Relay", "BackgroundColor", "MDCAddr", "DMRAddr" }.Select(c => rescue[c].ToString()));
+            }
+            finally
+            {
+                File.Delete(csv);
+                DeleteProfile(path);
+            }
+        }
+
+        [Fact]
+        public void GroupPage_ExportsTheTalkGroupListToCsv()
+        {
+            string path = NewProfile();
+            string csv = Path.Combine(Path.GetTempPath(), "groups_" + Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                AddProtocols(path, ProtocolType.MDC1200);
+                GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
+                Form host = Host(page);
+                GroupList groups = Find<GroupList>(page);
+                Drive(
+                    () => Post(Find<Button>(groups, "button_add")),
+                    InDialog<NewGroupForm>(f =>
+                    {
+                        Find<ParameterTextBoxControl>(f, "textBoxControl_GroupAlias").SettingTextBox.Text = "Fire";
+                        Find<ParameterCheckBoxControl>(f, "checkBoxControl_MDC").SettingCheckBox.Checked = true;
+                        Find<ParameterDigitAddrControl>(f, "digitAddrControl_MDCAddr").NumericUpDown.Value = 57601;
+                    }),
+                    () => Post(Find<Button>(groups, "button_Export")),
+                    () => PickFile(csv, "Save"),
+                    () => Answer("Export Success!", "OK"));
+                host.Close();
+
+                // The key and protocol columns always follow the shown ones, in a fixed order.
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Equal(2, lines.Length);
+                Assert.Equal("TG Alias,Alert Mode,Alert Tone,Voice Storage,Relay Control,Background Color,Encryption Key Alias,2-Tone,5/6-Tone,MDC1200,DMR,P25C,P25C Sub-Tone 1",
+                    lines[0].TrimStart('\uFEFF'));
+                string[] fire = lines[1].Split(',');
+                Assert.Equal(new[] { "Fire", "Tone", "Default Tone", "On", "Off", "Black (Off)", "", "", "57601", "", "", "" },
+                    fire.Take(6).Concat(fire.Skip(7)));
             }
             finally
             {
