@@ -620,20 +620,38 @@ namespace Raldafen.Controls
                 {
                     // Mono shows the raw value of a bound combo cell: show its item's DisplayMember.
                     DataGridViewComboBoxColumn combo = e.ColumnIndex < 0 ? null : Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
-                    if (combo != null && e.Value != null && combo.DataSource is System.Collections.IList && combo.ValueMember != "" && combo.DisplayMember != "")
-                        foreach (object item in (System.Collections.IList)combo.DataSource)
-                            if (Convert.ToString(item.GetType().GetProperty(combo.ValueMember).GetValue(item, null)) == e.Value.ToString())
-                            {
-                                e.Value = item.GetType().GetProperty(combo.DisplayMember).GetValue(item, null);
-                                e.FormattingApplied = true;
-                                break;
-                            }
+                    object item = ComboItem(combo, true, e.Value);
+                    if (item != null)
+                    {
+                        e.Value = Member(item, combo.DisplayMember);
+                        e.FormattingApplied = true;
+                    }
                     base.OnCellFormatting(e);
                 }
         }
 
 		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
 		{
+			// Mono stores a toggled check box as "True" or "False" whatever the column's TrueValue
+			// and FalseValue (such as "1" and "0"): they go back in as those.
+			DataGridViewCheckBoxCell check = MonoValueCheckCell(e.RowIndex, e.ColumnIndex);
+			string text = check == null ? null : Convert.ToString(check.Value);
+			// Mono commits the text of the item picked in a bound combo: its value goes back in.
+			DataGridViewComboBoxColumn combo = Type.GetType("Mono.Runtime") == null || e.ColumnIndex < 0 || e.RowIndex < 0 ? null : Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+			object value = combo == null ? null : Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+			object picked = ComboItem(combo, true, value) == null ? ComboItem(combo, false, value) : null;
+			if (picked != null)
+			{
+				Rows[e.RowIndex].Cells[e.ColumnIndex].Value = Member(picked, combo.ValueMember);
+				return;
+			}
+			if (check != null && check.FalseValue != null && (text == bool.TrueString || text == bool.FalseString)
+				&& !string.Equals(text, Convert.ToString(check.TrueValue), StringComparison.OrdinalIgnoreCase)
+				&& !string.Equals(text, Convert.ToString(check.FalseValue), StringComparison.OrdinalIgnoreCase))
+			{
+				check.Value = MonoChecked(check, check.Value) ? check.TrueValue : check.FalseValue;
+				return;
+			}
 			if (isSorting) return;
 				if (!m_Mutuiling && m_selectCheckCol != null && e.ColumnIndex == m_selectCheckCol.Index && e.RowIndex > -1)
 				{
@@ -641,6 +659,57 @@ namespace Raldafen.Controls
 				}
 			base.OnCellValueChanged(e);
 		}
+
+        /// <summary>
+        /// Under Mono, a check box cell of a column with a TrueValue whose value is not a bool (as
+        /// "1" bound from a table): Mono shows and toggles such a cell as unchecked, as it reads
+        /// bools alone. Null elsewhere.
+        /// </summary>
+        private DataGridViewCheckBoxCell MonoValueCheckCell(int row, int column)
+        {
+            if (Type.GetType("Mono.Runtime") == null || row < 0 || column < 0 || row >= Rows.Count || column >= Columns.Count)
+                return null;
+            DataGridViewCheckBoxCell check = Rows[row].Cells[column] as DataGridViewCheckBoxCell;
+            return check != null && !check.ThreeState && check.TrueValue != null && check.Value != null && check.Value != DBNull.Value && !(check.Value is bool) ? check : null;
+        }
+
+        /// <summary>
+        /// The item of a combo column bound to a list (with a ValueMember and a DisplayMember)
+        /// whose value (byValue) or text is the given one; null if none.
+        /// </summary>
+        private static object ComboItem(DataGridViewComboBoxColumn combo, bool byValue, object value)
+        {
+            if (combo == null || value == null || !(combo.DataSource is System.Collections.IList) || combo.ValueMember == "" || combo.DisplayMember == "")
+                return null;
+            foreach (object item in (System.Collections.IList)combo.DataSource)
+                if (Convert.ToString(Member(item, byValue ? combo.ValueMember : combo.DisplayMember)) == value.ToString())
+                    return item;
+            return null;
+        }
+
+        private static object Member(object item, string name)
+        {
+            return item.GetType().GetProperty(name).GetValue(item, null);
+        }
+
+        /// <summary>Whether the value means checked: the column's TrueValue, or "True".</summary>
+        private static bool MonoChecked(DataGridViewCheckBoxCell check, object value)
+        {
+            string text = Convert.ToString(value);
+            return string.Equals(text, Convert.ToString(check.TrueValue), StringComparison.OrdinalIgnoreCase) || string.Equals(text, bool.TrueString, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>Hands Mono the cell's state as a bool before the click toggles it (in base).</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCheckBoxCell check = MonoValueCheckCell(e.RowIndex, e.ColumnIndex);
+            if (check != null && !check.EditingCellValueChanged)
+            {
+                check.EditingCellFormattedValue = MonoChecked(check, check.Value);
+                check.EditingCellValueChanged = true;
+            }
+            base.OnCellContentClick(e);
+        }
 
         private bool m_Mutuiling = false;
 		bool isTwoInit = false;
@@ -733,6 +802,11 @@ namespace Raldafen.Controls
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             if (this.isSorting) return;
+            // Mono starts the box of a bound combo cell on its first item: it starts on the cell's.
+            DataGridViewComboBoxColumn combo = Type.GetType("Mono.Runtime") == null || CurrentCell == null ? null : CurrentCell.OwningColumn as DataGridViewComboBoxColumn;
+            object item = ComboItem(combo, true, CurrentCell == null ? null : CurrentCell.Value);
+            if (item != null && e.Control is ComboBox)
+                ((ComboBox)e.Control).SelectedIndex = ((System.Collections.IList)combo.DataSource).IndexOf(item);
             base.OnEditingControlShowing(e);
         }
         #endregion
@@ -1733,6 +1807,17 @@ namespace Raldafen.Controls
 					if (this.Controls.Contains(HeaderCheckBox))
 						this.Controls.Remove(HeaderCheckBox);
 				}
+			}
+			// Mono would paint the cell from its value, unchecked unless a bool.
+			DataGridViewCheckBoxCell check = MonoValueCheckCell(e.RowIndex, e.ColumnIndex);
+			if (check != null && !check.EditingCellValueChanged)
+			{
+				e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+				System.Windows.Forms.VisualStyles.CheckBoxState state = MonoChecked(check, check.Value)
+					? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal;
+				Size glyph = CheckBoxRenderer.GetGlyphSize(e.Graphics, state);
+				CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(e.CellBounds.X + (e.CellBounds.Width - glyph.Width) / 2, e.CellBounds.Y + (e.CellBounds.Height - glyph.Height) / 2), state);
+				e.Handled = true;
 			}
 			base.OnCellPainting(e);
 		}

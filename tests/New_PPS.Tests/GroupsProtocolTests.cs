@@ -336,6 +336,20 @@ namespace New_PPS.Tests
                         return Post(Find<Button>(groups, "button_delete"));
                     },
                     () => Answer("", "Yes"),
+                    // In the list: the second group's background color picked in its cell, the
+                    // first group's voice storage clicked off.
+                    () =>
+                    {
+                        gdgv.CurrentCell = gdgv.Rows[1].Cells["Column_BackgroundColor"];
+                        gdgv.BeginEdit(true);
+                        ((ComboBox)gdgv.EditingControl).SelectedIndex = 3;
+                        gdgv.NotifyCurrentCellDirty(true);
+                        gdgv.EndEdit();
+                        gdgv.CurrentCell = gdgv.Rows[0].Cells["Column_VoiceStorage"];
+                        Raise(gdgv, "OnCellContentClick", new DataGridViewCellEventArgs(gdgv.CurrentCell.ColumnIndex, 0));
+                        gdgv.EndEdit();
+                        return true;
+                    },
                     // A grouping of the MDC1200 talk groups, with the first group ticked.
                     () =>
                     {
@@ -373,7 +387,9 @@ namespace New_PPS.Tests
                 Assert.Equal(new[] { "Fire", "Police" }, tabGroup.Rows.Cast<DataRow>().Select(r => r["GroupName"].ToString()).OrderBy(n => n));
                 DataRow fire = tabGroup.Select("GroupName = 'Fire'")[0], police = tabGroup.Select("GroupName = 'Police'")[0];
                 Assert.Equal("57601", fire["MDCAddr"].ToString());
+                Assert.Equal("0", fire["RecordFlag"].ToString());
                 Assert.Equal("202", police["DMRAddr"].ToString());
+                Assert.Equal("3", police["BackgroundColor"].ToString());
                 Assert.Equal("0,3305,5691", police["TwoToneAddr"].ToString());
                 DataTable grouping = Table(path, "tabGroupGrouping");
                 Assert.Equal(((int)ProtocolType.MDC1200).ToString(), ((DataRow)Assert.Single(grouping.Rows))["Type"].ToString());
