@@ -4,15 +4,11 @@
 // as soon as its real class compiles; this file and its csproj line go when no line is left.
 namespace View.Clone { public class M5CloneControl : System.Windows.Forms.UserControl { } }
 namespace View.Clone { public class M6CloneControl : System.Windows.Forms.UserControl { } }
-namespace View.DefaultProfileUpdate { public class CheckModelNoStep1 : System.Windows.Forms.UserControl { } }
-namespace View.DefaultProfileUpdate { public class CreateMultiU3dbStep1 : System.Windows.Forms.UserControl { } }
 namespace View.DetailReport { public class DetailReportControl : System.Windows.Forms.UserControl { } }
 namespace View.FunctionListSetting { public class FunctionSelectionControl : System.Windows.Forms.UserControl { } }
 namespace View.GeneralSetting { public class AlertToneSettingWindow : System.Windows.Forms.UserControl { } }
-namespace View.P25TSystem { public class P25TSyetemTotal : System.Windows.Forms.UserControl { } }
+namespace View.P25TSystem { public partial class P25TSyetemTotal : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TSystemResourceFuncPage : System.Windows.Forms.UserControl { } }
 namespace View.P25TSystem { public class P25TrunkingSystemWindow : System.Windows.Forms.UserControl { } }
-namespace View.ProgramVersion { public class ProgramView : System.Windows.Forms.UserControl { } }
 namespace View.SecureSetting { public class SecureSetting : System.Windows.Forms.UserControl { } }
-namespace View.SuperPassword { public class SuperPasswordControl : System.Windows.Forms.UserControl { } }
 namespace View.Zone { public class ZoneListControl : System.Windows.Forms.UserControl { } }

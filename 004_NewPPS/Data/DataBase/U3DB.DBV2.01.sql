@@ -26,7 +26,14 @@ INSERT INTO tabSpecialKeyActionTime VALUES(4176, 0);
 
 -- Zones, knobs and scan parameters.
 CREATE TABLE tabZone (ID INTEGER, Name VARCHAR(32));
-CREATE TABLE tabKnobInfo (ZoneKnobID INTEGER, VoiceBuffering INTEGER, AlertMode INTEGER);
+-- A knob is ZoneKnobID zone*100+knob; its channel is in the table of its receiving mode (RecvMode):
+-- tabConvChannel (selective call, monitor), tabP25TChannel with the system's control channels,
+-- tabScanList (the channels a scan knob scans) or tabAllBandScanParam (free scan).
+CREATE TABLE tabKnobInfo (ZoneKnobID INTEGER, Name VARCHAR(32), RecvMode INTEGER, ChVoiceID INTEGER, VoiceBuffering INTEGER, AlertMode INTEGER);
+CREATE TABLE tabConvChannel (ChannelID INTEGER, RxFreq INTEGER, TxFreq INTEGER, RxBandWidth INTEGER, TxBandWidth INTEGER, TransmitMode INTEGER, SigType INTEGER, TxPowerLevel INTEGER);
+CREATE TABLE tabP25TChannel (ChannelID INTEGER, WacnID INTEGER, SystemID INTEGER, SystemName VARCHAR(32));
+CREATE TABLE tabP25TControlCH (ChannelID INTEGER, RxFreq INTEGER, RxBandWidth INTEGER, TxFreq INTEGER, TxBandWidth INTEGER);
+CREATE TABLE tabScanList (ZoneKnobID INTEGER, ScanOrder INTEGER, ChannelID INTEGER);
 CREATE TABLE tabRecvGroupList (ZoneKnobID INTEGER, SigID INTEGER, SigType INTEGER, ContactID INTEGER, SeqNo INTEGER);
 CREATE TABLE tabAllBandScanParam (AllBandScanSettingID INTEGER, StartFreq INTEGER, EndFreq INTEGER, StepSize INTEGER, BandWidth INTEGER, StayTime INTEGER, RxPauseBetweenScanPaths INTEGER, VirtualChId INTEGER, AutoContinueTime INTEGER, SeqId INTEGER, RecvAllFlag INTEGER, EovTimeout INTEGER, DMRCompatibility INTEGER, DMRVocoder INTEGER);
 
@@ -46,6 +53,7 @@ CREATE TABLE tabTone (id INTEGER, alias VARCHAR(32), type INTEGER, sourceID INTE
 CREATE TABLE tabToneFileDetail (sourceID INTEGER, type INTEGER, file VARCHAR(260));
 
 -- Menus, function settings and status items built from Data.db's bases.
+CREATE TABLE tabFunctionList (FunctionID INTEGER, Enable INTEGER);
 CREATE TABLE tabMenuLayout (PageNo INTEGER, Position INTEGER, ItemKey VARCHAR(32));
 CREATE TABLE tabMenuListLayout (Position INTEGER, ItemKey VARCHAR(32));
 CREATE TABLE tabSpecialMenuLayout (ID INTEGER, ItemKey VARCHAR(32));

@@ -1,7 +1,3 @@
-using DataBase;
-using DataBase.DataAccess;
-using DataBase.DataModel;
-using DataBase.TableDataAccess;
 using Ionic.Zip;
 using System;
 using System.Data;
@@ -14,7 +10,6 @@ using View.Profile;
 using View.Properties;
 using View.ResourcesDefine;
 using View.UpdateVersion;
-using View.Utils;
 
 namespace View.DefaultProfileUpdate
 {

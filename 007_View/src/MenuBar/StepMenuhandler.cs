@@ -316,6 +316,10 @@ namespace View.MenuBar
                 "Default Profile Update"));
 
             fList.Add(new FuncMenuItem(
+                "Create u3db",
+                "Create u3db"));
+
+            fList.Add(new FuncMenuItem(
                 "Log Level Setting",  
                 "Log Level Setting"));
 

@@ -37,6 +37,8 @@ namespace View.Profile
         /// <summary>-1 when the function has no parent.</summary>
         public int ParentFuncID { get; set; }
         public List<int> ParentFuncIDList { get; set; }
+        /// <summary>A standard function, which the device DB converters add to every radio's list; none is marked.</summary>
+        public bool IsFromPaco { get; set; }
     }
 
     /// <summary>tabFunctionForUser</summary>

@@ -15,7 +15,7 @@ namespace View.ProgramVersion
         /// id as both the row id and the sourceID. Returns false and fills errorMsg on the first
         /// exception, so rows already added to u4sql stay in the list.
         /// </summary>
-        protected bool convertCustomAlertToneAndChannelAnnouncement(ref List<string> u4sql, ref string errorMsg)
+        protected virtual bool convertCustomAlertToneAndChannelAnnouncement(ref List<string> u4sql, ref string errorMsg)
         {
             try
             {
@@ -43,7 +43,7 @@ namespace View.ProgramVersion
         /// groups and subgroups, in that order. Later steps look up group addresses recorded by
         /// earlier steps in m_SubGroupAddrMap, so the order of the sections matters.
         /// </summary>
-        protected bool convertContacts(ref List<string> u4sql, ref string errorMsg)
+        protected virtual bool convertContacts(ref List<string> u4sql, ref string errorMsg)
         {
             try
             {
@@ -255,7 +255,7 @@ namespace View.ProgramVersion
         /// "sysId_groupId", so the same group id in different trunking systems gets separate
         /// contacts, while the same group on several channels of one system is emitted once.
         /// </summary>
-        protected void getP25TGroup(DataTable tabChannelGroup, String chId, String sysId, Dictionary<String, DataRow> P25TGroupMap, ref List<string> u4sql)
+        protected virtual void getP25TGroup(DataTable tabChannelGroup, String chId, String sysId, Dictionary<String, DataRow> P25TGroupMap, ref List<string> u4sql)
         {
             DataRow[] rows = tabChannelGroup.Select(String.Format("ChannelID = '{0}'", chId));
             if (rows != null && rows.Length > 0)
@@ -315,7 +315,7 @@ namespace View.ProgramVersion
         /// non-null sub-address column. Each contact is also linked in tabSubgroupWithMultiSubAddr
         /// under a running counter.
         /// </summary>
-        protected void getP25TSubGroup(DataTable tabP25TChannelSubGroup, String chId, String sysId, Dictionary<String, DataRow> P25TGroupMap, ref List<string> u4sql)
+        protected virtual void getP25TSubGroup(DataTable tabP25TChannelSubGroup, String chId, String sysId, Dictionary<String, DataRow> P25TGroupMap, ref List<string> u4sql)
         {
             DataRow[] rows = tabP25TChannelSubGroup.Select(String.Format("ChannelID = '{0}'", chId));
             if (rows != null && rows.Length > 0)
@@ -407,7 +407,7 @@ namespace View.ProgramVersion
         /// are looked up in it, so a subgroup is only converted when it also exists as a row in
         /// tabGroup_New. Only the first sub-address column is converted.
         /// </summary>
-        protected void getP25CSubGroup(DataTable tabP25TChannelSubGroup, Dictionary<String, int> sKnobMap, Dictionary<String, DataRow> gMap, ref List<string> u4sql)
+        protected virtual void getP25CSubGroup(DataTable tabP25TChannelSubGroup, Dictionary<String, int> sKnobMap, Dictionary<String, DataRow> gMap, ref List<string> u4sql)
         {
             if (tabP25TChannelSubGroup != null && tabP25TChannelSubGroup.Rows.Count > 0)
             {
@@ -464,7 +464,7 @@ namespace View.ProgramVersion
         /// each pair of contact id and signaling type. A contact seen with a new protocol gets only
         /// its extra address rows.
         /// </summary>
-        protected List<string> addGroupContactSql(int ContactID, int SignalingType, String Address, String Alias, int AlertMode, int AlertToneID, int VoiceStorage, int RelayControl, int RelayOnTime, int BackgroundColor)
+        protected virtual List<string> addGroupContactSql(int ContactID, int SignalingType, String Address, String Alias, int AlertMode, int AlertToneID, int VoiceStorage, int RelayControl, int RelayOnTime, int BackgroundColor)
         {
             List<string> u4sql = new List<string>();
             if (!m_tabContactsMap.ContainsKey(ContactID))
@@ -527,7 +527,23 @@ namespace View.ProgramVersion
             return u4sql;
         }
 
-        protected string convertAddress(string addr, ProtocolType p)
+        /// <summary>
+        /// A radio (member) contact: the rows of addGroupContactSql under the radio's id type and
+        /// role, in no radio group.
+        /// </summary>
+        protected List<string> addMemberContactSql(int ContactID, int SignalingType, String Address, String Alias, int AlertMode, int AlertToneID, int VoiceStorage, int RelayControl, int RelayOnTime, int BackgroundColor)
+        {
+            bool newContact = !m_tabContactsMap.ContainsKey(ContactID);
+            List<string> u4sql = addGroupContactSql(ContactID, SignalingType, Address, Alias, AlertMode, AlertToneID, VoiceStorage, RelayControl, RelayOnTime, BackgroundColor);
+            if (newContact)
+            {
+                u4sql.RemoveAt(0);
+                u4sql[0] = String.Format("insert into tabContacts(id, name, idType, role, isRaldafen, note) values('{0}','{1}','{2}','{3}','{4}','{5}');", ContactID, insertStringReplace(Alias), 1, 1, 0, "");
+            }
+            return u4sql;
+        }
+
+        protected virtual string convertAddress(string addr, ProtocolType p)
         {
             switch (p)
             {
@@ -543,7 +559,7 @@ namespace View.ProgramVersion
             }
         }
 
-        protected string convertSubAddress(String GroupAddr, String SubGroupAddr, ProtocolType p)
+        protected virtual string convertSubAddress(String GroupAddr, String SubGroupAddr, ProtocolType p)
         {
             // The unit-address form is "0_sub_group". The two-tone form is "type_field1_x_group",
             // where x is field 2 only when field 0 is "0" and "0" otherwise. The sub-address must
@@ -560,7 +576,7 @@ namespace View.ProgramVersion
         /// Skips members with no P25T address or an address of "0". Members with the same name and
         /// address are emitted once across all trunking systems.
         /// </summary>
-        protected void convertP25TMemberContacts(ref List<string> u4sql, String sysID, DataTable tabMember_New)
+        protected virtual void convertP25TMemberContacts(ref List<string> u4sql, String sysID, DataTable tabMember_New)
         {
             String p25tAddrColName = View.Common.Common.getAddrColName((int)ProtocolType.P25T);
             foreach (DataRow dr in tabMember_New.Rows)
@@ -585,7 +601,7 @@ namespace View.ProgramVersion
             }
         }
 
-        protected void convertMemberContacts(ref List<string> u4sql, List<ProtocolType> pList)
+        protected virtual void convertMemberContacts(ref List<string> u4sql, List<ProtocolType> pList)
         {
             DataTable tabStation = m_ppsDb.GetTableByName("tabMember_New");
             foreach (DataRow dr in tabStation.Rows)

@@ -8,7 +8,6 @@ using Raldafen.PPSLog;
 using View.Profile;
 using System.IO;
 using View.ResourcesDefine;
-using View.ToneDefine;
 
 namespace View.ProgramVersion
 {
@@ -229,7 +228,7 @@ namespace View.ProgramVersion
                 lstFunctions.ForEach(p =>
                 {
                     if (p.IsFromPaco)
-                        whereIsStandardFun += p.Id + ",";
+                        whereIsStandardFun += p.FunctionID + ",";
                 });
 
                 if (!string.IsNullOrEmpty(whereIsStandardFun))
@@ -700,6 +699,444 @@ namespace View.ProgramVersion
                         65535, 8, "2147549183"));
             return true;
         }
+        /// <summary>
+        /// Zones and their knobs: tabZone takes each zone under its number, tabKnobInfo each knob of
+        /// a zone (ZoneKnobID zone*100+knob) with its name, receiving mode and channel announcement;
+        /// the channel steps then set the knob's voice buffering and alert mode.
+        /// </summary>
+        protected virtual bool convertZone(ref List<string> u4sql, ref string errorMsg)
+        {
+            try
+            {
+                foreach (DataRow row in m_ppsDb.GetTableByName("tabZone_New").Rows)
+                {
+                    string zoneId = row["ID"].ToString();
+                    u4sql.Add(string.Format("INSERT INTO tabZone(ID,Name) VALUES('{0}','{1}');", m_ZoneMap[zoneId], quoteText(row["Name"])));
+                }
+                foreach (DataRow row in m_ppsDb.GetTableByName("tabReceivingMode_NewG4").Rows)
+                {
+                    string zoneId = row["ZoneID"].ToString();
+                    if (!m_ZoneMap.ContainsKey(zoneId)) continue;
+                    u4sql.Add(string.Format("INSERT INTO tabKnobInfo(ZoneKnobID,Name,RecvMode,ChVoiceID,VoiceBuffering,AlertMode) VALUES('{0}','{1}','{2}','{3}',0,0);",
+                        m_ZoneMap[zoneId] * 100 + Convert.ToInt32(row["KnobIndex"]), quoteText(row["ChannelName"]),
+                        quoteText(row["CurrentMode"]), GetChannelAnnouncementID(row["AlertToneID"].ToString())));
+                }
+            }
+            catch (Exception ex)
+            {
+                errorMsg = "convertZone Error:" + ex.Message;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>Selective call and monitor channels (tabSingleConvCHKnob).</summary>
+        protected virtual bool convertSelectiveCall(ref List<string> u4sql, ref string errorMsg)
+        {
+            return convertConvChannel(m_ppsDb.GetTableByName("tabSingleConvCHKnob"), "ProtocolSettingID", ref u4sql, ref errorMsg);
+        }
+
+        /// <summary>Multi selective call and monitor channels (tabAdvancedConvCHKnob), by their digital protocol.</summary>
+        protected virtual bool convertMultiProtocolCH(ref List<string> u4sql, ref string errorMsg)
+        {
+            return convertConvChannel(m_ppsDb.GetTableByName("tabAdvancedConvCHKnob"), "DigitalProtocolSettingID", ref u4sql, ref errorMsg);
+        }
+
+        /// <summary>
+        /// A conventional channel: its frequency (tabConvFreqList) and protocol in tabConvChannel, its
+        /// knob's voice buffering and alert mode, and its groups, in their order, as the contacts it
+        /// receives (tabRecvGroupList).
+        /// </summary>
+        protected bool convertConvChannel(DataTable tabKnob, string protocolColumn, ref List<string> u4sql, ref string errorMsg)
+        {
+            try
+            {
+                DataTable tabConvFreqList = m_ppsDb.GetTableByName("tabConvFreqList");
+                DataTable tabProtocolSetting = m_ppsDb.GetTableByName("tabProtocolSetting");
+                DataTable tabChannelGroup = m_ppsDb.GetTableByName("tabChannelGroup");
+                foreach (DataRow row in tabKnob.Rows)
+                {
+                    string channelId = row["ChannelID"].ToString();
+                    if (!m_channelMap.ContainsKey(channelId)) continue;
+                    int ch = m_channelMap[channelId];
+                    DataRow[] protocol = tabProtocolSetting.Select(string.Format("ID='{0}'", quoteText(row[protocolColumn])));
+                    int sigType = protocol.Length > 0 ? Convert.ToInt32(protocol[0]["ProtocolType"]) : 0;
+                    DataRow[] freq = tabConvFreqList.Select(string.Format("FreqID='{0}'", quoteText(row["ConvFreqID"])));
+                    if (freq.Length > 0)
+                    {
+                        u4sql.Add(string.Format("INSERT INTO tabConvChannel(ChannelID,RxFreq,TxFreq,RxBandWidth,TxBandWidth,TransmitMode,SigType,TxPowerLevel) VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}');",
+                            ch, quoteText(freq[0]["RxFreq"]), quoteText(freq[0]["TxFreq"]), quoteText(freq[0]["RxBandWidth"]), quoteText(freq[0]["TxBandWidth"]),
+                            quoteText(freq[0]["TransmitMode"]), sigType, quoteText(row["TxPowerLevel"])));
+                    }
+                    u4sql.Add(knobInfoSql(ch, row));
+                    foreach (DataRow group in tabChannelGroup.Select(string.Format("ChannelID='{0}'", quoteText(channelId)), "SeqNo ASC"))
+                    {
+                        string groupId = group["GroupID"].ToString();
+                        if (!m_groupMap.ContainsKey(groupId)) continue;
+                        u4sql.Add(string.Format("INSERT INTO tabRecvGroupList(ZoneKnobID,SigID,SigType,ContactID,SeqNo) VALUES('{0}','{1}','{2}','{3}','{4}');",
+                            ch, 65535, group.IsNull("SigType") ? sigType : Convert.ToInt32(group["SigType"]), m_groupMap[groupId], quoteText(group["SeqNo"])));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                errorMsg = "convertConvChannel Error:" + ex.Message;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// P25 trunking channels: the channel's system (tabP25TChannel), the system's control
+        /// channels (from the system's own DB) and the talk groups the channel receives.
+        /// </summary>
+        protected virtual bool convertP25Trunking(ref List<string> u4sql, ref string errorMsg)
+        {
+            try
+            {
+                DataTable tabP25TrunkingSecurity = m_ppsDb.GetTableByName("tabP25TrunkingSecurity");
+                DataTable tabChannelGroup = m_ppsDb.GetTableByName("tabChannelGroup");
+                foreach (DataRow row in m_ppsDb.GetTableByName("tabP25TrunkingSystemKnob").Rows)
+                {
+                    string channelId = row["ChannelID"].ToString();
+                    if (!m_channelMap.ContainsKey(channelId)) continue;
+                    int ch = m_channelMap[channelId];
+                    string sysId = row["P25TrunkingID"].ToString();
+                    DataRow[] system = tabP25TrunkingSecurity.Select(string.Format("P25TrunkingID='{0}'", quoteText(sysId)));
+                    if (system.Length > 0)
+                    {
+                        u4sql.Add(string.Format("INSERT INTO tabP25TChannel(ChannelID,WacnID,SystemID,SystemName) VALUES('{0}','{1}','{2}','{3}');",
+                            ch, quoteText(system[0]["WacnID"]), quoteText(system[0]["SystemID"]), quoteText(system[0]["SystemName"])));
+                    }
+                    foreach (DataRow control in new SQLiteDataBase(getTrunkingDBPath(sysId)).GetTableByName("tabP25TrunkingControlCH").Rows)
+                    {
+                        u4sql.Add(string.Format("INSERT INTO tabP25TControlCH(ChannelID,RxFreq,RxBandWidth,TxFreq,TxBandWidth) VALUES('{0}','{1}','{2}','{3}','{4}');",
+                            ch, quoteText(control["RxFreq"]), quoteText(control["RxBandWidth"]), quoteText(control["TxFreq"]), quoteText(control["TxBandWidth"])));
+                    }
+                    u4sql.Add(knobInfoSql(ch, row));
+                    foreach (DataRow group in tabChannelGroup.Select(string.Format("ChannelID='{0}'", quoteText(channelId)), "SeqNo ASC"))
+                    {
+                        string groupKey = string.Format("{0}_{1}", sysId, group["GroupID"]);
+                        if (!m_groupMap.ContainsKey(groupKey)) continue;
+                        u4sql.Add(string.Format("INSERT INTO tabRecvGroupList(ZoneKnobID,SigID,SigType,ContactID,SeqNo) VALUES('{0}','{1}','{2}','{3}','{4}');",
+                            ch, 65535, (int)ProtocolType.P25T, m_groupMap[groupKey], quoteText(group["SeqNo"])));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                errorMsg = "convertP25Trunking Error:" + ex.Message;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>Scan knobs (tabMultiChannelScan): the channels they scan, in scan order (tabScanList).</summary>
+        protected virtual bool convertMultiCHScan(ref List<string> u4sql, ref string errorMsg)
+        {
+            try
+            {
+                DataTable tabMultiCHScanList = m_ppsDb.GetTableByName("tabMultiCHScanList");
+                foreach (DataRow row in m_ppsDb.GetTableByName("tabMultiChannelScan").Rows)
+                {
+                    string zoneId = row["ZoneID"].ToString();
+                    if (!m_ZoneMap.ContainsKey(zoneId)) continue;
+                    int zoneKnobId = m_ZoneMap[zoneId] * 100 + Convert.ToInt32(row["KnobIndex"]);
+                    u4sql.Add(knobInfoSql(zoneKnobId, row));
+                    foreach (DataRow scan in tabMultiCHScanList.Select(string.Format("ZoneID='{0}' AND KnobIndex='{1}'", quoteText(zoneId), row["KnobIndex"]), "ScanOrder ASC"))
+                    {
+                        if (!m_channelMap.ContainsKey(scan["ChannelID"].ToString())) continue;
+                        u4sql.Add(string.Format("INSERT INTO tabScanList(ZoneKnobID,ScanOrder,ChannelID) VALUES('{0}','{1}','{2}');",
+                            zoneKnobId, quoteText(scan["ScanOrder"]), m_channelMap[scan["ChannelID"].ToString()]));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                errorMsg = "convertMultiCHScan Error:" + ex.Message;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>The functions of the profile's pager (tabFunctionList) and whether each is on.</summary>
+        protected virtual bool convertG4Function(ref List<string> u4sql, ref string errorMsg)
+        {
+            try
+            {
+                foreach (DataRow row in m_ppsDb.GetTableByName("tabFunctionList").Rows)
+                {
+                    u4sql.Add(string.Format("INSERT INTO tabFunctionList(FunctionID,Enable) VALUES('{0}','{1}');", quoteText(row["FunctionID"]), quoteText(row["Enable"])));
+                }
+            }
+            catch (Exception ex)
+            {
+                errorMsg = "convertG4Function Error:" + ex.Message;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The general settings in the tables of this DB version, the ones updateDataToPPS reads
+        /// back: each device table and column takes the profile table's column.
+        /// </summary>
+        protected virtual bool convertFunction(ref List<string> u4sql, ref string errorMsg)
+        {
+            string[,] settings = {
+                { "tabDutySetting", "DutyStatus,DutyCycle,StartTimeHr,StartTimeMin,EndTimeHr,EndTimeMin,OffDutyRecord", "tabDutyStatusSetting", "DefaultDutyStatus,DutyCycle,StartTimeHr,StartTimeMin,EndTimeHr,EndTimeMin,OffDutyRecordFlag" },
+                { "tabKeypadLockSetting", "AutoKeyPadLock", "tabKeypadLockSetting", "AutoKeypadLock" },
+                { "tabFunctionsOnOff", "showMsgContentOn", "tabTextMessage", "IsAutoShow" },
+                { "tabBackLightModeSetting", "Mode,BrightnessLevel", "tabBacklightModeSettings", "Mode,BrightLevel" },
+                { "tabBackLightSettings", "DefaultTime", "tabBacklightSettings", "DefaultTime" },
+                { "tabDateTimeSetting", "date_format,hour_format", "tabDateTimeSetting", "date_format,hour_format" },
+                { "tabImageBoxSetting", "HdphotoPercentForShow", "tabImageMessage", "HdphotoPercentForShow" },
+                { "tabVoiceMemoSettings", "playOption", "tabVoiceMemoSetting", "PlayOption" },
+                { "tabOutRangeSetting", "InOutRangeAlert", "tabOutRangeSetting", "InOutRangeAlert" },
+            };
+            try
+            {
+                for (int i = 0; i < settings.GetLength(0); i++)
+                {
+                    DataTable table = m_ppsDb.GetTableByName(settings[i, 2]);
+                    if (table == null || table.Rows.Count == 0) continue;
+                    string[] deviceColumns = settings[i, 1].Split(',');
+                    string[] profileColumns = settings[i, 3].Split(',');
+                    List<string> values = new List<string>();
+                    for (int c = 0; c < deviceColumns.Length; c++)
+                    {
+                        values.Add(string.Format("{0}='{1}'", deviceColumns[c], quoteText(table.Rows[0][profileColumns[c]])));
+                    }
+                    u4sql.Add(string.Format("UPDATE {0} SET {1};", settings[i, 0], string.Join(",", values)));
+                }
+            }
+            catch (Exception ex)
+            {
+                errorMsg = "convertFunction Error:" + ex.Message;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 转换所有频带扫描信息
+        /// </summary>
+        /// <param name="convertAllBandScanSql"></param>
+        /// <param name="errorMsg"></param>
+        protected virtual bool convertAllBandScan(ref List<string> convertAllBandScanSql, ref string errorMsg)
+        {
+            String channelId;
+            int newZRChannelId;
+            String zoneId;
+            String knobIndex;
+            int bandWide;
+
+            DataTable tabAllBandScanCHKnobs = m_ppsDb.GetTableByName("tabAllBandScanCHKnob");
+            DataTable tabAllBandScanBandParams = m_ppsDb.GetTableByName("tabAllBandScanBandParam");
+            DataTable tabAllBandScanProtocolParams = m_ppsDb.GetTableByName("tabAllBandScanProtocolParam");
+
+            // Each knob row first passes through convertFreeScanKnobInfo; if that fails the whole
+            // conversion stops and returns false, with errorMsg as set by that call and any SQL
+            // already added left in the list.
+            foreach (DataRow row in tabAllBandScanCHKnobs.Rows)
+            {
+                //异常处理 20170411
+                if (!convertFreeScanKnobInfo(row, ref convertAllBandScanSql, ref errorMsg))
+                {
+                    return false;
+                }
+
+                channelId = row["ChannelID"].ToString();
+                // The indexer throws KeyNotFoundException if this channel was not mapped earlier,
+                // so the channel conversion must run before this method fills m_channelMap.
+                newZRChannelId = m_channelMap[channelId];
+                zoneId = row["ZoneID"].ToString();
+                knobIndex = row["KnobIndex"].ToString();
+                // BandWide is read from the knob row, not from the band row, so every band range
+                // of one channel gets the same bandwidth.
+                bandWide = Int32.Parse(row["BandWide"].ToString());
+
+                //频带起止范围
+                DataRow[] bandRows = tabAllBandScanBandParams.Select(string.Format("ChannelID='{0}'", quoteText(row["ChannelID"])));
+                // A channel with no band rows still gets receive group rows below, but no
+                // tabAllBandScanParam row, so the later DMR UPDATE then matches nothing.
+                if (bandRows != null &&
+                    bandRows.Length > 0)
+                {
+                    //遍历
+                    foreach (DataRow bandRow in bandRows)
+                    {
+                        // The last two columns are inserted as 1,1 (DMR compatibility and AMBE+2
+                        // vocoder) and are overwritten below only when a DMR protocol is switched
+                        // on. VirtualChId and AllBandScanSettingID both take the new channel id,
+                        // and RecvAllFlag is fixed at 1 and EovTimeout at 1000.
+                        convertAllBandScanSql.Add(string.Format(@"
+INSERT INTO tabAllBandScanParam(AllBandScanSettingID,StartFreq,EndFreq,StepSize,BandWidth,StayTime,RxPauseBetweenScanPaths,VirtualChId,AutoContinueTime,SeqId,RecvAllFlag,EovTimeout,DMRCompatibility,DMRVocoder)
+VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}',1,1);",
+                            newZRChannelId,
+                            quoteText(bandRow["StartFreq"]),
+                            quoteText(bandRow["EndFreq"]),
+                            quoteText(bandRow["StepSize"]),
+                            bandWide,
+                            quoteText(row["StayTime"]),
+                            quoteText(row["RxPauseBetweenScanPaths"]),
+                            newZRChannelId,
+                            quoteText(row["AutoContinueTime"]),
+                            quoteText(bandRow["SeqNo"]),
+                            1,
+                            1000));
+                    }
+                }
+
+                //处理协议的接收组列表
+                //把数据带过来
+                DataRow[] protocolRows = tabAllBandScanProtocolParams.Select(string.Format("OnOff='1' AND ChannelID='{0}'", quoteText(row["ChannelID"])));
+                // Only protocols with OnOff='1' are carried over; each one gives a receive group
+                // row with SigID and ContactID set to 65535 and SeqNo 0.
+                if (protocolRows != null && protocolRows.Length > 0)
+                {
+                    foreach (DataRow protocolRow in protocolRows)
+                    {
+                        ProtocolType pubProtocolType = (ProtocolType)Int32.Parse(protocolRow["ProtocolType"].ToString());
+                        // The new database stores the same enum number, so the value passes
+                        // through unchanged.
+                        int wl20ProtocolType = (int)pubProtocolType;
+
+                        convertAllBandScanSql.Add(string.Format(@"
+INSERT INTO tabRecvGroupList(ZoneKnobID,SigID,SigType,ContactID,SeqNo)
+VALUES('{0}','{1}','{2}','{3}','{4}');",
+                                newZRChannelId,
+                                65535,
+                                wl20ProtocolType,
+                                65535,
+                                0));
+
+                        // This UPDATE touches every band row of the channel, so it has to be added
+                        // after the inserts above for the channel.
+                        if (pubProtocolType == ProtocolType.DMR)
+                        {
+                            //DMR选项处理
+                            int dmrVocoder = 1, dmrCMPCallType = 1;
+                            // Source vocoder 2 (AMBE+2) keeps compatibility 1, while 1 (AMBE+)
+                            // maps to the AMBE+2 vocoder with compatibility 0. Any other value
+                            // keeps the defaults 1/1.
+                            switch (Convert.ToInt32(protocolRow["Vocoder"].ToString()))
+                            {
+                                case 2://AMBE_PLUS2
+                                    dmrVocoder = 1;//AMBE_PLUS2
+                                    dmrCMPCallType = 1;
+                                    break;
+                                case 1://AMBE_PLUS
+                                    dmrVocoder = 1;//AMBE_PLUS2
+                                    dmrCMPCallType = 0;
+                                    break;
+                                case 0://AMBE
+                                    dmrVocoder = 0;//AMBE
+                                    dmrCMPCallType = 0;
+                                    break;
+                            }
+
+                            // Here the placeholders are ordered {1},{2},{0}, so the argument order
+                            // is id, compatibility, vocoder.
+                            convertAllBandScanSql.Add(string.Format(@"UPDATE tabAllBandScanParam SET DMRCompatibility='{1}',DMRVocoder='{2}' WHERE AllBandScanSettingID='{0}';",
+                            newZRChannelId,
+                            dmrCMPCallType,
+                            dmrVocoder) + Environment.NewLine);
+                        }
+                    }
+                }
+                else
+                {
+                    //没签位置，强制插入NONE，避免都不选时出错
+                    convertAllBandScanSql.Add(string.Format(@"
+INSERT INTO tabRecvGroupList(ZoneKnobID,SigID,SigType,ContactID,SeqNo)
+VALUES('{0}','{1}','{2}','{3}','{4}');",
+                                newZRChannelId,
+                                65535,
+                                0,
+                                65535,
+                                0));
+                }
+
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Doubles single quotes so a value can sit inside a quoted SQL literal; for example O'Neil
+        /// becomes O''Neil. A null object gives an empty string, and DBNull gives its ToString
+        /// result.
+        /// </summary>
+        protected static string quoteText(object value)
+        {
+            return value == null ? string.Empty : value.ToString().Replace("'", "''");
+        }
+
+        protected virtual bool convertDetailScreenItem(ref List<string> u4sql, ref string errorMsg)
+        {
+            DataTable table = m_ppsDb.GetTableByName("tabDetailScreenItem");
+            if (table != null && table.Rows.Count > 0)
+            {
+                foreach (DataRow row in table.Rows)
+                {
+                    int netMode, Recvitem;
+                    netMode = int.Parse(row["RecvMode"].ToString());
+                    Recvitem = int.Parse(row["Item"].ToString());
+                    // Item 5 is dropped for receive modes 3 to 6.
+                    if (netMode == 3 && Recvitem == 5 || netMode == 4 && Recvitem == 5 || netMode == 5 && Recvitem == 5 || netMode == 6 && Recvitem == 5)
+                    {
+                        continue;
+                    }
+
+                    u4sql.Add(string.Format(
+                    "INSERT INTO tabDetailScreenItem(Style, RecvMode, Item, ItemIndex, ContentColor, FontSize, BackgroundColor, LineHeight, Alignment)"
+                        + "VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}');",
+                        new object[]{
+                                     quoteText(row["Style"]),
+                                     quoteText(row["RecvMode"]),
+                                     quoteText(row["Item"]),
+                                     quoteText(row["ItemIndex"]),
+                                     quoteText(row["ContentColor"]),
+                                     quoteText(row["FontSize"]),
+                                     quoteText(row["BackgroundColor"]),
+                                     quoteText(row["LineHeight"]),
+                                     quoteText(row["Alignment"])
+                        }));
+                }
+            }
+            return true;
+        }
+
+        protected virtual bool convertDispatchCenterManualAck(ref List<string> u4sql, ref string errorMsg)
+        {
+            try
+            {
+                DataTable table = m_ppsDb.GetTableByName("tabDispathCenterManualAck");
+                if (table != null && table.Rows.Count > 0)
+                {
+                    // Acknowledgement message IDs are numbered from 1 in row order, and the source
+                    // IDs are not kept.
+                    for (int i = 0; i < table.Rows.Count; i++)
+                    {
+                        string text = table.Rows[i]["text"].ToString().Replace("'", "''");
+                        u4sql.Add(string.Format("INSERT INTO tabManualACKContent(MessageID,MessageContent) values('{0}','{1}');", (i + 1), text));
+                    }
+                }
+
+                DataTable tableAckKeepTime = m_ppsDb.GetTableByName("tabDispathCenterACK");
+                if (tableAckKeepTime != null && tableAckKeepTime.Rows.Count > 0)
+                {
+                    u4sql.Add(string.Format("UPDATE tabFuncParam SET ManualACKKeepTime='{0}';", Convert.ToInt32(tableAckKeepTime.Rows[0]["manualAckKeeptime"].ToString())));
+                }
+            }
+            catch (Exception e)
+            {
+                errorMsg = "convertDispatchCenterManualAck Error:" + e.Message;
+                return false;
+            }
+            return true;
+        }
+
         protected override  int GetAlertToneID(string alertToneID)
         {
             if (String.IsNullOrEmpty(alertToneID)) return 0;

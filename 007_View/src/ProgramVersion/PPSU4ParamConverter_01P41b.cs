@@ -3,21 +3,23 @@ using System.Collections.Generic;
 using System.Linq;
 using Raldafen.PPSLog;
 using Raldafen.SQLite;
-using Raldafen.Commraldafen;
 using System.Data;
 using View.Common;
-using View.Collection;
-using View.ks;
 
 namespace View.ProgramVersion
 {
-    public partial class PPSU4ParamConverter_01P41b : PPSU4ParamConverterBase
+    public partial class PPSU4ParamConverter_01P41b : PPSU4ParamConverter_01P41a
     {
+        public PPSU4ParamConverter_01P41b(string ppsDbFile)
+            : base(ppsDbFile)
+        {
+        }
+
         /// <summary>
         /// Writes one tone row and one file row for each custom tone. An empty map emits nothing
         /// and returns true.
         /// </summary>
-        protected bool convertCustomAlertToneAndChannelAnnouncement(ref List<string> u4sql, ref string errorMsg)
+        protected override bool convertCustomAlertToneAndChannelAnnouncement(ref List<string> u4sql, ref string errorMsg)
         {
             try
             {
@@ -58,7 +60,7 @@ namespace View.ProgramVersion
         /// Emits group, subgroup, member and trunked contacts in a fixed order. On any exception it
         /// returns false, and the statements already added to u4sql stay in the list.
         /// </summary>
-        protected bool convertContacts(ref List<string> u4sql, ref string errorMsg)
+        protected override bool convertContacts(ref List<string> u4sql, ref string errorMsg)
         {
             try
             {
@@ -291,7 +293,7 @@ namespace View.ProgramVersion
         }
 
 
-        protected void getP25TGroup(DataTable tabChannelGroup, string chId, string sysId, Dictionary<string, DataRow> P25TGroupMap, ref List<string> u4sql)
+        protected override void getP25TGroup(DataTable tabChannelGroup, string chId, string sysId, Dictionary<string, DataRow> P25TGroupMap, ref List<string> u4sql)
         {
             DataRow[] rowArr = tabChannelGroup.Select(string.Format("ChannelID = '{0}'", chId));
 
@@ -349,7 +351,7 @@ namespace View.ProgramVersion
             }
         }
 
-        protected void getP25TSubGroup(DataTable tabP25TChannelSubGroup, string chId, string sysId, Dictionary<string, DataRow> P25TGroupMap, ref List<string> u4sql)
+        protected override void getP25TSubGroup(DataTable tabP25TChannelSubGroup, string chId, string sysId, Dictionary<string, DataRow> P25TGroupMap, ref List<string> u4sql)
         {
             DataRow[] rowArr = tabP25TChannelSubGroup.Select(string.Format("ChannelID = '{0}'", chId));
 
@@ -450,7 +452,7 @@ namespace View.ProgramVersion
                 }
             }
         }
-        protected void getP25CSubGroup(DataTable tabP25TChannelSubGroup, Dictionary<string, int> sKnobMap, Dictionary<string, DataRow> gMap, ref List<string> u4sql)
+        protected override void getP25CSubGroup(DataTable tabP25TChannelSubGroup, Dictionary<string, int> sKnobMap, Dictionary<string, DataRow> gMap, ref List<string> u4sql)
         {
             if (tabP25TChannelSubGroup != null && tabP25TChannelSubGroup.Rows.Count > 0)
             {
@@ -519,7 +521,7 @@ namespace View.ProgramVersion
         /// Returns only the new statements, and the caller appends them. The same ContactID can be
         /// passed many times, once per signaling type.
         /// </summary>
-        protected List<string> addGroupContactSql(int ContactID, int SignalingType, string Address, string Alias, int AlertMode, int AlertToneID, int VoiceStorage, int RelayControl, int RelayOnTime, int BackgroundColor)
+        protected override List<string> addGroupContactSql(int ContactID, int SignalingType, string Address, string Alias, int AlertMode, int AlertToneID, int VoiceStorage, int RelayControl, int RelayOnTime, int BackgroundColor)
         {
             List<string> u4sql = new List<string>();
 
@@ -607,7 +609,7 @@ namespace View.ProgramVersion
         }
 
 
-        protected string convertAddress(string addr, Profile.ProtocolType p)
+        protected override string convertAddress(string addr, Profile.ProtocolType p)
         {
             if (p == Profile.ProtocolType.DMR || p == Profile.ProtocolType.P25C || p == Profile.ProtocolType.P25T)
             {
@@ -621,7 +623,7 @@ namespace View.ProgramVersion
                 return addr;
         }
 
-        protected string convertSubAddress(string GroupAddr, string SubGroupAddr, Profile.ProtocolType p)
+        protected override string convertSubAddress(string GroupAddr, string SubGroupAddr, Profile.ProtocolType p)
         {
             // Single-tone sub addresses keep a leading 0 and put the sub address before the group
             // address. For example, sub "7" and group "G" give "0_7_G".
@@ -641,7 +643,7 @@ namespace View.ProgramVersion
             }
         }
 
-        protected void convertP25TMemberContacts(ref List<string> u4sql, string sysID, DataTable tabMember_New)
+        protected override void convertP25TMemberContacts(ref List<string> u4sql, string sysID, DataTable tabMember_New)
         {
             string colName = View.Common.Common.getAddrColName((int)Profile.ProtocolType.P25T);
 
@@ -684,7 +686,7 @@ namespace View.ProgramVersion
             }
         }
 
-        protected void convertMemberContacts(ref List<string> u4sql, List<Profile.ProtocolType> pList)
+        protected override void convertMemberContacts(ref List<string> u4sql, List<Profile.ProtocolType> pList)
         {
             DataTable tabMember_New = m_ppsDb.GetTableByName("tabMember_New");
 

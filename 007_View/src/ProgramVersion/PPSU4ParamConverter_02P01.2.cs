@@ -12,7 +12,7 @@ namespace View.ProgramVersion
     /// group runs in its own try block, so a failure in one group is logged and the remaining
     /// groups still run.
     /// </summary>
-    public class PPSU4ParamConverter_02P01 : PPSU4ParamConverterBase
+    public partial class PPSU4ParamConverter_02P01 : PPSU4ParamConverter_01P41c
     {
         /// <summary>
         /// Doubles single quotes so the value can sit inside a quoted SQL literal, e.g. O'Neil

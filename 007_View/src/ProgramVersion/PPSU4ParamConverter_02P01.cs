@@ -5,160 +5,11 @@ using View.Profile;
 
 namespace View.ProgramVersion
 {
-    public partial class PPSU4ParamConverter_02P01 : PPSU4ParamConverterBase
+    public partial class PPSU4ParamConverter_02P01 : PPSU4ParamConverter_01P41c
     {
-        /// <summary>
-        /// 转换所有频带扫描信息
-        /// </summary>
-        /// <param name="convertAllBandScanSql"></param>
-        /// <param name="errorMsg"></param>
-        private bool convertAllBandScan(ref List<string> convertAllBandScanSql, ref string errorMsg)
+        public PPSU4ParamConverter_02P01(string ppsDbFile)
+            : base(ppsDbFile)
         {
-            String channelId;
-            int newZRChannelId;
-            String zoneId;
-            String knobIndex;
-            int bandWide;
-
-            DataTable tabAllBandScanCHKnobs = m_ppsDb.GetTableByName("tabAllBandScanCHKnob");
-            DataTable tabAllBandScanBandParams = m_ppsDb.GetTableByName("tabAllBandScanBandParam");
-            DataTable tabAllBandScanProtocolParams = m_ppsDb.GetTableByName("tabAllBandScanProtocolParam");
-
-            // Each knob row first passes through convertFreeScanKnobInfo; if that fails the whole
-            // conversion stops and returns false, with errorMsg as set by that call and any SQL
-            // already added left in the list.
-            foreach (DataRow row in tabAllBandScanCHKnobs.Rows)
-            {
-                //异常处理 20170411
-                if (!convertFreeScanKnobInfo(row, ref convertAllBandScanSql, ref errorMsg))
-                {
-                    return false;
-                }
-
-                channelId = row["ChannelID"].ToString();
-                // The indexer throws KeyNotFoundException if this channel was not mapped earlier,
-                // so the channel conversion must run before this method fills m_channelMap.
-                newZRChannelId = m_channelMap[channelId];
-                zoneId = row["ZoneID"].ToString();
-                knobIndex = row["KnobIndex"].ToString();
-                // BandWide is read from the knob row, not from the band row, so every band range
-                // of one channel gets the same bandwidth.
-                bandWide = Int32.Parse(row["BandWide"].ToString());
-
-                //频带起止范围
-                DataRow[] bandRows = tabAllBandScanBandParams.Select(string.Format("ChannelID='{0}'", quoteText(row["ChannelID"])));
-                // A channel with no band rows still gets receive group rows below, but no
-                // tabAllBandScanParam row, so the later DMR UPDATE then matches nothing.
-                if (bandRows != null &&
-                    bandRows.Length > 0)
-                {
-                    //遍历
-                    foreach (DataRow bandRow in bandRows)
-                    {
-                        // The last two columns are inserted as 1,1 (DMR compatibility and AMBE+2
-                        // vocoder) and are overwritten below only when a DMR protocol is switched
-                        // on. VirtualChId and AllBandScanSettingID both take the new channel id,
-                        // and RecvAllFlag is fixed at 1 and EovTimeout at 1000.
-                        convertAllBandScanSql.Add(string.Format(@"
-INSERT INTO tabAllBandScanParam(AllBandScanSettingID,StartFreq,EndFreq,StepSize,BandWidth,StayTime,RxPauseBetweenScanPaths,VirtualChId,AutoContinueTime,SeqId,RecvAllFlag,EovTimeout,DMRCompatibility,DMRVocoder)
-VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}',1,1);",
-                            newZRChannelId,
-                            quoteText(bandRow["StartFreq"]),
-                            quoteText(bandRow["EndFreq"]),
-                            quoteText(bandRow["StepSize"]),
-                            bandWide,
-                            quoteText(row["StayTime"]),
-                            quoteText(row["RxPauseBetweenScanPaths"]),
-                            newZRChannelId,
-                            quoteText(row["AutoContinueTime"]),
-                            quoteText(bandRow["SeqNo"]),
-                            1,
-                            1000));
-                    }
-                }
-
-                //处理协议的接收组列表
-                //把数据带过来
-                DataRow[] protocolRows = tabAllBandScanProtocolParams.Select(string.Format("OnOff='1' AND ChannelID='{0}'", quoteText(row["ChannelID"])));
-                // Only protocols with OnOff='1' are carried over; each one gives a receive group
-                // row with SigID and ContactID set to 65535 and SeqNo 0.
-                if (protocolRows != null && protocolRows.Length > 0)
-                {
-                    foreach (DataRow protocolRow in protocolRows)
-                    {
-                        ProtocolType pubProtocolType = (ProtocolType)Int32.Parse(protocolRow["ProtocolType"].ToString());
-                        // The new database stores the same enum number, so the value passes
-                        // through unchanged.
-                        int wl20ProtocolType = (int)pubProtocolType;
-
-                        convertAllBandScanSql.Add(string.Format(@"
-INSERT INTO tabRecvGroupList(ZoneKnobID,SigID,SigType,ContactID,SeqNo)
-VALUES('{0}','{1}','{2}','{3}','{4}');",
-                                newZRChannelId,
-                                65535,
-                                wl20ProtocolType,
-                                65535,
-                                0));
-
-                        // This UPDATE touches every band row of the channel, so it has to be added
-                        // after the inserts above for the channel.
-                        if (pubProtocolType == ProtocolType.DMR)
-                        {
-                            //DMR选项处理
-                            int dmrVocoder = 1, dmrCMPCallType = 1;
-                            // Source vocoder 2 (AMBE+2) keeps compatibility 1, while 1 (AMBE+)
-                            // maps to the AMBE+2 vocoder with compatibility 0. Any other value
-                            // keeps the defaults 1/1.
-                            switch (Convert.ToInt32(protocolRow["Vocoder"].ToString()))
-                            {
-                                case 2://AMBE_PLUS2
-                                    dmrVocoder = 1;//AMBE_PLUS2
-                                    dmrCMPCallType = 1;
-                                    break;
-                                case 1://AMBE_PLUS
-                                    dmrVocoder = 1;//AMBE_PLUS2
-                                    dmrCMPCallType = 0;
-                                    break;
-                                case 0://AMBE
-                                    dmrVocoder = 0;//AMBE
-                                    dmrCMPCallType = 0;
-                                    break;
-                            }
-
-                            // Here the placeholders are ordered {1},{2},{0}, so the argument order
-                            // is id, compatibility, vocoder.
-                            convertAllBandScanSql.Add(string.Format(@"UPDATE tabAllBandScanParam SET DMRCompatibility='{1}',DMRVocoder='{2}' WHERE AllBandScanSettingID='{0}';",
-                            newZRChannelId,
-                            dmrCMPCallType,
-                            dmrVocoder) + Environment.NewLine);
-                        }
-                    }
-                }
-                else
-                {
-                    //没签位置，强制插入NONE，避免都不选时出错
-                    convertAllBandScanSql.Add(string.Format(@"
-INSERT INTO tabRecvGroupList(ZoneKnobID,SigID,SigType,ContactID,SeqNo)
-VALUES('{0}','{1}','{2}','{3}','{4}');",
-                                newZRChannelId,
-                                65535,
-                                0,
-                                65535,
-                                0));
-                }
-
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Doubles single quotes so a value can sit inside a quoted SQL literal; for example O'Neil
-        /// becomes O''Neil. A null object gives an empty string, and DBNull gives its ToString
-        /// result.
-        /// </summary>
-        private static string quoteText(object value)
-        {
-            return value == null ? string.Empty : value.ToString().Replace("'", "''");
         }
 
         /// <summary>
@@ -683,7 +534,7 @@ VALUES('{0}','{1}','{2}','{3}','{4}');",
         /// Any exception from the steps below turns into false with the message in errorMsg. The
         /// SQL already added by earlier steps stays in the list.
         /// </summary>
-        private bool convertFunction(ref List<string> u4sql, ref string errorMsg)
+        protected override bool convertFunction(ref List<string> u4sql, ref string errorMsg)
         {
             try
             {
@@ -699,70 +550,6 @@ VALUES('{0}','{1}','{2}','{3}','{4}');",
             catch (Exception e)
             {
                 errorMsg = "convertFunction Error:" + e.Message;
-                return false;
-            }
-            return true;
-        }
-        private bool convertDetailScreenItem(ref List<string> u4sql, ref string errorMsg)
-        {
-            DataTable table = m_ppsDb.GetTableByName("tabDetailScreenItem");
-            if (table != null && table.Rows.Count > 0)
-            {
-                foreach (DataRow row in table.Rows)
-                {
-                    int netMode, Recvitem;
-                    netMode = int.Parse(row["RecvMode"].ToString());
-                    Recvitem = int.Parse(row["Item"].ToString());
-                    // Item 5 is dropped for receive modes 3 to 6.
-                    if (netMode == 3 && Recvitem == 5 || netMode == 4 && Recvitem == 5 || netMode == 5 && Recvitem == 5 || netMode == 6 && Recvitem == 5)
-                    {
-                        continue;
-                    }
-
-                    u4sql.Add(string.Format(
-                    "INSERT INTO tabDetailScreenItem(Style, RecvMode, Item, ItemIndex, ContentColor, FontSize, BackgroundColor, LineHeight, Alignment)"
-                        + "VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}');",
-                        new object[]{
-                                     quoteText(row["Style"]),
-                                     quoteText(row["RecvMode"]),
-                                     quoteText(row["Item"]),
-                                     quoteText(row["ItemIndex"]),
-                                     quoteText(row["ContentColor"]),
-                                     quoteText(row["FontSize"]),
-                                     quoteText(row["BackgroundColor"]),
-                                     quoteText(row["LineHeight"]),
-                                     quoteText(row["Alignment"])
-                        }));
-                }
-            }
-            return true;
-        }
-
-        private bool convertDispatchCenterManualAck(ref List<string> u4sql, ref string errorMsg)
-        {
-            try
-            {
-                DataTable table = m_ppsDb.GetTableByName("tabDispathCenterManualAck");
-                if (table != null && table.Rows.Count > 0)
-                {
-                    // Acknowledgement message IDs are numbered from 1 in row order, and the source
-                    // IDs are not kept.
-                    for (int i = 0; i < table.Rows.Count; i++)
-                    {
-                        string text = table.Rows[i]["text"].ToString().Replace("'", "''");
-                        u4sql.Add(string.Format("INSERT INTO tabManualACKContent(MessageID,MessageContent) values('{0}','{1}');", (i + 1), text));
-                    }
-                }
-
-                DataTable tableAckKeepTime = m_ppsDb.GetTableByName("tabDispathCenterACK");
-                if (tableAckKeepTime != null && tableAckKeepTime.Rows.Count > 0)
-                {
-                    u4sql.Add(string.Format("UPDATE tabFuncParam SET ManualACKKeepTime='{0}';", Convert.ToInt32(tableAckKeepTime.Rows[0]["manualAckKeeptime"].ToString())));
-                }
-            }
-            catch (Exception e)
-            {
-                errorMsg = "convertDispatchCenterManualAck Error:" + e.Message;
                 return false;
             }
             return true;

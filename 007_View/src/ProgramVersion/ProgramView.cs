@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Raldafen.PPS.U3.Profile;
 using View.Profile;
 using Raldafen.PPS.U3.BussinessLayer;
 using Raldafen.Controls;

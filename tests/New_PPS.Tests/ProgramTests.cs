@@ -1,0 +1,529 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using commraldafen;
+using PpsLanguage.Properties;
+using Raldafen.Controls;
+using Raldafen.PPS.U3.BussinessLayer;
+using Raldafen.PPS.U3.CommraldafenLayer;
+using Raldafen.SQLite;
+using View.BaseControl;
+using View.Common;
+using View.DetailReport;
+using View.MenuBar;
+using View.ProfileCheck;
+using View.Profile;
+using View.ProgramVersion;
+using View.ResourcesDefine;
+using Xunit;
+
+namespace New_PPS.Tests
+{
+    /// <summary>
+    /// Programming a profile into the stand-in radio (stubs/radio/radio.py) through the Program
+    /// page and ProgramController.Program as the editor's Program button calls it, the Detail
+    /// Report with the profile check, Super Password and Default Profile Update, on profiles the
+    /// tests make in the data root (removed again by each test).
+    /// </summary>
+    public class ProgramTests : IClassFixture<DataRoot>, IDisposable
+    {
+        private const string VhfModel = "G2B67AAV1XX0000000000";
+        private const string UhfModel = "G2B67AAU1XX0000000000";
+
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "ProgramTests-" + Guid.NewGuid().ToString("N"));
+        private readonly HashSet<string> m_before;
+
+        public ProgramTests()
+        {
+            Directory.CreateDirectory(m_dir);
+            m_before = new HashSet<string>(InitSet.Instance.AllProfileInfos.Select(p => p.Guid));
+        }
+
+        public void Dispose()
+        {
+            foreach (ProfileInfo p in InitSet.Instance.AllProfileInfos.Where(p => !m_before.Contains(p.Guid)).ToList())
+            {
+                File.Delete(p.DBFileAbsolutePath);
+                if (Directory.Exists(p.DBFileAbsolutePath.Replace(".db", "")))
+                    Directory.Delete(p.DBFileAbsolutePath.Replace(".db", ""), true);
+                InitSet.Instance.AllProfileInfos.Remove(p);
+            }
+            Directory.Delete(m_dir, true);
+        }
+
+        #region Profiles
+
+        /// <summary>A new profile of the model, as "Create New Profile" makes it.</summary>
+        private static ProfileInfo MakeProfile(string model)
+        {
+            string error = "";
+            Assert.True(new ProfileManagerBiz().PrepareNewDB(true, model, ref error), error);
+            return InitSet.Instance.AllProfileInfos.Single(p => p.DBFileAbsolutePath == ProfileManagerBiz.NewProfilePath);
+        }
+
+        private static void AddRow(string db, string table, params object[] columnValues)
+        {
+            SQLiteDataBase database = new SQLiteDataBase(db);
+            DataTable t = database.GetTableByName(table);
+            DataRow row = t.NewRow();
+            for (int i = 0; i < columnValues.Length; i += 2)
+                row[(string)columnValues[i]] = columnValues[i + 1];
+            t.Rows.Add(row);
+            Assert.True(database.SaveDataTableEx(t, false));
+        }
+
+        /// <summary>
+        /// Zone 1 with a selective call channel "Fire" on knob 1 (carrier squelch, 150.0125 MHz,
+        /// 12.5 kHz); without frequency its channel has none.
+        /// </summary>
+        private static void AddChannel(string db, bool withFrequency = true)
+        {
+            AddRow(db, "tabZone_New", "ID", "zone-1", "Name", "Zone 1", "ZoneNo", "1");
+            AddRow(db, "tabReceivingMode_NewG4", "ZoneID", "zone-1", "KnobIndex", 1, "CurrentMode", 1, "ChannelName", "Fire", "AlertToneID", "0");
+            if (withFrequency)
+                AddRow(db, "tabConvFreqList", "FreqID", "freq-1", "Name", "Freq 1", "TransmitMode", 0, "RxFreq", 150012500, "TxFreq", 150012500, "RxBandWidth", 2, "TxBandWidth", 2);
+            AddRow(db, "tabSingleConvCHKnob", "ZoneID", "zone-1", "KnobIndex", 1, "ChannelID", "channel-1", "ConvFreqID", "freq-1",
+                "ProtocolSettingID", "0000000000000000", "AlertMode", 2, "VoiceBuffering", 1, "TxPowerLevel", 2, "EncryptionBy", 0);
+        }
+
+        private static DataTable Table(string db, string sql)
+        {
+            return new SQLiteDataBase(db).ExcDataTable(sql, "");
+        }
+
+        #endregion
+
+        #region Driving the pages
+
+        /// <summary>
+        /// Runs the steps in order from a timer, which ticks in whatever message loop runs, the
+        /// modal dialogs' too: a step returns true once it has done its part.
+        /// </summary>
+        private static void Drive(params Func<bool>[] steps)
+        {
+            int next = 0;
+            Exception failure = s_posted = null;
+            DateTime deadline = DateTime.Now.AddSeconds(90);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (next >= steps.Length || failure != null)
+                    return;
+                try
+                {
+                    if (steps[next]())
+                        next++;
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            };
+            timer.Start();
+            while (next < steps.Length && failure == null && DateTime.Now < deadline)
+            {
+                failure = s_posted;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            timer.Dispose();
+            string shown = string.Join("; ", Application.OpenForms.Cast<Form>().Where(f => f.Visible)
+                .Select(f => f.Name + ": " + string.Join(" | ", All(f).OfType<Label>().Select(l => l.Text))));
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                open.Close();
+            if (failure != null)
+                throw failure;
+            Assert.True(next == steps.Length, "the steps stopped at step " + next + " with " + shown);
+        }
+
+        private static Exception s_posted;
+
+        /// <summary>Runs the action from the message loop, so that no step waits inside its dialogs.</summary>
+        private static Func<bool> Post(Control owner, Action action)
+        {
+            return () =>
+            {
+                owner.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception ex)
+                    {
+                        s_posted = ex;
+                    }
+                }));
+                return true;
+            };
+        }
+
+        /// <summary>Mouse down, click and mouse up, in the order a left click raises them.</summary>
+        private static void Click(Control c)
+        {
+            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
+            Raise(c, "OnMouseDown", args);
+            Raise(c, "OnClick", EventArgs.Empty);
+            Raise(c, "OnMouseUp", args);
+        }
+
+        private static void Raise(Control c, string method, EventArgs args)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
+                .Invoke(c, new object[] { args });
+        }
+
+        private static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
+        private static T Find<T>(Control root, string name = null) where T : Control
+        {
+            return All(root).OfType<T>().First(c => name == null || c.Name == name);
+        }
+
+        /// <summary>Answers the message box that shows text with its button named answer (null closes it).</summary>
+        private static Func<bool> Answer(string text, string answer)
+        {
+            return () =>
+            {
+                PPSMessageBox box = Application.OpenForms.OfType<PPSMessageBox>().FirstOrDefault(f => f.Visible);
+                if (box == null)
+                    return false;
+                Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
+                if (answer == null)
+                    box.Close();
+                else
+                    Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
+                return true;
+            };
+        }
+
+        /// <summary>Types the password into the radio's access password dialog and presses OK or Cancel.</summary>
+        private static Func<bool> AccessPassword(string password, string button)
+        {
+            return () =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "DeviceAccessPasswordForm");
+                if (dialog == null)
+                    return false;
+                if (password != null)
+                    Find<TextBox>(dialog, "textBox_password").Text = password;
+                Button b = Find<Button>(dialog, button);
+                b.BeginInvoke((MethodInvoker)(() => b.PerformClick()));
+                return true;
+            };
+        }
+
+        private static Func<bool> NoDialog()
+        {
+            return () => !Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal);
+        }
+
+        private static Form Host(Control page)
+        {
+            Form host = new Form { ClientSize = new System.Drawing.Size(900, 600) };
+            page.Dock = DockStyle.Fill;
+            host.Controls.Add(page);
+            host.Show();
+            Application.DoEvents();
+            return host;
+        }
+
+        /// <summary>A step page of the profile, as the editor builds it (EditProfileControl).</summary>
+        private static BasePageControl StepPage(string id, ProfileInfo profile)
+        {
+            BasePageControl page = (BasePageControl)StepMenuhandler.getProfileStepControl(id);
+            page.setProfileDB(new SQLiteDataBase(profile.DBFileAbsolutePath));
+            page.init();
+            return page;
+        }
+
+        #endregion
+
+        #region Stand-in radio
+
+        private static string Settings(string model, string dbVersion)
+        {
+            return "[radio]\nmodel_number = " + model + "\nserial_number = RS00000000000099\nradio_number = 1099\n"
+                + "access_password = 1234\nsw_version = V2.0-2.00B\ninternal_version = V2.0\ndb_version = " + dbVersion + "\n"
+                + "protocol_version = 1\nhw_version = H2.0\nmanufacture_date = 2024-02-02\nfactory_parameter = 0\n"
+                + "bands = 0x0021\nprotocol_mode = 0xFFFFFFFF\n";
+        }
+
+        /// <summary>
+        /// stubs/radio/radio.py on a free port with its settings, and the program connected to it
+        /// as Program.Main connects.
+        /// </summary>
+        private sealed class Radio : IDisposable
+        {
+            private readonly Process m_process;
+            public readonly string Folder;
+
+            public Radio(string dir, string settings)
+            {
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                int port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                Folder = Path.Combine(dir, "radio");
+                Directory.CreateDirectory(Folder);
+                string ini = Path.Combine(dir, "radio.ini");
+                File.WriteAllText(ini, settings);
+                string repo = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(repo, "stubs", "radio", "radio.py")))
+                    repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
+                ProcessStartInfo start = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"",
+                    Path.Combine(repo, "stubs", "radio", "radio.py"), port, Folder, ini));
+                start.UseShellExecute = false;
+                start.RedirectStandardOutput = true;
+                m_process = Process.Start(start);
+                ManualResetEventSlim listening = new ManualResetEventSlim();
+                m_process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("radio listening")) listening.Set(); };
+                m_process.BeginOutputReadLine();
+                Assert.True(listening.Wait(10000), "the stand-in radio did not start");
+
+                U3DeviceList.Instance.DisconnectDevices(false);
+                ConnectionStatus.Instance.ConnType = (int)View.Setting.PPSConnType.USB;
+                ConnectionStatus.Instance.IP = "127.0.0.1";
+                ConnectionStatus.Instance.Port = port;
+                U3DeviceList.Instance.InitializeNetDevices();
+                for (int i = 0; i < 400 && U3DeviceList.Instance.Devices.Count == 0; i++)
+                    Thread.Sleep(50);
+                Assert.Single(U3DeviceList.Instance.Devices);
+            }
+
+            public string Local(string radioPath)
+            {
+                return Path.Combine(Folder, radioPath.TrimStart('/'));
+            }
+
+            public void Dispose()
+            {
+                U3DeviceList.Instance.DisconnectDevices(false);
+                if (!m_process.HasExited)
+                {
+                    m_process.Kill();
+                    m_process.WaitForExit();
+                }
+            }
+        }
+
+        #endregion
+
+        [Fact]
+        public void Program_SendsTheProfileItsDeviceDbTheZipAndTheirMd5sToTheRadio()
+        {
+            ProfileInfo profile = MakeProfile(VhfModel);
+            AddChannel(profile.DBFileAbsolutePath);
+            using (Radio radio = new Radio(m_dir, Settings(VhfModel, "DBV2.01")))
+            {
+                BasePageControl page = StepPage(StepMenuhandler.ProgramStepId, profile);
+                Form host = Host(page);
+                try
+                {
+                    Drive(() => ((ProgramView)page).dgv.RowCount == 1,
+                        Post(page, () => ProgramController.Program(profile.DBFileAbsolutePath, page)),
+                        AccessPassword("1234", "btnOk"),
+                        Answer(LKeyU4.frmProgrammingSelectMem_M_BurnSuccess, null), NoDialog());
+                }
+                finally
+                {
+                    host.Close();
+                }
+
+                string pps = radio.Local("/defpara/Applications/PPS/");
+                Assert.Equal(File.ReadAllBytes(profile.DBFileAbsolutePath), File.ReadAllBytes(pps + "u3db_PC.db"));
+                Assert.Equal(DataCheck.MD5File(pps + "u3db.db"), File.ReadAllText(pps + "u3db.db.md5"));
+                Assert.Equal(DataCheck.MD5File(pps + "u3db_PC.zip"), File.ReadAllText(pps + "u3db_PC.zip.md5"));
+                using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(pps + "u3db_PC.zip"))
+                    Assert.Contains(zip.Entries, e => e.FileName.EndsWith(Path.GetFileName(profile.DBFileAbsolutePath)));
+
+                // The device DB of the radio's version: the profile's name, zone, channel and pager.
+                string u3db = pps + "u3db.db";
+                Assert.Equal(profile.OrgName, Table(u3db, "select UserCompany from tabFuncParam").Rows[0][0].ToString());
+                Assert.Equal("Zone 1", Table(u3db, "select Name from tabZone where ID = 1").Rows[0][0].ToString());
+                DataRow knob = Table(u3db, "select * from tabKnobInfo where ZoneKnobID = 101").Rows[0];
+                Assert.Equal(new object[] { "Fire", "1", "1", "1" }, new object[] { knob["Name"].ToString(), knob["RecvMode"].ToString(), knob["VoiceBuffering"].ToString(), knob["AlertMode"].ToString() });
+                Assert.Equal("150012500", Table(u3db, "select RxFreq from tabConvChannel where ChannelID = 101").Rows[0][0].ToString());
+                Assert.Equal("99999", Table(u3db, "select ID from tabMyContact").Rows[0][0].ToString());
+            }
+        }
+
+        [Theory]
+        [InlineData(UhfModel, "DBV2.01", "The band type of the device is U1XX, but the profile is V1XX")]
+        [InlineData(VhfModel, "DBV1.00", "PPS does not support this device.")]
+        public void Program_RefusesARadioOfAnotherBandOrDbVersion(string model, string dbVersion, string refusal)
+        {
+            ProfileInfo profile = MakeProfile(VhfModel);
+            AddChannel(profile.DBFileAbsolutePath);
+            using (Radio radio = new Radio(m_dir, Settings(model, dbVersion)))
+            {
+                BasePageControl page = StepPage(StepMenuhandler.ProgramStepId, profile);
+                Form host = Host(page);
+                try
+                {
+                    Drive(Post(page, () => ProgramController.Program(profile.DBFileAbsolutePath, page)),
+                        Answer(refusal, null), NoDialog());
+                }
+                finally
+                {
+                    host.Close();
+                }
+                Assert.False(Directory.Exists(radio.Local("/defpara/Applications/PPS/")));
+            }
+        }
+
+        [Fact]
+        public void Program_StopsOnAWrongAccessPassword()
+        {
+            ProfileInfo profile = MakeProfile(VhfModel);
+            AddChannel(profile.DBFileAbsolutePath);
+            string pwdControl = PathsManagement.GetPwdControlDbPathFullNameOrg().Replace('\\', '/');
+            byte[] kept = File.ReadAllBytes(pwdControl);
+            try
+            {
+                using (Radio radio = new Radio(m_dir, Settings(VhfModel, "DBV2.01")))
+                {
+                    BasePageControl page = StepPage(StepMenuhandler.ProgramStepId, profile);
+                    Form host = Host(page);
+                    try
+                    {
+                        Drive(Post(page, () => ProgramController.Program(profile.DBFileAbsolutePath, page)),
+                            AccessPassword("4321", "btnOk"),
+                            () => Find<Label>(Application.OpenForms["DeviceAccessPasswordForm"], "label_info").Text == "Password incorrect, please input again!",
+                            AccessPassword(null, "btnCancel"), NoDialog());
+                    }
+                    finally
+                    {
+                        host.Close();
+                    }
+                    Assert.False(Directory.Exists(radio.Local("/defpara/Applications/PPS/")));
+                }
+            }
+            finally
+            {
+                File.WriteAllBytes(pwdControl, kept);
+            }
+        }
+
+        [Fact]
+        public void DetailReport_ShowsTheProfilesDataAndTheCheckFindsItsChannelWithoutFrequency()
+        {
+            ProfileInfo profile = MakeProfile(VhfModel);
+            AddChannel(profile.DBFileAbsolutePath, false);
+            BasePageControl page = StepPage(StepMenuhandler.DetailStepId, profile);
+            Form host = Host(page);
+            try
+            {
+                ErrorReportForm check = null;
+                Drive(() => (check = Application.OpenForms.OfType<ErrorReportForm>().FirstOrDefault(f => f.Visible)) != null);
+
+                DataGridView profileBase = Find<DataGridView>(page, "tabProfileBase");
+                Assert.Contains(profileBase.Rows.Cast<DataGridViewRow>(), r => r.Cells["ParamValue"].Value.ToString() == profile.OrgName);
+                DataGridView zones = Find<DataGridView>(page, "tabZone");
+                Assert.Equal("Fire", zones.Rows[0].Cells["KnobAlias"].Value.ToString());
+                Assert.Equal(new[] { "B1" }, check.dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_ErrorCode"].Value.ToString()));
+                check.Hide();
+            }
+            finally
+            {
+                host.Close();
+            }
+        }
+
+        [Fact]
+        public void SuperPassword_WritesItsFileToTheRadioAndRefusesAShortOne()
+        {
+            using (Radio radio = new Radio(m_dir, Settings(VhfModel, "DBV2.01")))
+            {
+                Control page = StepMenuhandler.getProfileStepControl("Super Password");
+                Form host = Host(page);
+                TextBox password = Find<TextBoxControl>(page, "textBoxControl_password").ValueTextBox;
+                ToolBarImageButton program = Find<ToolBarImageButton>(page, "btnProgram");
+                try
+                {
+                    Drive(() => { password.Text = "123"; return true; }, Post(page, () => Click(program)),
+                        Answer("Password length should be 4 to 16.", null), NoDialog(),
+                        () => { password.Text = "secret12"; return true; }, Post(page, () => Click(program)),
+                        Answer("Are you sure to change Super Password?", LKeyU4.P_70_Yes),
+                        Answer("Programming Succeed.", null), NoDialog());
+                }
+                finally
+                {
+                    host.Close();
+                }
+                Assert.Equal(new[] { "[SuperPassword]", "Password=" + Common.md5("secret12").ToUpper() },
+                    File.ReadAllLines(radio.Local("/root/Applications/u3db/SuperPassword.conf")));
+            }
+        }
+
+        [Fact]
+        public void DefaultProfileUpdate_ChecksTheModelsUpgradesThePackagesAndBuildsTheirDeviceDbs()
+        {
+            ProfileInfo vhf = MakeProfile(VhfModel);
+            AddChannel(vhf.DBFileAbsolutePath);
+            ProfileInfo uhf = MakeProfile(UhfModel);
+            AddChannel(uhf.DBFileAbsolutePath);
+            string packages = Path.Combine(m_dir, "packages");
+            Directory.CreateDirectory(packages);
+            ProfileManagerBiz biz = new ProfileManagerBiz();
+            Assert.True(biz.CreateUnippsFiles(vhf.DBFileAbsolutePath, Path.Combine(packages, "vhf.unipps")));
+            Assert.True(biz.CreateUnippsFiles(uhf.DBFileAbsolutePath, Path.Combine(packages, "uhf.unipps")));
+            File.WriteAllText(Path.Combine(packages, "other.unipps"), "not a package");
+
+            Control page = StepMenuhandler.getProfileStepControl("Default Profile Update");
+            Form host = Host(page);
+            // The wizard's pages follow each other in the host, as the main menu's page shows them.
+            NextControlHandler next = null;
+            next = c =>
+            {
+                host.Controls.Clear();
+                c.Dock = DockStyle.Fill;
+                host.Controls.Add(c);
+                ((PPSUserControl)c).NextControlEventHandler += next;
+                page = c;
+            };
+            ((PPSUserControl)page).NextControlEventHandler += next;
+            Func<string, DataTable> rows = name => ((View.DefaultProfileUpdate.TableCreateU3dbControl)All(page).First(c => c is View.DefaultProfileUpdate.TableCreateU3dbControl)).dgvDataSource;
+            try
+            {
+                Drive(() => { Find<TextBox>(page, "lblFilePath").Text = packages; return true; },
+                    () => rows("step1").Rows.Count == 3,
+                    Post(page, () => Click(Find<ToolBarImageButton>(page, "btnNext"))),
+                    () => page.GetType().Name == "CreateMultiU3dbStep2",
+                    Post(page, () => Click(Find<PPSButton>(page, "btnUpgrade"))),
+                    () => Find<ToolBarImageButton>(page, "btnNext").Enabled && rows("step2").Rows.Cast<DataRow>().All(r => r["status"].ToString() == "Success"),
+                    Post(page, () => Click(Find<ToolBarImageButton>(page, "btnNext"))),
+                    () => page.GetType().Name == "CreateMultiU3dbStep3",
+                    Post(page, () => Click(Find<PPSButton>(page, "btnUpgrade"))),
+                    () => rows("step3").Rows.Cast<DataRow>().All(r => r["status"].ToString() == "Success"));
+            }
+            finally
+            {
+                host.Close();
+            }
+            foreach (ProfileInfo p in new[] { vhf, uhf })
+            {
+                string name = p == vhf ? "vhf" : "uhf";
+                string u3db = Path.Combine(packages, "output", name, "u3db.db").Replace('/', Path.DirectorySeparatorChar);
+                Assert.Equal(p.OrgName, Table(u3db, "select UserCompany from tabFuncParam").Rows[0][0].ToString());
+                Assert.Equal("Zone 1", Table(u3db, "select Name from tabZone where ID = 1").Rows[0][0].ToString());
+            }
+        }
+    }
+}
