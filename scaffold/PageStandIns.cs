@@ -2,8 +2,6 @@
 // StepMenuhandler.getProfileStepControl names and that is not in the build yet, so that the menu,
 // the profile editor and the page bases can compile while the pages are written. A page's line goes
 // as soon as its real class compiles; this file and its csproj line go when no line is left.
-namespace View.Clone { public class M5CloneControl : System.Windows.Forms.UserControl { } }
-namespace View.Clone { public class M6CloneControl : System.Windows.Forms.UserControl { } }
 namespace View.DefaultProfileUpdate { public class CheckModelNoStep1 : System.Windows.Forms.UserControl { } }
 namespace View.DefaultProfileUpdate { public class CreateMultiU3dbStep1 : System.Windows.Forms.UserControl { } }
 namespace View.DetailReport { public class DetailReportControl : System.Windows.Forms.UserControl { } }
