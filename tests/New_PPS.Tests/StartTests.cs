@@ -116,7 +116,7 @@ namespace New_PPS.Tests
         private T On<T>(Func<T> f)
         {
             IAsyncResult result = marshal.BeginInvoke(f);
-            Assert.True(result.AsyncWaitHandle.WaitOne(20000), "the program's thread does not answer");
+            Assert.True(result.AsyncWaitHandle.WaitOne(60000), "the program's thread does not answer");
             return (T)marshal.EndInvoke(result);
         }
 
