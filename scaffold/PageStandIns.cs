@@ -5,8 +5,5 @@
 namespace View.DefaultProfileUpdate { public class CheckModelNoStep1 : System.Windows.Forms.UserControl { } }
 namespace View.DefaultProfileUpdate { public class CreateMultiU3dbStep1 : System.Windows.Forms.UserControl { } }
 namespace View.DetailReport { public class DetailReportControl : System.Windows.Forms.UserControl { } }
-namespace View.P25TSystem { public class P25TSyetemTotal : System.Windows.Forms.UserControl { } }
-namespace View.P25TSystem { public class P25TSystemResourceFuncPage : System.Windows.Forms.UserControl { } }
-namespace View.P25TSystem { public class P25TrunkingSystemWindow : System.Windows.Forms.UserControl { } }
 namespace View.ProgramVersion { public class ProgramView : System.Windows.Forms.UserControl { } }
 namespace View.SuperPassword { public class SuperPasswordControl : System.Windows.Forms.UserControl { } }
