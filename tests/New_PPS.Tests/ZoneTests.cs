@@ -444,5 +444,29 @@ namespace New_PPS.Tests
             Assert.True(SavePage(page));
             Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob").Rows[0][0].ToString());
         }
+
+        [Fact]
+        public void MultiSelectiveCallKnob_ForEngineers_EachTabOfItsStripFindsItsSection()
+        {
+            AddFrequencies();
+            UserType login = InitSet.Instance.LoginUserType;
+            InitSet.Instance.LoginUserType = UserType.Engineer;
+            try
+            {
+                ZoneListControl page = Open();
+                Click(Find<Button>(page, "button_add"));
+                MultiSelectiveCallControl editor = Assert.IsType<MultiSelectiveCallControl>(OpenKnob(page, 0, 1, ReceivingModeType.MultiSelectiveCall));
+                List<Label> tabs = All(Find<funcBar>(editor)).OfType<Label>().ToList();
+                Assert.StartsWith("Zone/Knob Information", tabs[0].Text);
+                foreach (Label tab in tabs)
+                    Click(tab);
+                Assert.True(SavePage(page));
+                Assert.Equal(1, Table("select * from tabAdvancedConvCHKnob").Rows.Count);
+            }
+            finally
+            {
+                InitSet.Instance.LoginUserType = login;
+            }
+        }
     }
 }
