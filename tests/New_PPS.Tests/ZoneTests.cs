@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Raldafen.Controls;
 using Raldafen.SQLite;
 using View.BaseControl;
+using View.EditProfileUI;
 using View.MenuBar;
 using View.Profile;
 using View.Zone;
@@ -25,7 +26,6 @@ namespace New_PPS.Tests
     {
         private readonly DataRoot m_root;
         private readonly string m_profile;
-        private readonly List<Form> m_hosts = new List<Form>();
 
         public ZoneTests(DataRoot root)
         {
@@ -40,8 +40,7 @@ namespace New_PPS.Tests
 
         public void Dispose()
         {
-            foreach (Form host in m_hosts)
-                host.Dispose();
+            Close();
             InitSet.Instance.AllProfileInfos.RemoveAll(p => p.DBFileAbsolutePath == m_profile);
             File.Delete(m_profile);
             if (Directory.Exists(m_profile.Replace(".db", "")))
@@ -51,23 +50,31 @@ namespace New_PPS.Tests
         #region The page, as the profile editor opens it
 
         /// <summary>
-        /// The step page the menu names for "Zone &amp; Channel Setting", set up as
-        /// EditProfileControl.StartFunc sets up a step.
+        /// Opens the profile in the editor, as the profile pages do, and goes to the "Zone &amp;
+        /// Channel Setting" step through its entry in the step menu.
         /// </summary>
         private ZoneListControl Open()
         {
-            ZoneListControl page = Assert.IsType<ZoneListControl>(StepMenuhandler.getProfileStepControl(StepMenuhandler.ZoneChannelStepId));
-            page.ControlTitle = "Zone & Channel Setting";
-            page.SetTitleNo("7");
-            page.setProfileDB(new SQLiteDataBase(m_profile));
-            page.getHelpMap();
-            page.init();
-            Form host = new Form { ClientSize = new System.Drawing.Size(1000, 700) };
-            page.Dock = DockStyle.Fill;
-            host.Controls.Add(page);
-            host.Show();
-            m_hosts.Add(host);
-            return page;
+            EditProfileController.Instance().showProfileEditUI(m_profile, "Create New Profile", "D");
+            EditProfileForm editor = EditProfileController.Instance().ProfileControl[m_profile];
+            Application.DoEvents();
+            Click(Find<FunctionButton>(editor, StepMenuhandler.ZoneChannelStepId));
+            Application.DoEvents();
+            return Find<ZoneListControl>(editor);
+        }
+
+        /// <summary>Closes the editor (it saves the step it shows, answering any prompt with its first button).</summary>
+        private void Close()
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (PPSMessageBox box in Application.OpenForms.OfType<PPSMessageBox>().ToList())
+                    box.Close();
+            };
+            closer.Start();
+            EditProfileController.Instance().closeProfileEditUI(m_profile);
+            closer.Dispose();
         }
 
         private DataTable Table(string sql)
@@ -253,6 +260,12 @@ namespace New_PPS.Tests
             item.PerformClick();
         }
 
+        /// <summary>The editor's toolbar button Save.</summary>
+        private static ToolBarImageButton Save(Control page)
+        {
+            return Find<ToolBarImageButton>(page.FindForm(), "toolBarImageButton_save");
+        }
+
         /// <summary>
         /// The toolbar's Save: the page checks, saves and shows its timed notice. A prompt the check
         /// shows instead fails the test with its text.
@@ -261,7 +274,7 @@ namespace New_PPS.Tests
         {
             bool saved = false;
             Drive(
-                () => Post(page, () => saved = page.EnableExist(true)),
+                () => Post(page, () => { Click(Save(page)); saved = true; }),
                 () =>
                 {
                     PPSMessageBox box = Shown<PPSMessageBox>();
@@ -299,7 +312,7 @@ namespace New_PPS.Tests
                 () => Post(page, () => Click(Find<Button>(page, "button_delete"))),
                 () => Answer("Zone 1", PpsLanguage.Properties.LKeyU4.P_70_Yes));
             Assert.Equal(2, dgv.RowCount);
-            Assert.True(page.EnableExist(false));
+            Assert.True(SavePage(page));
 
             Assert.Equal(new[] { "North", "Zone 3" }, Table("select Name from tabZone_New").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal("16", Table("select count(*) from tabReceivingMode_NewG4").Rows[0][0].ToString());
@@ -322,6 +335,7 @@ namespace New_PPS.Tests
             Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob where KnobIndex = 2").Rows[0][0].ToString());
 
             // Reopened, the step shows the knob and its editor the stored values.
+            Close();
             page = Open();
             Assert.Contains("Base", Grid(page).Rows[0].Cells["Column_Knob2"].Value.ToString());
             editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 2, ReceivingModeType.None));
@@ -416,11 +430,10 @@ namespace New_PPS.Tests
             ParameterNumbericUpDownControl end = Find<ParameterNumbericUpDownControl>(editor, "numbericUpDownControl_EndFreq");
             start.Value = 150;
             end.Value = 150;
-            bool saved = true;
             Drive(
-                () => Post(page, () => saved = page.EnableExist(true)),
+                () => Post(page, () => Click(Save(page))),
                 () => Answer(PpsLanguage.Properties.LKeyU4.ucKonbInfoSetting_M_CheckFreeScanFrequency, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
-            Assert.False(saved);
+            Assert.True(page.getSecondPanelVisible());
             Assert.Equal(0, Table("select * from tabAllBandScanBandParam").Rows.Count);
             Assert.Equal("0", Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 1").Rows[0][0].ToString());
 
