@@ -10,6 +10,7 @@ using Raldafen.Controls;
 using Raldafen.SQLite;
 using View.BaseControl;
 using View.EditProfileUI;
+using View.FrequencySetting;
 using View.MenuBar;
 using View.Profile;
 using View.Zone;
@@ -452,8 +453,13 @@ namespace New_PPS.Tests
             Click(Find<Button>(page, "button_add"));
             OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
 
-            // The editor hands an "apply" of the "Frequency List" pane to its step page.
-            page.NotifyApplyRowChange("tabConvFreqList", "F2");
+            // The status bar's "Frequency List" button opens the list in the resource pane; its
+            // "Apply" on a row goes through the editor to the open channel.
+            Click(Find<ImageButton>(page.FindForm(), "imageButton1"));
+            FreqSettingControl list = Find<FreqSettingControl>(page.FindForm());
+            PPSDataGridView freqs = Find<PPSDataGridView>(list, "dgv");
+            freqs.CurrentCell = freqs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Column_FreqID"].Value.ToString() == "F2").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            freqs.AppliedMenuItem.PerformClick();
             Assert.True(SavePage(page));
             Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob").Rows[0][0].ToString());
         }
