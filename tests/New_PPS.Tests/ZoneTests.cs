@@ -317,6 +317,9 @@ namespace New_PPS.Tests
 
             Assert.Equal(new[] { "North", "Zone 3" }, Table("select Name from tabZone_New").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal("16", Table("select count(*) from tabReceivingMode_NewG4").Rows[0][0].ToString());
+
+            Close();
+            Assert.Equal(new[] { "North", "Zone 3" }, Grid(Open()).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_ZoneAlias"].Value.ToString()));
         }
 
         [Fact]
@@ -400,15 +403,16 @@ namespace New_PPS.Tests
             AddFrequencies();
             ZoneListControl page = Open();
             Click(Find<Button>(page, "button_add"));
-            OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
-            Assert.True(SavePage(page));
-            OpenKnob(page, 0, 2, ReceivingModeType.MonitorMode);
-            Assert.True(SavePage(page));
+            foreach (int knob in new[] { 1, 2, 4 })
+            {
+                OpenKnob(page, 0, knob, knob == 2 ? ReceivingModeType.MonitorMode : ReceivingModeType.SelectiveCall);
+                Assert.True(SavePage(page));
+            }
 
             ScanKnobControl editor = Assert.IsType<ScanKnobControl>(OpenKnob(page, 0, 3, ReceivingModeType.NormalScan));
             PPSListBox channels = Find<PPSListBox>(editor, "ppsListBox_AllCh");
-            Assert.Equal(2, channels.Items.Count);
-            for (int i = 0; i < 2; i++)
+            Assert.Equal(3, channels.Items.Count);
+            for (int i = 0; i < 3; i++)
             {
                 channels.SelectedIndex = channels.Items.Count - 1;
                 Click(Find<Button>(editor, "button_Add"));
@@ -417,8 +421,22 @@ namespace New_PPS.Tests
 
             Assert.Equal(((int)ReceivingModeType.NormalScan).ToString(), Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 3").Rows[0][0].ToString());
             Assert.Equal(1, Table("select * from tabMultiChannelScan where KnobIndex = 3").Rows.Count);
+            string scanList = "select ChannelID from tabMultiCHScanList order by ScanOrder";
             List<string> knobChannels = Table("select ChannelID from tabSingleConvCHKnob order by KnobIndex desc").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
-            Assert.Equal(knobChannels, Table("select ChannelID from tabMultiCHScanList order by ScanOrder").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(knobChannels, Table(scanList).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+            // Reopened, the list shows all three; the last moved up one place, then removed.
+            Close();
+            page = Open();
+            editor = Assert.IsType<ScanKnobControl>(OpenKnob(page, 0, 3, ReceivingModeType.None));
+            PPSListBox members = Find<PPSListBox>(editor, "ppsListBox_SelectCh");
+            Assert.Equal(3, members.Items.Count);
+            members.SelectedIndex = 2;
+            Click(Find<Button>(editor, "button_Up"));
+            members.SelectedIndex = 2;
+            Click(Find<Button>(editor, "button_Remove"));
+            Assert.True(SavePage(page));
+            Assert.Equal(new[] { knobChannels[0], knobChannels[2] }, Table(scanList).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
