@@ -372,6 +372,36 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void KnobsAndZones_CopiedPastedAndMoved_AreStoredAtOnce()
+        {
+            AddFrequencies();
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            Click(Find<Button>(page, "button_add"));
+            SelectiveCallControl editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall));
+            Find<ParameterComboBoxControl>(editor, "comboBoxControl_Frequency").SettingComboBox.SelectedValue = "F2";
+            Assert.True(SavePage(page));
+            Func<string, DataTable> knobs = zone => Table("select r.KnobIndex, r.CurrentMode, c.ConvFreqID from tabReceivingMode_NewG4 r join tabZone_New z on z.ID = r.ZoneID"
+                + " left join tabSingleConvCHKnob c on c.ZoneID = r.ZoneID and c.KnobIndex = r.KnobIndex where z.Name = '" + zone + "' and r.CurrentMode <> 0 order by r.KnobIndex");
+
+            // The knob copied onto knob 3 of Zone 2, then moved right in Zone 1.
+            Menu(page, 0, "Column_Knob1", "Copy Knob");
+            Menu(page, 1, "Column_Knob3", "Paste Knob");
+            Menu(page, 0, "Column_Knob1", "Move Knob Right");
+            Assert.Equal(new[] { "3:F2" }, knobs("Zone 2").Rows.Cast<DataRow>().Select(r => r["KnobIndex"] + ":" + r["ConvFreqID"]));
+            Assert.Equal(new[] { "2:F2" }, knobs("Zone 1").Rows.Cast<DataRow>().Select(r => r["KnobIndex"] + ":" + r["ConvFreqID"]));
+            Assert.Equal(2, Table("select distinct ChannelID from tabSingleConvCHKnob").Rows.Count);
+
+            // Zone 1 copied over Zone 2, which asks first: Zone 2 then holds Zone 1's knobs only.
+            Menu(page, 0, "Column_Num", "Copy Zone");
+            Drive(
+                () => Post(page, () => Menu(page, 1, "Column_Num", "Paste Zone")),
+                () => Answer("Zone 2", PpsLanguage.Properties.LKeyU4.P_70_Yes));
+            Assert.Equal(new[] { "2:F2" }, knobs("Zone 2").Rows.Cast<DataRow>().Select(r => r["KnobIndex"] + ":" + r["ConvFreqID"]));
+            Assert.Contains("Selective Call", Grid(page).Rows[1].Cells["Column_Knob2"].Value.ToString());
+        }
+
+        [Fact]
         public void TrunkingKnob_TakesTheSystemAndItsTalkGroups()
         {
             AddTrunkingSystem();
