@@ -415,6 +415,19 @@ namespace New_PPS.Tests
             Click(Find<Button>(editor, "button_AddPriority"));
             groups.SelectedItem = groups.Items.Cast<object>().Single(g => g.ToString().StartsWith("TG 200"));
             Click(Find<Button>(editor, "button_AddNoPriority"));
+            // Both talk groups acknowledge voice, text and images (the ACK dialog's Select All).
+            Drive(
+                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "ButtonControl_Ack").SettingButton)),
+                () =>
+                {
+                    ACKForm dialog = Shown<ACKForm>();
+                    if (dialog == null)
+                        return false;
+                    Click(Find<Button>(dialog, "button_selectAll"));
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () => Shown<ACKForm>() == null);
             Assert.True(SavePage(page));
 
             DataRow knob = Table("select * from tabP25TrunkingSystemKnob").Rows.Cast<DataRow>().Single();
@@ -424,6 +437,7 @@ namespace New_PPS.Tests
             Assert.Equal(new[] { "G1", "G2" }, talkGroups.Rows.Cast<DataRow>().Select(r => r["GroupID"].ToString()));
             Assert.NotEqual("0", talkGroups.Rows[0]["SeqNo"].ToString());
             Assert.Equal("0", talkGroups.Rows[1]["SeqNo"].ToString());
+            Assert.Equal(2, Table("select * from tabChannelGroup where VoiceRecvAck = 1 and TextReadAck = 1 and ImageManualAck = 1").Rows.Count);
             Assert.Contains("System A", Grid(page).Rows[0].Cells["Column_Knob1"].Value.ToString());
         }
 
