@@ -442,6 +442,43 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void TrunkingKnob_CallAlertFeatureNeedsATalkGroupOfTheDialog()
+        {
+            AddTrunkingSystem();
+            new SQLiteDataBase(Path.Combine(m_profile.Replace(".db", ""), "S1.db")).ExeNonQuery("update tabP25TrunkingSystem set SUID = '7';");
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            TrunkingKnobControl knobEditor = Assert.IsType<TrunkingKnobControl>(OpenKnob(page, 0, 1, ReceivingModeType.TrunkingTGScan));
+            TrunkingRxGroupListControl editor = Find<TrunkingRxGroupListControl>(knobEditor);
+            PPSListBox groups = Find<PPSListBox>(editor, "ppsListBox_AllGroup");
+            groups.SelectedIndex = 0;
+            Click(Find<Button>(editor, "button_AddNoPriority"));
+            Find<ParameterComboBoxControl>(knobEditor, "comboBoxControl_BindingFeature").SettingComboBox.SelectedIndex = 2;
+
+            // Bound to call alert with no talk group for it: flagged, nothing saved.
+            Drive(
+                () => Post(page, () => Click(Save(page))),
+                () => Answer(PpsLanguage.Properties.LKeyU4.ucTrunkingTGScan_CallAlertBindingTGID, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
+            Assert.Equal(0, Table("select * from tabP25TrunkingSystemKnob").Rows.Count);
+
+            Drive(
+                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "parameterButtonControl_CallAlert").SettingButton)),
+                () =>
+                {
+                    AssignCallAlertForm dialog = Shown<AssignCallAlertForm>();
+                    if (dialog == null)
+                        return false;
+                    Click(Find<Button>(dialog, "button_selectAll"));
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () => Shown<AssignCallAlertForm>() == null);
+            Assert.True(SavePage(page));
+            Assert.Equal("7", Table("select SUID from tabP25TCallAlertSUID").Rows.Cast<DataRow>().Single()[0].ToString());
+            Assert.Equal(1, Table("select * from tabP25TCallAlertSUIDGroup where Enable = 1").Rows.Count);
+        }
+
+        [Fact]
         public void ScanKnob_ListsTheChannelsOfOtherKnobs()
         {
             AddFrequencies();
