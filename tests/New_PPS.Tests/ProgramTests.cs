@@ -126,6 +126,8 @@ namespace New_PPS.Tests
                 {
                     failure = ex;
                 }
+                if (failure != null || s_posted != null || DateTime.Now > deadline)
+                    CloseDialogs();
             };
             timer.Start();
             while (next < steps.Length && failure == null && DateTime.Now < deadline)
@@ -137,14 +139,20 @@ namespace New_PPS.Tests
             timer.Dispose();
             string shown = string.Join("; ", Application.OpenForms.Cast<Form>().Where(f => f.Visible)
                 .Select(f => f.Name + ": " + string.Join(" | ", All(f).OfType<Label>().Select(l => l.Text))));
-            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                open.Close();
+            CloseDialogs();
             if (failure != null)
                 throw failure;
             Assert.True(next == steps.Length, "the steps stopped at step " + next + " with " + shown);
         }
 
         private static Exception s_posted;
+
+        /// <summary>Closes the modal dialogs, so that the loops they run under return.</summary>
+        private static void CloseDialogs()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                open.Close();
+        }
 
         /// <summary>Runs the action from the message loop, so that no step waits inside its dialogs.</summary>
         private static Func<bool> Post(Control owner, Action action)
@@ -223,8 +231,8 @@ namespace New_PPS.Tests
                     return false;
                 if (password != null)
                     Find<TextBox>(dialog, "textBox_password").Text = password;
-                Button b = Find<Button>(dialog, button);
-                b.BeginInvoke((MethodInvoker)(() => b.PerformClick()));
+                Control b = Find<Control>(dialog, button);
+                b.BeginInvoke((MethodInvoker)(() => Click(b)));
                 return true;
             };
         }
