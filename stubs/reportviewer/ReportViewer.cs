@@ -132,6 +132,30 @@ namespace Microsoft.Reporting.WinForms
         }
     }
 
+    /// <summary>
+    /// The page settings the report would print with (printing is not there, and System.Drawing's
+    /// printer settings need an installed printer under Mono).
+    /// </summary>
+    public class ReportPrinterSettings
+    {
+        public ReportPrinterSettings()
+        {
+            DefaultPageSettings = new ReportPageSettings();
+        }
+
+        public ReportPageSettings DefaultPageSettings { get; private set; }
+    }
+
+    public class ReportPageSettings
+    {
+        public ReportPageSettings()
+        {
+            Margins = new Margins();
+        }
+
+        public Margins Margins { get; set; }
+    }
+
     public class ReportViewer : UserControl
     {
         private readonly FlowLayoutPanel m_pages;
@@ -139,7 +163,7 @@ namespace Microsoft.Reporting.WinForms
         public ReportViewer()
         {
             LocalReport = new LocalReport();
-            PrinterSettings = new PrinterSettings();
+            PrinterSettings = new ReportPrinterSettings();
             m_pages = new FlowLayoutPanel();
             m_pages.Dock = DockStyle.Fill;
             m_pages.AutoScroll = true;
@@ -151,7 +175,7 @@ namespace Microsoft.Reporting.WinForms
 
         public LocalReport LocalReport { get; private set; }
         public PageCountMode PageCountMode { get; set; }
-        public PrinterSettings PrinterSettings { get; set; }
+        public ReportPrinterSettings PrinterSettings { get; set; }
 
         /// <summary>Renders the report again from its definition and the data sources now given.</summary>
         public void RefreshReport()

@@ -76,6 +76,10 @@ namespace New_PPS.Tests
             DataRow row = t.NewRow();
             for (int i = 0; i < columnValues.Length; i += 2)
                 row[(string)columnValues[i]] = columnValues[i + 1];
+            // The settings a row doesn't name are 0, their first choice.
+            foreach (DataRow c in database.ExcDataTable("pragma table_info(" + table + ")").Rows)
+                if (row.IsNull(c["name"].ToString()) && c["type"].ToString() == "INTEGER")
+                    row[c["name"].ToString()] = 0;
             t.Rows.Add(row);
             Assert.True(database.SaveDataTableEx(t, false));
         }
