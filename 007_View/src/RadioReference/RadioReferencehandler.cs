@@ -830,7 +830,7 @@ namespace View.RadioReference
                     rfBandTypeInfo = rfBandTypeInfoList.Find(b => b.ID == secondBanTypeInfo.ID);
                 }
 
-                if (rfBandTypeInfo != null)
+                if (secondBanTypeInfo != null && rfBandTypeInfo != null)
                     bandTypeStr = bandTypeStr + "+" + rfBandTypeInfo.Name;
                 invalidRXTX = string.Format(@"Frequency is not in the range of Band {0}", bandTypeStr);
             }
@@ -1160,6 +1160,9 @@ namespace View.RadioReference
                             }
                             else
                             {
+                                // From here on the channel points at the ID of the matched
+                                // repeater setting, and a missing protocol row is made under it.
+                                protId = result[0]["ID"].ToString();
                                 var temp = tabProtocolSetting.Select(string.Format("ID='{0}'", result[0]["ID"].ToString()));
                                 if (temp == null || temp.Length < 1)
                                 {
@@ -1170,9 +1173,6 @@ namespace View.RadioReference
                                     drPSetting["ProtocolType"] = (int)ProtocolType.DMR;
                                     tabProtocolSetting.Rows.Add(drPSetting);
                                 }
-                                // From here on the channel points at the ID of the matched
-                                // repeater setting.
-                                protId = result[0]["ID"].ToString();
                             }
 
 
@@ -1330,6 +1330,7 @@ namespace View.RadioReference
                             }
                             else
                             {
+                                protId = result[0]["ID"].ToString();
                                 var temp = tabProtocolSetting.Select(string.Format("ID='{0}'", result[0]["ID"].ToString()));
                                 if (temp == null || temp.Length < 1)
                                 {
@@ -1340,7 +1341,6 @@ namespace View.RadioReference
                                     drPSetting["ProtocolType"] = (int)ProtocolType.P25C;
                                     tabProtocolSetting.Rows.Add(drPSetting);
                                 }
-                                protId = result[0]["ID"].ToString();
                             }
 
                             //群组
