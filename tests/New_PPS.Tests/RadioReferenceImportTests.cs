@@ -318,8 +318,8 @@ namespace New_PPS.Tests
                 ChooseTrunkingSystem(form, "2102", "7004", true);
                 Find<Button>(form, "button_import").PerformClick();
                 Assert.Equal("Import finished, result:\n1. Trunking Sites: 2\n2. Trunking Control CHs: 4\n3. Trunking TGIDs: 3\n4. Zone: 1    Knob: 1", s_messages.Last());
-                DataGridView grid = null; //WAITTRUNKING Find<DataGridView>(editor, "dgv");
-                if (grid != null) Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => "Linn VHF P25".Equals(c.Value)));
+                DataGridView grid = Find<DataGridView>(editor, "dgv");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => "Linn VHF P25".Equals(c.Value)));
             });
 
             DataRow system = Table(path, "tabP25TrunkingSecurity").Rows.Cast<DataRow>().Single(r => r["SystemName"].ToString() == "Linn VHF P25");
@@ -390,8 +390,8 @@ namespace New_PPS.Tests
                 ChooseTrunkingSystem(form, "2102", "7004", true);
                 Find<Button>(form, "button_ImpoortToPub").PerformClick();
                 Assert.Equal("Import finished, result:\n1. Trunking Sites: 2\n2. Trunking Control CHs: 4\n3. Trunking TGIDs: 3\n", s_messages.Last());
-                DataGridView grid = null; //WAITTRUNKING Find<DataGridView>(main, "dgv");
-                if (grid != null) Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => "Linn VHF P25".Equals(c.Value)));
+                DataGridView grid = Find<DataGridView>(main, "dgv");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => "Linn VHF P25".Equals(c.Value)));
             });
 
             DataRow system = Table(m_library, "tabP25TrunkingSecurity").Select("SystemName = 'Linn VHF P25'").Single();
