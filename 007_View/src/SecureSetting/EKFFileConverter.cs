@@ -452,6 +452,7 @@ namespace View.SecureSetting
             string UUIDfileName = System.Guid.NewGuid().ToString();
             string fileNameExtension = ".txt";
             string savepath = PathsManagement.GetUserDataRootPath() + "\\Temp" + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(savepath);
             info.filePath = savepath + UUIDfileName + fileNameExtension;
             if (File.Exists(info.filePath))
             {
