@@ -127,7 +127,14 @@ namespace New_PPS.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                if (next >= steps.Length || failure != null)
+                if (failure != null)
+                {
+                    // A failed step's dialog would keep its modal loop, and so the test, waiting.
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        open.Close();
+                    return;
+                }
+                if (next >= steps.Length)
                     return;
                 if (s_posted != null)
                 {
@@ -476,6 +483,54 @@ namespace New_PPS.Tests
             Assert.True(SavePage(page));
             Assert.Equal("7", Table("select SUID from tabP25TCallAlertSUID").Rows.Cast<DataRow>().Single()[0].ToString());
             Assert.Equal(1, Table("select * from tabP25TCallAlertSUIDGroup where Enable = 1").Rows.Count);
+        }
+
+        [Fact]
+        public void TrunkingKnob_SubGroupsAssignedToItsTalkGroup_AreStored()
+        {
+            AddTrunkingSystem();
+            new SQLiteDataBase(Path.Combine(m_profile.Replace(".db", ""), "S1.db")).ExeNonQuery(
+                "insert into tabSubGroup (GroupID, GroupName, AlertMode, AlertToneID, P25TSub1Addr) values('SG1', 'Sub 1', 1, '9999', '1,1');"
+                + "insert into tabSubGroup (GroupID, GroupName, AlertMode, AlertToneID, P25TSub1Addr) values('SG2', 'Sub 2', 1, '9999', '0,1,2');");
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            TrunkingKnobControl knobEditor = Assert.IsType<TrunkingKnobControl>(OpenKnob(page, 0, 1, ReceivingModeType.TrunkingTGScan));
+            TrunkingRxGroupListControl editor = Find<TrunkingRxGroupListControl>(knobEditor);
+            PPSListBox groups = Find<PPSListBox>(editor, "ppsListBox_AllGroup");
+            groups.SelectedIndex = 0;
+            Click(Find<Button>(editor, "button_AddNoPriority"));
+            Find<ParameterComboBoxControl>(knobEditor, "comboBoxControl_BindingFeature").SettingComboBox.SelectedIndex = 1;
+
+            // The sub-group list dialog, its talk group's row, then every sub-group of the assign dialog.
+            Drive(
+                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "buttonControl_SubGroupList").SettingButton)),
+                () =>
+                {
+                    SubGroupTotalListForm list = Shown<SubGroupTotalListForm>();
+                    if (list == null)
+                        return false;
+                    PPSDataGridView dgv = Find<PPSDataGridView>(list, "dgv");
+                    return Post(list, () => Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(dgv.Columns["Column_SubGroupList"].Index, 0)));
+                },
+                () =>
+                {
+                    AssignSubGroupForm dialog = Shown<AssignSubGroupForm>();
+                    if (dialog == null)
+                        return false;
+                    Click(Find<Button>(dialog, "button_selectAll"));
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () =>
+                {
+                    if (Shown<AssignSubGroupForm>() != null)
+                        return false;
+                    Click(Find<PPSButton>(Shown<SubGroupTotalListForm>(), "btnOk"));
+                    return true;
+                },
+                () => Shown<SubGroupTotalListForm>() == null);
+            Assert.True(SavePage(page));
+            Assert.Equal(new[] { "SG1", "SG2" }, Table("select SubGroupID from tabP25TChannelSubGroup order by SubGroupID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
