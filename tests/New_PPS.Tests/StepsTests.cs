@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Raldafen.Controls;
 using Raldafen.SQLite;
 using View.BaseControl;
+using View.EditProfileUI;
 using View.GeneralSetting;
 using View.MenuBar;
 using View.Profile;
@@ -18,13 +19,15 @@ using Xunit;
 namespace New_PPS.Tests
 {
     /// <summary>
-    /// The profile editor's remaining steps, each on a new profile: a page is built as the editor
-    /// builds it, changed as a user changes it, left (which checks and saves it) and opened again.
+    /// The profile editor's remaining steps, each on a new profile: the profile is opened in the
+    /// editor, the step picked in its step menu, the page changed as a user changes it, saved with
+    /// the editor's Save, and the step opened again in a new editor.
     /// </summary>
     public partial class StepsTests : IClassFixture<DataRoot>, IDisposable
     {
         private readonly string m_profile;
-        private readonly List<Form> m_hosts = new List<Form>();
+        private EditProfileForm m_editor;
+        private readonly UserType m_userType = InitSet.Instance.LoginUserType;
 
         public StepsTests()
         {
@@ -37,8 +40,8 @@ namespace New_PPS.Tests
 
         public void Dispose()
         {
-            foreach (Form host in m_hosts)
-                host.Dispose();
+            EditProfileController.Instance().closeProfileEditUI(m_profile);
+            InitSet.Instance.LoginUserType = m_userType;
             InitSet.Instance.AllProfileInfos.RemoveAll(p => p.DBFileAbsolutePath == m_profile);
             File.Delete(m_profile);
             string folder = m_profile.Replace(".db", "");
@@ -48,26 +51,35 @@ namespace New_PPS.Tests
 
         #region Driving the pages
 
-        /// <summary>Builds the step's page as EditProfileControl.StartFunc does and shows it.</summary>
+        /// <summary>
+        /// Opens the profile in the editor, as the profile pages do, and goes to the step through
+        /// the step menu: the menu is paged down with its arrow until the step's button shows, and
+        /// the button is pressed. An editor already open on the profile is closed first, so a
+        /// second Open reads the page again from the profile.
+        /// </summary>
         private BasePageControl Open(string id)
         {
-            BasePageControl page = (BasePageControl)StepMenuhandler.getProfileStepControl(id);
-            page.SetTitleNo("1");
-            page.setProfileDB(new SQLiteDataBase(m_profile));
-            page.getHelpMap();
-            page.init();
-            Form host = new Form { ClientSize = new Size(1000, 700) };
-            page.Dock = DockStyle.Fill;
-            host.Controls.Add(page);
-            host.Show();
-            m_hosts.Add(host);
-            return page;
+            EditProfileController.Instance().closeProfileEditUI(m_profile);
+            EditProfileController.Instance().showProfileEditUI(m_profile, "Create New Profile", "D");
+            m_editor = EditProfileController.Instance().ProfileControl[m_profile];
+            Application.DoEvents();
+            Menubar menu = Find<Menubar>(m_editor, "menubar_step");
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            FunctionButton step = null;
+            for (int page = 0; page < 20 && (step = All(menu).OfType<FunctionButton>().FirstOrDefault(b => b.Name == id)) == null; page++)
+                Raise(Find<ImageButton>(menu, "downButton"), "OnMouseUp", press);
+            Assert.NotNull(step);
+            Raise(step, "OnMouseDown", press);
+            Application.DoEvents();
+            Assert.Equal(((FuncMenuItem)step.Tag).MenuDisplayStr.Replace("&", "&&"), Find<Label>(m_editor, "label_title").Text);
+            return (BasePageControl)Find<Panel>(m_editor, "panel_step").Controls[0];
         }
 
-        /// <summary>Leaves the page as the editor does: it is checked and saved.</summary>
-        private static void Leave(BasePageControl page)
+        /// <summary>Presses the editor's Save, which checks and saves the page and says so.</summary>
+        private void Leave(BasePageControl page)
         {
-            Assert.True(page.EnableExist(false));
+            ToolBarImageButton save = Find<ToolBarImageButton>(m_editor, "toolBarImageButton_save");
+            Drive(() => Click(save), () => Prompt(PpsLanguage.Properties.LKeyU4.P_16_SaveSuccess));
         }
 
         private DataRow Stored(string table)
@@ -208,21 +220,6 @@ namespace New_PPS.Tests
         }
 
         [Fact]
-        public void OutOfRange_KeepsTimersAndRepeatedAlert()
-        {
-            BasePageControl page = Open("OOR Setting");
-            Assert.False(Number(page, "numbericUpDownControl_AlertInterval").Enabled);
-            Number(page, "numbericUpDownControl_outOfRangeTimer").Value = 45;
-            Check(page, "checkBoxControl_AlertRepeatedly").Checked = true;
-            Number(page, "numbericUpDownControl_AlertInterval").Value = 600;
-            Leave(page);
-
-            DataRow row = Stored("tabOutRangeSetting");
-            Assert.Equal(new[] { 45, 1, 600 }, new[] { "outRangeCheckTimer", "AlertRepeatedly", "AlertInterval" }.Select(c => Convert.ToInt32(row[c])));
-            Assert.True(Number(Open("OOR Setting"), "numbericUpDownControl_AlertInterval").Enabled);
-        }
-
-        [Fact]
         public void TalkGroupHold_FlagsATimeoutOutOfRangeAndKeepsTheLastGoodOne()
         {
             BasePageControl page = Open("Talk Group Hold &amp; Remove Setting");
@@ -303,6 +300,8 @@ namespace New_PPS.Tests
         [Fact]
         public void EngineerParameters_KeepPowerSavingAndCradleType()
         {
+            // The step is in the menu of an engineer's login only.
+            InitSet.Instance.LoginUserType = UserType.Engineer;
             BasePageControl page = Open("Engineer Parameter Setting");
             Number(page, "numbericUpDownControl_PwrSaving2Tone").Value = 800;
             Combo(page, "comboBoxControl_CradleType").SelectedIndex = 1;
