@@ -95,7 +95,7 @@ CREATE TABLE tabKVLUSBConnectionSetting (SubscriberIPAddr VARCHAR(15), Subscribe
 
 -- General settings, one row of defaults each.
 CREATE TABLE tabDutyStatusSetting (DefaultDutyStatus INTEGER, StartTimeHr INTEGER, StartTimeMin INTEGER, EndTimeHr INTEGER, EndTimeMin INTEGER, DutyCycle INTEGER, OffDutyRecordFlag INTEGER);
-INSERT INTO tabDutyStatusSetting VALUES(0, 8, 0, 17, 0, 0, 0);
+INSERT INTO tabDutyStatusSetting VALUES(0, 9, 0, 18, 0, 0, 0);
 CREATE TABLE tabKeypadLockSetting (AutoKeypadLock INTEGER, KeypadLockComboDetectTime INTEGER, PlayKeyDepressTime INTEGER);
 INSERT INTO tabKeypadLockSetting VALUES(0, 0, 0);
 CREATE TABLE tabBtHeadsetSetting (BTHeadsetNotification INTEGER);
