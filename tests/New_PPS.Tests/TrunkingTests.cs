@@ -8,9 +8,11 @@ using System.Windows.Forms;
 using PpsLanguage.Properties;
 using Raldafen.Controls;
 using Raldafen.SQLite;
+using View.EditProfileUI;
 using View.P25TSystem;
 using View.Profile;
 using View.ResourcesDefine;
+using View.Zone;
 using Xunit;
 
 namespace New_PPS.Tests
@@ -67,7 +69,7 @@ namespace New_PPS.Tests
         /// <summary>The step page as StepMenuhandler and EditProfileControl build it, shown.</summary>
         private P25TSyetemTotal OpenStep()
         {
-            P25TrunkingSystemWindow page = new P25TrunkingSystemWindow();
+            P25TrunkingSystemWindow page = (P25TrunkingSystemWindow)View.MenuBar.StepMenuhandler.getProfileStepControl("Trunking System Setting");
             page.SetModelNumberInfo(InitSet.FindModelInfoInAllModel("G2B67AAV1XX0000000000"));
             page.setProfileDB(new SQLiteDataBase(m_profile));
             page.init();
@@ -581,7 +583,7 @@ namespace New_PPS.Tests
         /// <summary>The library page "P25 Trunking System Manager", shown.</summary>
         private P25TSystemResourceFuncPage OpenLibrary()
         {
-            P25TSystemResourceFuncPage page = new P25TSystemResourceFuncPage();
+            P25TSystemResourceFuncPage page = (P25TSystemResourceFuncPage)View.MenuBar.StepMenuhandler.getProfileStepControl("P25 Trunking System Manager");
             page.Dock = DockStyle.Fill;
             m_host.Controls.Add(page);
             m_host.Show();
@@ -673,6 +675,58 @@ namespace New_PPS.Tests
             Assert.Equal(new[] { id, name }, new[] { system["ID"].ToString(), system["Name"].ToString() });
             Assert.True(total.Save());
             Assert.Contains(Profile("tabP25TrunkingSecurity").Rows.Cast<DataRow>(), r => r["P25TrunkingID"].ToString() == id);
+        }
+            [Fact]
+        public void TrunkingSystemListResource_AppliesASystemToTheZoneKnob()
+        {
+            P25TSyetemTotal total = OpenStep();
+            AddSystem(total);
+            string second = AddSystem(total);
+            Assert.True(total.Save());
+            m_host.Controls.Clear();
+            // A P25 trunking protocol for the knob, as "Protocol Parameter Setting" stores it.
+            new SQLiteDataBase(m_profile).ExeNonQuery("insert into tabProtocolSetting values('P25T1', '1', 'P25T 1', 9);");
+
+            Drive(() => EditProfileController.Instance().showProfileEditUI(m_profile, "Create New Profile", "D"));
+            EditProfileForm form = EditProfileController.Instance().ProfileControl[m_profile];
+            try
+            {
+                Application.DoEvents();
+                EditProfileControl editor = form.EditProfileControl();
+                Drive(() => editor.GoToStep("Zone & Channel Setting"));
+                Application.DoEvents();
+                ZoneListControl zones = All<ZoneListControl>(form).Single();
+                Drive(() => Click(zones, "button_add"));
+                DataGridView grid = Field<DataGridView>(zones, "dgv");
+                Drive(() => Raise(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Column_Knob1"].Index, 0)),
+                    mode =>
+                    {
+                        All<View.BaseControl.ParameterComboBoxControl>(mode).Single(c => c.Name == "comboBoxControl_ReceiveMode").SettingComboBox.SelectedValue = ((int)ReceivingModeType.TrunkingTGScan).ToString();
+                        Click(mode, "btnOk");
+                    });
+                ComboBox system = Field<View.BaseControl.ParameterComboBoxControl>(All<KnobTrunkingSystemControl>(form).Single(), "comboBoxControl_System").SettingComboBox;
+                Assert.NotEqual(second, system.SelectedValue);
+
+                // The status bar's "Trunking System List" opens the profile's systems in the resource pane.
+                Drive(() => Click(Field<Control>(form, "profileStatusbar1"), "imageButton2"));
+                P25TSyetemTotal list = All<P25TSyetemTotal>(Field<Control>(editor, "panel_resource")).Single();
+                Assert.True(list.dgv.ReadOnly);
+                Assert.Equal(2, list.dgv.RowCount);
+                list.dgv.CurrentCell = list.dgv.Rows[1].Cells["Column_Alias"];
+                Drive(() => list.dgv.AppliedMenuItem.PerformClick());
+                Assert.Equal(second, system.SelectedValue);
+
+                // The knob scans the new system's talk group.
+                TrunkingRxGroupListControl groups = All<TrunkingRxGroupListControl>(form).Single();
+                Field<ListBox>(groups, "ppsListBox_AllGroup").SelectedIndex = 0;
+                Click(groups, "button_AddPriority");
+                Drive(() => Click(All<ToolBarImageButton>(form).Single(b => b.Name == "toolBarImageButton_save")), Saved);
+                Assert.Equal(second, Profile("tabP25TrunkingSystemKnob").Rows.Cast<DataRow>().Single()["P25TrunkingID"].ToString());
+            }
+            finally
+            {
+                Drive(() => EditProfileController.Instance().closeProfileEditUI(m_profile));
+            }
         }
     }
 }
