@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using Raldafen.Controls;
 using Raldafen.SQLite;
 using View.BaseControl;
+using View.EditProfileUI;
+using View.FrequencySetting;
 using View.MenuBar;
 using View.Profile;
 using View.Zone;
@@ -25,7 +27,6 @@ namespace New_PPS.Tests
     {
         private readonly DataRoot m_root;
         private readonly string m_profile;
-        private readonly List<Form> m_hosts = new List<Form>();
 
         public ZoneTests(DataRoot root)
         {
@@ -40,8 +41,7 @@ namespace New_PPS.Tests
 
         public void Dispose()
         {
-            foreach (Form host in m_hosts)
-                host.Dispose();
+            Close();
             InitSet.Instance.AllProfileInfos.RemoveAll(p => p.DBFileAbsolutePath == m_profile);
             File.Delete(m_profile);
             if (Directory.Exists(m_profile.Replace(".db", "")))
@@ -51,23 +51,31 @@ namespace New_PPS.Tests
         #region The page, as the profile editor opens it
 
         /// <summary>
-        /// The step page the menu names for "Zone &amp; Channel Setting", set up as
-        /// EditProfileControl.StartFunc sets up a step.
+        /// Opens the profile in the editor, as the profile pages do, and goes to the "Zone &amp;
+        /// Channel Setting" step through its entry in the step menu.
         /// </summary>
         private ZoneListControl Open()
         {
-            ZoneListControl page = Assert.IsType<ZoneListControl>(StepMenuhandler.getProfileStepControl(StepMenuhandler.ZoneChannelStepId));
-            page.ControlTitle = "Zone & Channel Setting";
-            page.SetTitleNo("7");
-            page.setProfileDB(new SQLiteDataBase(m_profile));
-            page.getHelpMap();
-            page.init();
-            Form host = new Form { ClientSize = new System.Drawing.Size(1000, 700) };
-            page.Dock = DockStyle.Fill;
-            host.Controls.Add(page);
-            host.Show();
-            m_hosts.Add(host);
-            return page;
+            EditProfileController.Instance().showProfileEditUI(m_profile, "Create New Profile", "D");
+            EditProfileForm editor = EditProfileController.Instance().ProfileControl[m_profile];
+            Application.DoEvents();
+            Click(Find<FunctionButton>(editor, StepMenuhandler.ZoneChannelStepId));
+            Application.DoEvents();
+            return Find<ZoneListControl>(editor);
+        }
+
+        /// <summary>Closes the editor (it saves the step it shows, answering any prompt with its first button).</summary>
+        private void Close()
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (PPSMessageBox box in Application.OpenForms.OfType<PPSMessageBox>().ToList())
+                    box.Close();
+            };
+            closer.Start();
+            EditProfileController.Instance().closeProfileEditUI(m_profile);
+            closer.Dispose();
         }
 
         private DataTable Table(string sql)
@@ -119,7 +127,14 @@ namespace New_PPS.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                if (next >= steps.Length || failure != null)
+                if (failure != null)
+                {
+                    // A failed step's dialog would keep its modal loop, and so the test, waiting.
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        open.Close();
+                    return;
+                }
+                if (next >= steps.Length)
                     return;
                 if (s_posted != null)
                 {
@@ -253,6 +268,12 @@ namespace New_PPS.Tests
             item.PerformClick();
         }
 
+        /// <summary>The editor's toolbar button Save.</summary>
+        private static ToolBarImageButton Save(Control page)
+        {
+            return Find<ToolBarImageButton>(page.FindForm(), "toolBarImageButton_save");
+        }
+
         /// <summary>
         /// The toolbar's Save: the page checks, saves and shows its timed notice. A prompt the check
         /// shows instead fails the test with its text.
@@ -261,7 +282,7 @@ namespace New_PPS.Tests
         {
             bool saved = false;
             Drive(
-                () => Post(page, () => saved = page.EnableExist(true)),
+                () => Post(page, () => { Click(Save(page)); saved = true; }),
                 () =>
                 {
                     PPSMessageBox box = Shown<PPSMessageBox>();
@@ -299,10 +320,13 @@ namespace New_PPS.Tests
                 () => Post(page, () => Click(Find<Button>(page, "button_delete"))),
                 () => Answer("Zone 1", PpsLanguage.Properties.LKeyU4.P_70_Yes));
             Assert.Equal(2, dgv.RowCount);
-            Assert.True(page.EnableExist(false));
+            Assert.True(SavePage(page));
 
             Assert.Equal(new[] { "North", "Zone 3" }, Table("select Name from tabZone_New").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal("16", Table("select count(*) from tabReceivingMode_NewG4").Rows[0][0].ToString());
+
+            Close();
+            Assert.Equal(new[] { "North", "Zone 3" }, Grid(Open()).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_ZoneAlias"].Value.ToString()));
         }
 
         [Fact]
@@ -322,6 +346,7 @@ namespace New_PPS.Tests
             Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob where KnobIndex = 2").Rows[0][0].ToString());
 
             // Reopened, the step shows the knob and its editor the stored values.
+            Close();
             page = Open();
             Assert.Contains("Base", Grid(page).Rows[0].Cells["Column_Knob2"].Value.ToString());
             editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 2, ReceivingModeType.None));
@@ -354,6 +379,36 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void KnobsAndZones_CopiedPastedAndMoved_AreStoredAtOnce()
+        {
+            AddFrequencies();
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            Click(Find<Button>(page, "button_add"));
+            SelectiveCallControl editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall));
+            Find<ParameterComboBoxControl>(editor, "comboBoxControl_Frequency").SettingComboBox.SelectedValue = "F2";
+            Assert.True(SavePage(page));
+            Func<string, DataTable> knobs = zone => Table("select r.KnobIndex, r.CurrentMode, c.ConvFreqID from tabReceivingMode_NewG4 r join tabZone_New z on z.ID = r.ZoneID"
+                + " left join tabSingleConvCHKnob c on c.ZoneID = r.ZoneID and c.KnobIndex = r.KnobIndex where z.Name = '" + zone + "' and r.CurrentMode <> 0 order by r.KnobIndex");
+
+            // The knob copied onto knob 3 of Zone 2, then moved right in Zone 1.
+            Menu(page, 0, "Column_Knob1", "Copy Knob");
+            Menu(page, 1, "Column_Knob3", "Paste Knob");
+            Menu(page, 0, "Column_Knob1", "Move Knob Right");
+            Assert.Equal(new[] { "3:F2" }, knobs("Zone 2").Rows.Cast<DataRow>().Select(r => r["KnobIndex"] + ":" + r["ConvFreqID"]));
+            Assert.Equal(new[] { "2:F2" }, knobs("Zone 1").Rows.Cast<DataRow>().Select(r => r["KnobIndex"] + ":" + r["ConvFreqID"]));
+            Assert.Equal(2, Table("select distinct ChannelID from tabSingleConvCHKnob").Rows.Count);
+
+            // Zone 1 copied over Zone 2, which asks first: Zone 2 then holds Zone 1's knobs only.
+            Menu(page, 0, "Column_Num", "Copy Zone");
+            Drive(
+                () => Post(page, () => Menu(page, 1, "Column_Num", "Paste Zone")),
+                () => Answer("Zone 2", PpsLanguage.Properties.LKeyU4.P_70_Yes));
+            Assert.Equal(new[] { "2:F2" }, knobs("Zone 2").Rows.Cast<DataRow>().Select(r => r["KnobIndex"] + ":" + r["ConvFreqID"]));
+            Assert.Contains("Selective Call", Grid(page).Rows[1].Cells["Column_Knob2"].Value.ToString());
+        }
+
+        [Fact]
         public void TrunkingKnob_TakesTheSystemAndItsTalkGroups()
         {
             AddTrunkingSystem();
@@ -367,6 +422,19 @@ namespace New_PPS.Tests
             Click(Find<Button>(editor, "button_AddPriority"));
             groups.SelectedItem = groups.Items.Cast<object>().Single(g => g.ToString().StartsWith("TG 200"));
             Click(Find<Button>(editor, "button_AddNoPriority"));
+            // Both talk groups acknowledge voice, text and images (the ACK dialog's Select All).
+            Drive(
+                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "ButtonControl_Ack").SettingButton)),
+                () =>
+                {
+                    ACKForm dialog = Shown<ACKForm>();
+                    if (dialog == null)
+                        return false;
+                    Click(Find<Button>(dialog, "button_selectAll"));
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () => Shown<ACKForm>() == null);
             Assert.True(SavePage(page));
 
             DataRow knob = Table("select * from tabP25TrunkingSystemKnob").Rows.Cast<DataRow>().Single();
@@ -376,7 +444,93 @@ namespace New_PPS.Tests
             Assert.Equal(new[] { "G1", "G2" }, talkGroups.Rows.Cast<DataRow>().Select(r => r["GroupID"].ToString()));
             Assert.NotEqual("0", talkGroups.Rows[0]["SeqNo"].ToString());
             Assert.Equal("0", talkGroups.Rows[1]["SeqNo"].ToString());
+            Assert.Equal(2, Table("select * from tabChannelGroup where VoiceRecvAck = 1 and TextReadAck = 1 and ImageManualAck = 1").Rows.Count);
             Assert.Contains("System A", Grid(page).Rows[0].Cells["Column_Knob1"].Value.ToString());
+        }
+
+        [Fact]
+        public void TrunkingKnob_CallAlertFeatureNeedsATalkGroupOfTheDialog()
+        {
+            AddTrunkingSystem();
+            new SQLiteDataBase(Path.Combine(m_profile.Replace(".db", ""), "S1.db")).ExeNonQuery("update tabP25TrunkingSystem set SUID = '7';");
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            TrunkingKnobControl knobEditor = Assert.IsType<TrunkingKnobControl>(OpenKnob(page, 0, 1, ReceivingModeType.TrunkingTGScan));
+            TrunkingRxGroupListControl editor = Find<TrunkingRxGroupListControl>(knobEditor);
+            PPSListBox groups = Find<PPSListBox>(editor, "ppsListBox_AllGroup");
+            groups.SelectedIndex = 0;
+            Click(Find<Button>(editor, "button_AddNoPriority"));
+            Find<ParameterComboBoxControl>(knobEditor, "comboBoxControl_BindingFeature").SettingComboBox.SelectedIndex = 2;
+
+            // Bound to call alert with no talk group for it: flagged, nothing saved.
+            Drive(
+                () => Post(page, () => Click(Save(page))),
+                () => Answer(PpsLanguage.Properties.LKeyU4.ucTrunkingTGScan_CallAlertBindingTGID, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
+            Assert.Equal(0, Table("select * from tabP25TrunkingSystemKnob").Rows.Count);
+
+            Drive(
+                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "parameterButtonControl_CallAlert").SettingButton)),
+                () =>
+                {
+                    AssignCallAlertForm dialog = Shown<AssignCallAlertForm>();
+                    if (dialog == null)
+                        return false;
+                    Click(Find<Button>(dialog, "button_selectAll"));
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () => Shown<AssignCallAlertForm>() == null);
+            Assert.True(SavePage(page));
+            Assert.Equal("7", Table("select SUID from tabP25TCallAlertSUID").Rows.Cast<DataRow>().Single()[0].ToString());
+            Assert.Equal(1, Table("select * from tabP25TCallAlertSUIDGroup where Enable = 1").Rows.Count);
+        }
+
+        [Fact]
+        public void TrunkingKnob_SubGroupsAssignedToItsTalkGroup_AreStored()
+        {
+            AddTrunkingSystem();
+            new SQLiteDataBase(Path.Combine(m_profile.Replace(".db", ""), "S1.db")).ExeNonQuery(
+                "insert into tabSubGroup (GroupID, GroupName, AlertMode, AlertToneID, P25TSub1Addr) values('SG1', 'Sub 1', 1, '9999', '1,1');"
+                + "insert into tabSubGroup (GroupID, GroupName, AlertMode, AlertToneID, P25TSub1Addr) values('SG2', 'Sub 2', 1, '9999', '0,1,2');");
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            TrunkingKnobControl knobEditor = Assert.IsType<TrunkingKnobControl>(OpenKnob(page, 0, 1, ReceivingModeType.TrunkingTGScan));
+            TrunkingRxGroupListControl editor = Find<TrunkingRxGroupListControl>(knobEditor);
+            PPSListBox groups = Find<PPSListBox>(editor, "ppsListBox_AllGroup");
+            groups.SelectedIndex = 0;
+            Click(Find<Button>(editor, "button_AddNoPriority"));
+            Find<ParameterComboBoxControl>(knobEditor, "comboBoxControl_BindingFeature").SettingComboBox.SelectedIndex = 1;
+
+            // The sub-group list dialog, its talk group's row, then every sub-group of the assign dialog.
+            Drive(
+                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "buttonControl_SubGroupList").SettingButton)),
+                () =>
+                {
+                    SubGroupTotalListForm list = Shown<SubGroupTotalListForm>();
+                    if (list == null)
+                        return false;
+                    PPSDataGridView dgv = Find<PPSDataGridView>(list, "dgv");
+                    return Post(list, () => Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(dgv.Columns["Column_SubGroupList"].Index, 0)));
+                },
+                () =>
+                {
+                    AssignSubGroupForm dialog = Shown<AssignSubGroupForm>();
+                    if (dialog == null)
+                        return false;
+                    Click(Find<Button>(dialog, "button_selectAll"));
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () =>
+                {
+                    if (Shown<AssignSubGroupForm>() != null)
+                        return false;
+                    Click(Find<PPSButton>(Shown<SubGroupTotalListForm>(), "btnOk"));
+                    return true;
+                },
+                () => Shown<SubGroupTotalListForm>() == null);
+            Assert.True(SavePage(page));
+            Assert.Equal(new[] { "SG1", "SG2" }, Table("select SubGroupID from tabP25TChannelSubGroup order by SubGroupID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
@@ -385,15 +539,16 @@ namespace New_PPS.Tests
             AddFrequencies();
             ZoneListControl page = Open();
             Click(Find<Button>(page, "button_add"));
-            OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
-            Assert.True(SavePage(page));
-            OpenKnob(page, 0, 2, ReceivingModeType.MonitorMode);
-            Assert.True(SavePage(page));
+            foreach (int knob in new[] { 1, 2, 4 })
+            {
+                OpenKnob(page, 0, knob, knob == 2 ? ReceivingModeType.MonitorMode : ReceivingModeType.SelectiveCall);
+                Assert.True(SavePage(page));
+            }
 
             ScanKnobControl editor = Assert.IsType<ScanKnobControl>(OpenKnob(page, 0, 3, ReceivingModeType.NormalScan));
             PPSListBox channels = Find<PPSListBox>(editor, "ppsListBox_AllCh");
-            Assert.Equal(2, channels.Items.Count);
-            for (int i = 0; i < 2; i++)
+            Assert.Equal(3, channels.Items.Count);
+            for (int i = 0; i < 3; i++)
             {
                 channels.SelectedIndex = channels.Items.Count - 1;
                 Click(Find<Button>(editor, "button_Add"));
@@ -402,8 +557,22 @@ namespace New_PPS.Tests
 
             Assert.Equal(((int)ReceivingModeType.NormalScan).ToString(), Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 3").Rows[0][0].ToString());
             Assert.Equal(1, Table("select * from tabMultiChannelScan where KnobIndex = 3").Rows.Count);
+            string scanList = "select ChannelID from tabMultiCHScanList order by ScanOrder";
             List<string> knobChannels = Table("select ChannelID from tabSingleConvCHKnob order by KnobIndex desc").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
-            Assert.Equal(knobChannels, Table("select ChannelID from tabMultiCHScanList order by ScanOrder").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(knobChannels, Table(scanList).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+            // Reopened, the list shows all three; the last moved up one place, then removed.
+            Close();
+            page = Open();
+            editor = Assert.IsType<ScanKnobControl>(OpenKnob(page, 0, 3, ReceivingModeType.None));
+            PPSListBox members = Find<PPSListBox>(editor, "ppsListBox_SelectCh");
+            Assert.Equal(3, members.Items.Count);
+            members.SelectedIndex = 2;
+            Click(Find<Button>(editor, "button_Up"));
+            members.SelectedIndex = 2;
+            Click(Find<Button>(editor, "button_Remove"));
+            Assert.True(SavePage(page));
+            Assert.Equal(new[] { knobChannels[0], knobChannels[2] }, Table(scanList).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
@@ -416,11 +585,10 @@ namespace New_PPS.Tests
             ParameterNumbericUpDownControl end = Find<ParameterNumbericUpDownControl>(editor, "numbericUpDownControl_EndFreq");
             start.Value = 150;
             end.Value = 150;
-            bool saved = true;
             Drive(
-                () => Post(page, () => saved = page.EnableExist(true)),
+                () => Post(page, () => Click(Save(page))),
                 () => Answer(PpsLanguage.Properties.LKeyU4.ucKonbInfoSetting_M_CheckFreeScanFrequency, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
-            Assert.False(saved);
+            Assert.True(page.getSecondPanelVisible());
             Assert.Equal(0, Table("select * from tabAllBandScanBandParam").Rows.Count);
             Assert.Equal("0", Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 1").Rows[0][0].ToString());
 
@@ -439,10 +607,39 @@ namespace New_PPS.Tests
             Click(Find<Button>(page, "button_add"));
             OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
 
-            // The editor hands an "apply" of the "Frequency List" pane to its step page.
-            page.NotifyApplyRowChange("tabConvFreqList", "F2");
+            // The status bar's "Frequency List" button opens the list in the resource pane; its
+            // "Apply" on a row goes through the editor to the open channel.
+            Click(Find<ImageButton>(page.FindForm(), "imageButton1"));
+            FreqSettingControl list = Find<FreqSettingControl>(page.FindForm());
+            PPSDataGridView freqs = Find<PPSDataGridView>(list, "dgv");
+            freqs.CurrentCell = freqs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Column_FreqID"].Value.ToString() == "F2").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            freqs.AppliedMenuItem.PerformClick();
             Assert.True(SavePage(page));
             Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void MultiSelectiveCallKnob_ForEngineers_EachTabOfItsStripFindsItsSection()
+        {
+            AddFrequencies();
+            UserType login = InitSet.Instance.LoginUserType;
+            InitSet.Instance.LoginUserType = UserType.Engineer;
+            try
+            {
+                ZoneListControl page = Open();
+                Click(Find<Button>(page, "button_add"));
+                MultiSelectiveCallControl editor = Assert.IsType<MultiSelectiveCallControl>(OpenKnob(page, 0, 1, ReceivingModeType.MultiSelectiveCall));
+                List<Label> tabs = All(Find<funcBar>(editor)).OfType<Label>().ToList();
+                Assert.StartsWith("Zone/Knob Information", tabs[0].Text);
+                foreach (Label tab in tabs)
+                    Click(tab);
+                Assert.True(SavePage(page));
+                Assert.Equal(1, Table("select * from tabAdvancedConvCHKnob").Rows.Count);
+            }
+            finally
+            {
+                InitSet.Instance.LoginUserType = login;
+            }
         }
     }
 }
