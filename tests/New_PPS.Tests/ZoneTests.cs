@@ -379,6 +379,32 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void ConventionalKnob_TakesAProtocolAndAGroupingOfItsTalkGroups()
+        {
+            AddFrequencies();
+            // An MDC1200 protocol entry, two talk groups and two groupings of them (as the
+            // protocol and group steps store them).
+            new SQLiteDataBase(m_profile).ExeNonQuery("insert into tabProtocolSetting values('P1', '1', 'MDC 1', 5);"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, MDCAddr) values('G1', 'Fire', 1, '9999', '1001');"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, MDCAddr) values('G2', 'Police', 1, '9999', '1002');"
+                + "insert into tabGroupGrouping values('GG1', 'Fire only', 5, ''); insert into tabGroupingOfGroup values('GG1', 'G1');"
+                + "insert into tabGroupGrouping values('GG2', 'Both', 5, ''); insert into tabGroupingOfGroup values('GG2', 'G1'); insert into tabGroupingOfGroup values('GG2', 'G2');");
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            SelectiveCallControl editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall));
+            Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolType").SettingComboBox.SelectedValue = (int)ProtocolType.MDC1200;
+            Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolAlias").SettingComboBox.SelectedValue = "P1";
+            Find<ParameterComboBoxControl>(Find<ConventionalRxGroupListControl>(editor), "comboBoxControl_RxGroupList").SettingComboBox.SelectedValue = "GG2";
+            Assert.True(SavePage(page));
+
+            DataRow knob = Table("select * from tabSingleConvCHKnob").Rows.Cast<DataRow>().Single();
+            Assert.Equal("P1", knob["ProtocolSettingID"].ToString());
+            string channel = knob["ChannelID"].ToString();
+            Assert.Equal("GG2", Table("select GroupingID from tabChannelGroupList where isRevert = 0 and ChannelID = '" + channel + "'").Rows.Cast<DataRow>().Single()[0].ToString());
+            Assert.Equal(new[] { "G1", "G2" }, Table("select GroupID from tabChannelGroup where ChannelID = '" + channel + "' order by GroupID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
         public void KnobsAndZones_CopiedPastedAndMoved_AreStoredAtOnce()
         {
             AddFrequencies();
