@@ -339,9 +339,13 @@ namespace New_PPS.Tests
             SelectiveCallControl editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 2, ReceivingModeType.SelectiveCall));
             Find<ParameterTextBoxControl>(editor, "textBoxControl_KnobAlias").SettingTextBox.Text = "Base";
             Find<ParameterComboBoxControl>(editor, "comboBoxControl_Frequency").SettingComboBox.SelectedValue = "F2";
+            ComboBox prompt = Find<ParameterComboBoxControl>(editor, "comboBoxControl_VoicePrompt").SettingComboBox;
+            Assert.True(prompt.Items.Count > 1);
+            prompt.SelectedIndex = prompt.Items.Count - 1;
             Assert.True(SavePage(page));
             DataRow knob = Table("select * from tabReceivingMode_NewG4 where KnobIndex = 2").Rows[0];
             Assert.Equal("Base", knob["ChannelName"].ToString());
+            Assert.Equal(prompt.SelectedValue.ToString(), knob["AlertToneID"].ToString());
             Assert.Equal(((int)ReceivingModeType.SelectiveCall).ToString(), knob["CurrentMode"].ToString());
             Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob where KnobIndex = 2").Rows[0][0].ToString());
 
