@@ -239,20 +239,26 @@ namespace New_PPS.Tests
             if (mode == ReceivingModeType.None)
                 Raise(dgv, "OnCellDoubleClick", cell);
             else
-                Drive(
-                    () => Post(dgv, () => Raise(dgv, "OnCellDoubleClick", cell)),
-                    () =>
-                    {
-                        SelectKnobReceiveModeForm dialog = Shown<SelectKnobReceiveModeForm>();
-                        if (dialog == null)
-                            return false;
-                        Find<ParameterComboBoxControl>(dialog, "comboBoxControl_ReceiveMode").SettingComboBox.SelectedValue = ((int)mode).ToString();
-                        Click(Find<PPSButton>(dialog, "btnOk"));
-                        return true;
-                    },
-                    () => Shown<SelectKnobReceiveModeForm>() == null);
+                PickMode(dgv, () => Raise(dgv, "OnCellDoubleClick", cell), mode);
             Assert.True(page.getSecondPanelVisible());
             return page.getSecondPanelControl();
+        }
+
+        /// <summary>Does what opens an empty knob, then picks its mode in the knob dialog and presses OK.</summary>
+        private static void PickMode(Control c, Action open, ReceivingModeType mode)
+        {
+            Drive(
+                () => Post(c, open),
+                () =>
+                {
+                    SelectKnobReceiveModeForm dialog = Shown<SelectKnobReceiveModeForm>();
+                    if (dialog == null)
+                        return false;
+                    Find<ParameterComboBoxControl>(dialog, "comboBoxControl_ReceiveMode").SettingComboBox.SelectedValue = ((int)mode).ToString();
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () => Shown<SelectKnobReceiveModeForm>() == null);
         }
 
         /// <summary>Right-clicks a cell of the grid and picks the entry of the menu that shows.</summary>
@@ -569,11 +575,13 @@ namespace New_PPS.Tests
             AddFrequencies();
             ZoneListControl page = Open();
             Click(Find<Button>(page, "button_add"));
-            foreach (int knob in new[] { 1, 2, 4 })
-            {
-                OpenKnob(page, 0, knob, knob == 2 ? ReceivingModeType.MonitorMode : ReceivingModeType.SelectiveCall);
-                Assert.True(SavePage(page));
-            }
+            OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
+            // "Knob Right" saves the knob and goes on to the next, asking its mode.
+            PickMode(page, () => Click(Find<Button>(page.getSecondPanelControl(), "button_Knob_Right")), ReceivingModeType.MonitorMode);
+            Assert.EndsWith("Knob Position 2", Find<ZoneKnobInfoControl>(page.getSecondPanelControl()).Title);
+            Assert.True(SavePage(page));
+            OpenKnob(page, 0, 4, ReceivingModeType.SelectiveCall);
+            Assert.True(SavePage(page));
 
             ScanKnobControl editor = Assert.IsType<ScanKnobControl>(OpenKnob(page, 0, 3, ReceivingModeType.NormalScan));
             PPSListBox channels = Find<PPSListBox>(editor, "ppsListBox_AllCh");
