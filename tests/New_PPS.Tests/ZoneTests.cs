@@ -611,6 +611,16 @@ namespace New_PPS.Tests
             Click(Find<Button>(editor, "button_Remove"));
             Assert.True(SavePage(page));
             Assert.Equal(new[] { knobChannels[0], knobChannels[2] }, Table(scanList).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+            // A list of one channel is flagged and not saved.
+            members = Find<PPSListBox>(OpenKnob(page, 0, 3, ReceivingModeType.None), "ppsListBox_SelectCh");
+            members.SelectedIndex = 0;
+            Click(Find<Button>(page.getSecondPanelControl(), "button_Remove"));
+            Assert.Equal(1, members.Items.Count);
+            Drive(
+                () => Post(page, () => Click(Save(page))),
+                () => Answer(PpsLanguage.Properties.LKeyU4.ucKonbInfoSetting_M_SelectChannel, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
+            Assert.Equal(2, Table(scanList).Rows.Count);
         }
 
         [Fact]
