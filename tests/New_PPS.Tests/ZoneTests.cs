@@ -127,7 +127,14 @@ namespace New_PPS.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                if (next >= steps.Length || failure != null)
+                if (failure != null)
+                {
+                    // A failed step's dialog would keep its modal loop, and so the test, waiting.
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        open.Close();
+                    return;
+                }
+                if (next >= steps.Length)
                     return;
                 if (s_posted != null)
                 {
@@ -232,20 +239,26 @@ namespace New_PPS.Tests
             if (mode == ReceivingModeType.None)
                 Raise(dgv, "OnCellDoubleClick", cell);
             else
-                Drive(
-                    () => Post(dgv, () => Raise(dgv, "OnCellDoubleClick", cell)),
-                    () =>
-                    {
-                        SelectKnobReceiveModeForm dialog = Shown<SelectKnobReceiveModeForm>();
-                        if (dialog == null)
-                            return false;
-                        Find<ParameterComboBoxControl>(dialog, "comboBoxControl_ReceiveMode").SettingComboBox.SelectedValue = ((int)mode).ToString();
-                        Click(Find<PPSButton>(dialog, "btnOk"));
-                        return true;
-                    },
-                    () => Shown<SelectKnobReceiveModeForm>() == null);
+                PickMode(dgv, () => Raise(dgv, "OnCellDoubleClick", cell), mode);
             Assert.True(page.getSecondPanelVisible());
             return page.getSecondPanelControl();
+        }
+
+        /// <summary>Does what opens an empty knob, then picks its mode in the knob dialog and presses OK.</summary>
+        private static void PickMode(Control c, Action open, ReceivingModeType mode)
+        {
+            Drive(
+                () => Post(c, open),
+                () =>
+                {
+                    SelectKnobReceiveModeForm dialog = Shown<SelectKnobReceiveModeForm>();
+                    if (dialog == null)
+                        return false;
+                    Find<ParameterComboBoxControl>(dialog, "comboBoxControl_ReceiveMode").SettingComboBox.SelectedValue = ((int)mode).ToString();
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () => Shown<SelectKnobReceiveModeForm>() == null);
         }
 
         /// <summary>Right-clicks a cell of the grid and picks the entry of the menu that shows.</summary>
@@ -332,9 +345,13 @@ namespace New_PPS.Tests
             SelectiveCallControl editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 2, ReceivingModeType.SelectiveCall));
             Find<ParameterTextBoxControl>(editor, "textBoxControl_KnobAlias").SettingTextBox.Text = "Base";
             Find<ParameterComboBoxControl>(editor, "comboBoxControl_Frequency").SettingComboBox.SelectedValue = "F2";
+            ComboBox prompt = Find<ParameterComboBoxControl>(editor, "comboBoxControl_VoicePrompt").SettingComboBox;
+            Assert.True(prompt.Items.Count > 1);
+            prompt.SelectedIndex = prompt.Items.Count - 1;
             Assert.True(SavePage(page));
             DataRow knob = Table("select * from tabReceivingMode_NewG4 where KnobIndex = 2").Rows[0];
             Assert.Equal("Base", knob["ChannelName"].ToString());
+            Assert.Equal(prompt.SelectedValue.ToString(), knob["AlertToneID"].ToString());
             Assert.Equal(((int)ReceivingModeType.SelectiveCall).ToString(), knob["CurrentMode"].ToString());
             Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob where KnobIndex = 2").Rows[0][0].ToString());
 
@@ -369,6 +386,32 @@ namespace New_PPS.Tests
                 () => Answer("Z1/P2", PpsLanguage.Properties.LKeyU4.P_70_Yes));
             Assert.Equal("0", Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 2").Rows[0][0].ToString());
             Assert.Equal(0, Table("select * from tabSingleConvCHKnob").Rows.Count);
+        }
+
+        [Fact]
+        public void ConventionalKnob_TakesAProtocolAndAGroupingOfItsTalkGroups()
+        {
+            AddFrequencies();
+            // An MDC1200 protocol entry, two talk groups and two groupings of them (as the
+            // protocol and group steps store them).
+            new SQLiteDataBase(m_profile).ExeNonQuery("insert into tabProtocolSetting values('P1', '1', 'MDC 1', 5);"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, MDCAddr) values('G1', 'Fire', 1, '9999', '1001');"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, MDCAddr) values('G2', 'Police', 1, '9999', '1002');"
+                + "insert into tabGroupGrouping values('GG1', 'Fire only', 5, ''); insert into tabGroupingOfGroup values('GG1', 'G1');"
+                + "insert into tabGroupGrouping values('GG2', 'Both', 5, ''); insert into tabGroupingOfGroup values('GG2', 'G1'); insert into tabGroupingOfGroup values('GG2', 'G2');");
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            SelectiveCallControl editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall));
+            Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolType").SettingComboBox.SelectedValue = (int)ProtocolType.MDC1200;
+            Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolAlias").SettingComboBox.SelectedValue = "P1";
+            Find<ParameterComboBoxControl>(Find<ConventionalRxGroupListControl>(editor), "comboBoxControl_RxGroupList").SettingComboBox.SelectedValue = "GG2";
+            Assert.True(SavePage(page));
+
+            DataRow knob = Table("select * from tabSingleConvCHKnob").Rows.Cast<DataRow>().Single();
+            Assert.Equal("P1", knob["ProtocolSettingID"].ToString());
+            string channel = knob["ChannelID"].ToString();
+            Assert.Equal("GG2", Table("select GroupingID from tabChannelGroupList where isRevert = 0 and ChannelID = '" + channel + "'").Rows.Cast<DataRow>().Single()[0].ToString());
+            Assert.Equal(new[] { "G1", "G2" }, Table("select GroupID from tabChannelGroup where ChannelID = '" + channel + "' order by GroupID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
@@ -479,16 +522,66 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void TrunkingKnob_SubGroupsAssignedToItsTalkGroup_AreStored()
+        {
+            AddTrunkingSystem();
+            new SQLiteDataBase(Path.Combine(m_profile.Replace(".db", ""), "S1.db")).ExeNonQuery(
+                "insert into tabSubGroup (GroupID, GroupName, AlertMode, AlertToneID, P25TSub1Addr) values('SG1', 'Sub 1', 1, '9999', '1,1');"
+                + "insert into tabSubGroup (GroupID, GroupName, AlertMode, AlertToneID, P25TSub1Addr) values('SG2', 'Sub 2', 1, '9999', '0,1,2');");
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            TrunkingKnobControl knobEditor = Assert.IsType<TrunkingKnobControl>(OpenKnob(page, 0, 1, ReceivingModeType.TrunkingTGScan));
+            TrunkingRxGroupListControl editor = Find<TrunkingRxGroupListControl>(knobEditor);
+            PPSListBox groups = Find<PPSListBox>(editor, "ppsListBox_AllGroup");
+            groups.SelectedIndex = 0;
+            Click(Find<Button>(editor, "button_AddNoPriority"));
+            Find<ParameterComboBoxControl>(knobEditor, "comboBoxControl_BindingFeature").SettingComboBox.SelectedIndex = 1;
+
+            // The sub-group list dialog, its talk group's row, then every sub-group of the assign dialog.
+            Drive(
+                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "buttonControl_SubGroupList").SettingButton)),
+                () =>
+                {
+                    SubGroupTotalListForm list = Shown<SubGroupTotalListForm>();
+                    if (list == null)
+                        return false;
+                    PPSDataGridView dgv = Find<PPSDataGridView>(list, "dgv");
+                    return Post(list, () => Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(dgv.Columns["Column_SubGroupList"].Index, 0)));
+                },
+                () =>
+                {
+                    AssignSubGroupForm dialog = Shown<AssignSubGroupForm>();
+                    if (dialog == null)
+                        return false;
+                    Click(Find<Button>(dialog, "button_selectAll"));
+                    Click(Find<PPSButton>(dialog, "btnOk"));
+                    return true;
+                },
+                () =>
+                {
+                    if (Shown<AssignSubGroupForm>() != null)
+                        return false;
+                    Click(Find<PPSButton>(Shown<SubGroupTotalListForm>(), "btnOk"));
+                    return true;
+                },
+                () => Shown<SubGroupTotalListForm>() == null);
+            Assert.True(SavePage(page));
+            Assert.Equal(new[] { "SG1", "SG2" }, Table("select SubGroupID from tabP25TChannelSubGroup order by SubGroupID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
         public void ScanKnob_ListsTheChannelsOfOtherKnobs()
         {
             AddFrequencies();
             ZoneListControl page = Open();
             Click(Find<Button>(page, "button_add"));
-            foreach (int knob in new[] { 1, 2, 4 })
-            {
-                OpenKnob(page, 0, knob, knob == 2 ? ReceivingModeType.MonitorMode : ReceivingModeType.SelectiveCall);
-                Assert.True(SavePage(page));
-            }
+            OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
+            // "Knob Right" saves the knob and goes on to the next, asking its mode.
+            PickMode(page, () => Click(Find<Button>(page.getSecondPanelControl(), "button_Knob_Right")), ReceivingModeType.MonitorMode);
+            Assert.EndsWith("Knob Position 2", Find<ZoneKnobInfoControl>(page.getSecondPanelControl()).Title);
+            Assert.True(SavePage(page));
+            OpenKnob(page, 0, 4, ReceivingModeType.SelectiveCall);
+            Assert.True(SavePage(page));
 
             ScanKnobControl editor = Assert.IsType<ScanKnobControl>(OpenKnob(page, 0, 3, ReceivingModeType.NormalScan));
             PPSListBox channels = Find<PPSListBox>(editor, "ppsListBox_AllCh");
@@ -518,6 +611,16 @@ namespace New_PPS.Tests
             Click(Find<Button>(editor, "button_Remove"));
             Assert.True(SavePage(page));
             Assert.Equal(new[] { knobChannels[0], knobChannels[2] }, Table(scanList).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+            // A list of one channel is flagged and not saved.
+            members = Find<PPSListBox>(OpenKnob(page, 0, 3, ReceivingModeType.None), "ppsListBox_SelectCh");
+            members.SelectedIndex = 0;
+            Click(Find<Button>(page.getSecondPanelControl(), "button_Remove"));
+            Assert.Equal(1, members.Items.Count);
+            Drive(
+                () => Post(page, () => Click(Save(page))),
+                () => Answer(PpsLanguage.Properties.LKeyU4.ucKonbInfoSetting_M_SelectChannel, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
+            Assert.Equal(2, Table(scanList).Rows.Count);
         }
 
         [Fact]
