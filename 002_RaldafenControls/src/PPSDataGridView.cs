@@ -699,15 +699,30 @@ namespace Raldafen.Controls
             return string.Equals(text, Convert.ToString(check.TrueValue), StringComparison.OrdinalIgnoreCase) || string.Equals(text, bool.TrueString, StringComparison.OrdinalIgnoreCase);
         }
 
-        /// <summary>Hands Mono the cell's state as a bool before the click toggles it (in base).</summary>
-        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        /// <summary>
+        /// Hands Mono the cell's state as a bool, which it toggles and commits, else it takes the
+        /// cell as unchecked: when the cell enters editing (which a click into the row does), and
+        /// before a click toggles it (in base).
+        /// </summary>
+        private void MonoPrepareCheck(int row, int column)
         {
-            DataGridViewCheckBoxCell check = MonoValueCheckCell(e.RowIndex, e.ColumnIndex);
+            DataGridViewCheckBoxCell check = MonoValueCheckCell(row, column);
             if (check != null && !check.EditingCellValueChanged)
             {
                 check.EditingCellFormattedValue = MonoChecked(check, check.Value);
                 check.EditingCellValueChanged = true;
             }
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            MonoPrepareCheck(e.RowIndex, e.ColumnIndex);
+            base.OnCellBeginEdit(e);
+        }
+
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            MonoPrepareCheck(e.RowIndex, e.ColumnIndex);
             base.OnCellContentClick(e);
         }
 
