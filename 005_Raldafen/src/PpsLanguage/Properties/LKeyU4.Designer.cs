@@ -308,7 +308,7 @@ namespace PpsLanguage.Properties {
         }
         
         /// <summary>
-        ///   查詢類似 Set the address of group "{0}" ({1}). 的當地語系化字串。
+        ///   查詢類似 {1} address of group "{0}" 的當地語系化字串。
         /// </summary>
         public static string CodeSet_M_GroupAddressSetting {
             get {
@@ -317,7 +317,7 @@ namespace PpsLanguage.Properties {
         }
         
         /// <summary>
-        ///   查詢類似 Set the address of member "{0}" ({1}). 的當地語系化字串。
+        ///   查詢類似 {1} address of member "{0}" 的當地語系化字串。
         /// </summary>
         public static string CodeSet_M_MemberAddressSetting {
             get {
