@@ -200,17 +200,16 @@ namespace Raldafen.Controls
             // Centres the 48-pixel icon on the label. With the label at top 60 and height 90, the
             // icon's top is 60 + 21 = 81.
             this.pbIcon.Top = lblMsg.Top + (lblMsg.Height - pbIcon.Height) / 2;
-            // The form height is 100 plus the label and a 36-pixel button row, e.g. 100 + 90 + 36
-            // = 226. Form height includes the title bar and borders, so the spacing is measured
-            // from the outer edge.
-            this.Height = 100 + lblMsg.Height + btnCancel.Height;
-            // All four buttons share one row 13 pixels above the form's bottom edge, measured with
-            // btnOk's height, which matches the others at 36. With a height of 226 their top is
-            // 177.
-            this.btnOk.Top = this.Height - btnOk.Height - bottomPadding;
-            this.btnCancel.Top = this.Height - btnOk.Height - bottomPadding;
-            this.btnSave.Top = this.Height - btnOk.Height - bottomPadding;
-            this.btnUnSave.Top = this.Height - btnOk.Height - bottomPadding;
+            // The client height is 100 plus the label and a 36-pixel button row, e.g. 100 + 90 + 36
+            // = 226. The title bar and borders come on top of it, as the buttons are placed in it.
+            this.ClientSize = new Size(this.ClientSize.Width, 100 + lblMsg.Height + btnCancel.Height);
+            // All four buttons share one row 13 pixels above the client area's bottom edge, measured
+            // with btnOk's height, which matches the others at 36. With a height of 226 their top
+            // is 177.
+            this.btnOk.Top = this.ClientSize.Height - btnOk.Height - bottomPadding;
+            this.btnCancel.Top = this.ClientSize.Height - btnOk.Height - bottomPadding;
+            this.btnSave.Top = this.ClientSize.Height - btnOk.Height - bottomPadding;
+            this.btnUnSave.Top = this.ClientSize.Height - btnOk.Height - bottomPadding;
 		}
 
         /// <summary>
@@ -224,11 +223,11 @@ namespace Raldafen.Controls
             this.Width = DefaultWidth;
             SetControlHight(lblMsg, msg);
             this.pbIcon.Top = lblMsg.Top + (lblMsg.Height - pbIcon.Height) / 2;
-            this.Height = 100 + lblMsg.Height + btnCancel.Height;
-            this.btnOk.Top = this.Height - btnOk.Height - bottomPadding;
-            this.btnCancel.Top = this.Height - btnOk.Height - bottomPadding;
-            this.btnSave.Top = this.Height - btnOk.Height - bottomPadding;
-            this.btnUnSave.Top = this.Height - btnOk.Height - bottomPadding;
+            this.ClientSize = new Size(this.ClientSize.Width, 100 + lblMsg.Height + btnCancel.Height);
+            this.btnOk.Top = this.ClientSize.Height - btnOk.Height - bottomPadding;
+            this.btnCancel.Top = this.ClientSize.Height - btnOk.Height - bottomPadding;
+            this.btnSave.Top = this.ClientSize.Height - btnOk.Height - bottomPadding;
+            this.btnUnSave.Top = this.ClientSize.Height - btnOk.Height - bottomPadding;
             
         }
 
