@@ -95,7 +95,7 @@ namespace View.Profile
             // 
             this.btnExport.ActivedForeColor = System.Drawing.SystemColors.ControlText;
             this.btnExport.ActiveImage = global::View.Properties.Resources.Export;
-            this.btnExport.BackColor = System.Drawing.Color.Transparent;
+            this.btnExport.BackColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.btnExport.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnExport.DisableImage = global::View.Properties.Resources.Export_Disabled;
             this.btnExport.Dock = System.Windows.Forms.DockStyle.Left;

@@ -47,7 +47,7 @@ namespace View.Profile
             this.panel_toolBar.Controls.SetChildIndex(this.btnExport, 0);
             this.btnExport.ActivedForeColor = System.Drawing.SystemColors.ControlText;
             this.btnExport.ActiveImage = global::View.Properties.Resources.Export;
-            this.btnExport.BackColor = System.Drawing.Color.Transparent;
+            this.btnExport.BackColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.btnExport.Cursor = Cursors.Hand;
             this.btnExport.DisableImage = global::View.Properties.Resources.Export_Disabled;
             this.btnExport.Dock = DockStyle.Left;

@@ -47,7 +47,7 @@ namespace View.Profile
             this.panel_toolBar.Controls.SetChildIndex(this.btnImport, 0);
             this.btnImport.ActivedForeColor = System.Drawing.SystemColors.ControlText;
             this.btnImport.ActiveImage = global::View.Properties.Resources.Export;
-            this.btnImport.BackColor = System.Drawing.Color.Transparent;
+            this.btnImport.BackColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.btnImport.Cursor = Cursors.Hand;
             this.btnImport.DisableImage = global::View.Properties.Resources.Export_Disabled;
             this.btnImport.Dock = DockStyle.Left;
