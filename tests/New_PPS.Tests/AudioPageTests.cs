@@ -16,6 +16,7 @@ using View.ResourcesDefine;
 using View.VoicePlay;
 using View.VoicePrompt;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -25,85 +26,6 @@ namespace New_PPS.Tests
     public partial class AudioTests
     {
         #region Driving the forms
-
-        /// <summary>
-        /// Runs the steps in order from a timer, which ticks in whatever message loop runs, the
-        /// modal dialogs' too: a step returns true once it has done its part. Clicks that open a
-        /// dialog are posted (Post), so that no step waits inside a dialog.
-        /// </summary>
-        private static void Drive(params Func<bool>[] steps)
-        {
-            int next = 0;
-            Exception failure = null;
-            DateTime deadline = DateTime.Now.AddSeconds(60);
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (next >= steps.Length || failure != null)
-                    return;
-                try
-                {
-                    if (steps[next]())
-                        next++;
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-            };
-            timer.Start();
-            while (next < steps.Length && failure == null && DateTime.Now < deadline)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            timer.Dispose();
-            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                open.Close();
-            if (failure != null)
-                throw failure;
-            Assert.True(next == steps.Length, "the steps stopped at step " + next);
-        }
-
-        private static void Post(Control c)
-        {
-            c.BeginInvoke((MethodInvoker)(() => Click(c)));
-        }
-
-        /// <summary>Mouse down, click and mouse up, in the order a left click raises them.</summary>
-        private static void Click(Control c)
-        {
-            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
-            Raise(c, "OnMouseDown", args);
-            Raise(c, "OnClick", EventArgs.Empty);
-            Raise(c, "OnMouseUp", args);
-        }
-
-        private static void Raise(Control c, string method, EventArgs args)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(c, new object[] { args });
-        }
-
-        private static T Shown<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-        }
-
-        private static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
-            }
-        }
-
-        private static T Find<T>(Control root, string name = null) where T : Control
-        {
-            return All(root).OfType<T>().First(c => name == null || c.Name == name);
-        }
 
         /// <summary>Picks a file in the open file dialog, as typing its path and pressing Open.</summary>
         private static bool PickFile(string path)
@@ -115,20 +37,6 @@ namespace New_PPS.Tests
             All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             Button open = All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open");
             open.BeginInvoke((MethodInvoker)(() => open.PerformClick()));
-            return true;
-        }
-
-        /// <summary>Answers the message box that shows text with its button named answer.</summary>
-        private static bool Answer(string text, string answer)
-        {
-            PPSMessageBox box = Shown<PPSMessageBox>();
-            if (box == null)
-                return false;
-            Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
-            if (answer == null)
-                box.Close();
-            else
-                Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
             return true;
         }
 

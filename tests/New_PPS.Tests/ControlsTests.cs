@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using PpsLanguage.Properties;
 using Raldafen.Controls;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -48,23 +49,6 @@ namespace New_PPS.Tests
             timer.Dispose();
             if (failure != null) throw failure;
             return result;
-        }
-
-        /// <summary>
-        /// Mouse down, click and mouse up, in the order a left click raises them.
-        /// </summary>
-        private static void Click(Control c)
-        {
-            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
-            Raise(c, "OnMouseDown", args);
-            Raise(c, "OnClick", EventArgs.Empty);
-            Raise(c, "OnMouseUp", args);
-        }
-
-        private static void Raise(Control c, string method, EventArgs args)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(c, new object[] { args });
         }
 
         private static PPSButton Button(Form form, string text)

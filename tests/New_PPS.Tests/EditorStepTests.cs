@@ -14,6 +14,7 @@ using View.FrequencySetting;
 using View.Profile;
 using View.UserGroupInformationSetting;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {

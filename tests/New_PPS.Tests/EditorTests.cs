@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using NPOI.SS.UserModel;
 using Raldafen.Controls;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -37,50 +38,6 @@ namespace New_PPS.Tests
 
         #region Driving the forms
 
-        /// <summary>
-        /// Runs the steps in order from a timer, which ticks in whatever message loop runs, the
-        /// modal dialogs' too: a step returns true once it has done its part.
-        /// </summary>
-        private static void Drive(params Func<bool>[] steps)
-        {
-            int next = 0;
-            Exception failure = null;
-            DateTime deadline = DateTime.Now.AddSeconds(60);
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (next >= steps.Length || failure != null)
-                    return;
-                try
-                {
-                    if (steps[next]())
-                        next++;
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-            };
-            timer.Start();
-            while (next < steps.Length && failure == null && DateTime.Now < deadline)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            timer.Dispose();
-            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                open.Close();
-            if (failure != null)
-                throw failure;
-            Assert.True(next == steps.Length, "the steps stopped at step " + next);
-        }
-
-        /// <summary>Clicks c from the message loop, so that a dialog it opens does not block the step.</summary>
-        private static void Post(Control c)
-        {
-            c.BeginInvoke((MethodInvoker)(() => Click(c)));
-        }
-
         /// <summary>Mouse down, click and mouse up, in the order a left click raises them.</summary>
         private static void Click(Control c)
         {
@@ -89,32 +46,6 @@ namespace New_PPS.Tests
             Raise(c, "OnClick", EventArgs.Empty);
             Raise(c, "OnMouseClick", args);
             Raise(c, "OnMouseUp", args);
-        }
-
-        private static void Raise(Control c, string method, EventArgs args)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(c, new object[] { args });
-        }
-
-        private static T Shown<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-        }
-
-        private static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
-            }
-        }
-
-        private static T Find<T>(Control root, string name = null) where T : Control
-        {
-            return All(root).OfType<T>().First(c => name == null || c.Name == name);
         }
 
         /// <summary>Types path into the open or save file dialog and presses its button.</summary>
@@ -127,20 +58,6 @@ namespace New_PPS.Tests
             All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             Button ok = All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button);
             ok.BeginInvoke((MethodInvoker)(() => ok.PerformClick()));
-            return true;
-        }
-
-        /// <summary>Answers the message box that shows text with its button named answer.</summary>
-        private static bool Answer(string text, string answer)
-        {
-            PPSMessageBox box = Shown<PPSMessageBox>();
-            if (box == null)
-                return false;
-            Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
-            if (answer == null)
-                box.Close();
-            else
-                Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
             return true;
         }
 

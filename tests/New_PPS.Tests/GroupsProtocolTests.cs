@@ -15,6 +15,7 @@ using View.MenuBar;
 using View.Profile;
 using View.ProtocolSetting;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -116,12 +117,6 @@ namespace New_PPS.Tests
             Raise(c, "OnMouseUp", args);
         }
 
-        private static void Raise(Control c, string method, EventArgs args)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(c, new object[] { args });
-        }
-
         /// <summary>A click on a grid cell, as the grid raises it.</summary>
         private static bool PostCellClick(PPSDataGridView dgv, int row, string column)
         {
@@ -130,40 +125,6 @@ namespace New_PPS.Tests
                 dgv.CurrentCell = dgv.Rows[row].Cells[column];
                 Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(dgv.Columns[column].Index, row));
             }));
-            return true;
-        }
-
-        private static T Shown<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-        }
-
-        private static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
-            }
-        }
-
-        private static T Find<T>(Control root, string name = null) where T : Control
-        {
-            return All(root).OfType<T>().First(c => name == null || c.Name == name);
-        }
-
-        /// <summary>Answers the message box that shows text with its button named answer.</summary>
-        private static bool Answer(string text, string answer)
-        {
-            PPSMessageBox box = Shown<PPSMessageBox>();
-            if (box == null)
-                return false;
-            Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
-            if (answer == null)
-                box.Close();
-            else
-                Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
             return true;
         }
 

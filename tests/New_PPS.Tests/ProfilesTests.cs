@@ -23,6 +23,7 @@ using View.MenuBar;
 using View.Profile;
 using View.ResourcesDefine;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -112,45 +113,6 @@ namespace New_PPS.Tests
 
         #region Driving the pages
 
-        /// <summary>
-        /// Runs the steps in order from a timer, which ticks in whatever message loop runs, the
-        /// modal dialogs' too: a step returns true once it has done its part. Clicks that open a
-        /// dialog are posted (Post), so that no step waits inside a dialog.
-        /// </summary>
-        private static void Drive(params Func<bool>[] steps)
-        {
-            int next = 0;
-            Exception failure = null;
-            DateTime deadline = DateTime.Now.AddSeconds(60);
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (next >= steps.Length || failure != null)
-                    return;
-                try
-                {
-                    if (steps[next]())
-                        next++;
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-            };
-            timer.Start();
-            while (next < steps.Length && failure == null && DateTime.Now < deadline)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            timer.Dispose();
-            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                open.Close();
-            if (failure != null)
-                throw failure;
-            Assert.True(next == steps.Length, "the steps stopped at step " + next);
-        }
-
         private static Func<bool> Post(Control c)
         {
             return () =>
@@ -158,36 +120,6 @@ namespace New_PPS.Tests
                 c.BeginInvoke((MethodInvoker)(() => Click(c)));
                 return true;
             };
-        }
-
-        /// <summary>Mouse down, click and mouse up, in the order a left click raises them.</summary>
-        private static void Click(Control c)
-        {
-            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
-            Raise(c, "OnMouseDown", args);
-            Raise(c, "OnClick", EventArgs.Empty);
-            Raise(c, "OnMouseUp", args);
-        }
-
-        private static void Raise(Control c, string method, EventArgs args)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(c, new object[] { args });
-        }
-
-        private static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
-            }
-        }
-
-        private static T Find<T>(Control root, string name = null) where T : Control
-        {
-            return All(root).OfType<T>().First(c => name == null || c.Name == name);
         }
 
         private static Form Dialog(string button)
@@ -255,21 +187,6 @@ namespace New_PPS.Tests
                     Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
                 return true;
             };
-        }
-
-        private static Func<bool> NoDialog()
-        {
-            return () => !Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal);
-        }
-
-        private static Form Host(Control page)
-        {
-            Form host = new Form { ClientSize = new System.Drawing.Size(900, 600) };
-            page.Dock = DockStyle.Fill;
-            host.Controls.Add(page);
-            host.Show();
-            Application.DoEvents();
-            return host;
         }
 
         /// <summary>The page the main menu opens for the menu item.</summary>

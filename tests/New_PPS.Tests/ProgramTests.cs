@@ -24,6 +24,7 @@ using View.Profile;
 using View.ProgramVersion;
 using View.ResourcesDefine;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -178,36 +179,6 @@ namespace New_PPS.Tests
             };
         }
 
-        /// <summary>Mouse down, click and mouse up, in the order a left click raises them.</summary>
-        private static void Click(Control c)
-        {
-            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
-            Raise(c, "OnMouseDown", args);
-            Raise(c, "OnClick", EventArgs.Empty);
-            Raise(c, "OnMouseUp", args);
-        }
-
-        private static void Raise(Control c, string method, EventArgs args)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(c, new object[] { args });
-        }
-
-        private static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
-            }
-        }
-
-        private static T Find<T>(Control root, string name = null) where T : Control
-        {
-            return All(root).OfType<T>().First(c => name == null || c.Name == name);
-        }
-
         /// <summary>Answers the message box that shows text with its button named answer (null closes it).</summary>
         private static Func<bool> Answer(string text, string answer)
         {
@@ -239,21 +210,6 @@ namespace New_PPS.Tests
                 b.BeginInvoke((MethodInvoker)(() => Click(b)));
                 return true;
             };
-        }
-
-        private static Func<bool> NoDialog()
-        {
-            return () => !Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal);
-        }
-
-        private static Form Host(Control page)
-        {
-            Form host = new Form { ClientSize = new System.Drawing.Size(900, 600) };
-            page.Dock = DockStyle.Fill;
-            host.Controls.Add(page);
-            host.Show();
-            Application.DoEvents();
-            return host;
         }
 
         /// <summary>A step page of the profile, as the editor builds it (EditProfileControl).</summary>

@@ -16,6 +16,7 @@ using View.EditProfileUI;
 using View.Profile;
 using View.ResourcesDefine;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -142,16 +143,6 @@ namespace New_PPS.Tests
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
-            }
-        }
-
-        private static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
             }
         }
 

@@ -18,6 +18,7 @@ using View.Profile;
 using View.ResourcesDefine;
 using View.Setting;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -135,12 +136,6 @@ namespace New_PPS.Tests
                 Raise(c, "OnClick", EventArgs.Empty);
                 Raise(c, "OnMouseUp", args);
             }));
-        }
-
-        private static void Raise(Control c, string method, EventArgs args)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(c, new object[] { args });
         }
 
         private void WaitFor(Func<bool> condition, string what)

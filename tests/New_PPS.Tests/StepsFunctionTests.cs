@@ -5,6 +5,7 @@ using Raldafen.SQLite;
 using View.BaseControl;
 using View.FunctionListSetting;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {

@@ -9,6 +9,7 @@ using Raldafen.SQLite;
 using View.BaseControl;
 using View.SecureSetting;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {

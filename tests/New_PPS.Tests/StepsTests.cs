@@ -15,6 +15,7 @@ using View.GeneralSetting;
 using View.MenuBar;
 using View.Profile;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -87,16 +88,6 @@ namespace New_PPS.Tests
             return new SQLiteDataBase(m_profile).GetTableByName(table).Rows[0];
         }
 
-        private static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
-            }
-        }
-
         private static T Find<T>(Control root, string name) where T : Control
         {
             return All(root).OfType<T>().First(c => c.Name == name);
@@ -115,21 +106,6 @@ namespace New_PPS.Tests
         private static PPSNumericUpDown Number(Control root, string name)
         {
             return Find<ParameterNumbericUpDownControl>(root, name).NumericUpDown;
-        }
-
-        private static void Raise(Control c, string method, EventArgs args)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(c, new object[] { args });
-        }
-
-        /// <summary>Mouse down, click and mouse up, in the order a left click raises them.</summary>
-        private static void Click(Control c)
-        {
-            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
-            Raise(c, "OnMouseDown", args);
-            Raise(c, "OnClick", EventArgs.Empty);
-            Raise(c, "OnMouseUp", args);
         }
 
         /// <summary>
@@ -171,11 +147,6 @@ namespace New_PPS.Tests
             if (failure != null)
                 throw failure;
             Assert.True(next == steps.Length, "the steps stopped at step " + next);
-        }
-
-        private static T Shown<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
         }
 
         /// <summary>Closes the message box that is up, after checking its text.</summary>

@@ -14,6 +14,7 @@ using View.Profile;
 using View.ResourcesDefine;
 using View.Zone;
 using Xunit;
+using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
 {
@@ -88,12 +89,6 @@ namespace New_PPS.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        private static void Raise(Control c, string method, EventArgs args)
-        {
-            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
-                .Invoke(c, new object[] { args });
         }
 
         /// <summary>A left click: mouse down, click, mouse click and mouse up.</summary>
