@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -192,78 +189,6 @@ namespace New_PPS.Tests
             Assert.Equal("7", info.RadioNo);
             Assert.Null(info.SWVersion);
             Assert.Null(info.U3DBVersion);
-        }
-
-        /// <summary>
-        /// stubs/radio/radio.py as a process on a free port, with its files in a temp folder.
-        /// </summary>
-        private sealed class StandInRadio : IDisposable
-        {
-            private readonly Process process;
-            private readonly List<string> lines = new List<string>();
-            private readonly string root = Path.Combine(Path.GetTempPath(), "radio_" + Guid.NewGuid().ToString("N"));
-
-            public StandInRadio(string settings)
-            {
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                Port = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
-                Folder = Path.Combine(root, "radio");
-                Directory.CreateDirectory(Folder);
-                File.WriteAllText(Path.Combine(root, "radio.ini"), settings);
-
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(dir, "stubs", "radio", "radio.py")))
-                {
-                    dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-                }
-                ProcessStartInfo start = new ProcessStartInfo("python3",
-                    string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(dir, "stubs", "radio", "radio.py"), Port, Folder, Path.Combine(root, "radio.ini")));
-                start.UseShellExecute = false;
-                start.RedirectStandardOutput = true;
-                process = Process.Start(start);
-                process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
-                process.BeginOutputReadLine();
-                if (!WaitForLine("radio listening")) throw new InvalidOperationException("the stand-in radio did not start");
-            }
-
-            public int Port { get; private set; }
-
-            public string Folder { get; private set; }
-
-            public string Local(string radioPath)
-            {
-                return Path.Combine(Folder, radioPath.TrimStart('/'));
-            }
-
-            public bool WaitForLine(string start)
-            {
-                for (int i = 0; i < 200; i++)
-                {
-                    lock (lines)
-                    {
-                        if (lines.Any(l => l.StartsWith(start))) return true;
-                    }
-                    Thread.Sleep(50);
-                }
-                return false;
-            }
-
-            public void Stop()
-            {
-                if (!process.HasExited)
-                {
-                    process.Kill();
-                    process.WaitForExit();
-                }
-            }
-
-            public void Dispose()
-            {
-                Stop();
-                Directory.Delete(root, true);
-            }
         }
     }
 }

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -209,70 +206,11 @@ namespace New_PPS.Tests
 
         #endregion
 
-        #region Stand-in radio
-
-        /// <summary>
-        /// stubs/radio/radio.py on a free port, with its files in a folder, and the program
-        /// connected to it as Program.Main connects (no access password).
-        /// </summary>
-        private sealed class Radio : IDisposable
-        {
-            private readonly Process m_process;
-            public readonly string Folder;
-
-            public Radio(string dir)
-            {
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                int port = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
-                Folder = Path.Combine(dir, "radio");
-                Directory.CreateDirectory(Folder);
-                string settings = Path.Combine(dir, "radio.ini");
-                File.WriteAllText(settings, "[radio]\nmodel_number = " + VhfModel + "\nserial_number = RS00000000000077\n"
-                    + "radio_number = 1077\naccess_password =\nsw_version = V2.0-2.00B\ninternal_version = V2.0\n"
-                    + "db_version = DBV2.01\nprotocol_version = 1\nhw_version = H2.0\nmanufacture_date = 2024-02-02\n"
-                    + "factory_parameter = 0\nbands = 0x0021\nprotocol_mode = 0xFFFFFFFF\n");
-                string repo = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(repo, "stubs", "radio", "radio.py")))
-                    repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-                ProcessStartInfo start = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"",
-                    Path.Combine(repo, "stubs", "radio", "radio.py"), port, Folder, settings));
-                start.UseShellExecute = false;
-                start.RedirectStandardOutput = true;
-                m_process = Process.Start(start);
-                ManualResetEventSlim listening = new ManualResetEventSlim();
-                m_process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("radio listening")) listening.Set(); };
-                m_process.BeginOutputReadLine();
-                Assert.True(listening.Wait(10000), "the stand-in radio did not start");
-
-                U3DeviceList.Instance.DisconnectDevices(false);
-                ConnectionStatus.Instance.ConnType = (int)View.Setting.PPSConnType.USB;
-                ConnectionStatus.Instance.IP = "127.0.0.1";
-                ConnectionStatus.Instance.Port = port;
-                U3DeviceList.Instance.InitializeNetDevices();
-                for (int i = 0; i < 400 && U3DeviceList.Instance.Devices.Count == 0; i++)
-                    Thread.Sleep(50);
-                Assert.Single(U3DeviceList.Instance.Devices);
-            }
-
-            public string Local(string radioPath)
-            {
-                return Path.Combine(Folder, radioPath.TrimStart('/'));
-            }
-
-            public void Dispose()
-            {
-                U3DeviceList.Instance.DisconnectDevices(false);
-                if (!m_process.HasExited)
-                {
-                    m_process.Kill();
-                    m_process.WaitForExit();
-                }
-            }
-        }
-
-        #endregion
+        /// <summary>The stand-in radio's settings: a VHF radio without access password.</summary>
+        private const string RadioSettings = "[radio]\nmodel_number = " + VhfModel + "\nserial_number = RS00000000000077\n"
+            + "radio_number = 1077\naccess_password =\nsw_version = V2.0-2.00B\ninternal_version = V2.0\n"
+            + "db_version = DBV2.01\nprotocol_version = 1\nhw_version = H2.0\nmanufacture_date = 2024-02-02\n"
+            + "factory_parameter = 0\nbands = 0x0021\nprotocol_mode = 0xFFFFFFFF\n";
 
         /// <summary>
         /// Keeps files as they were: each one's content (or its absence), and no file left in their
@@ -338,8 +276,9 @@ namespace New_PPS.Tests
             try
             {
                 Assert.Equal(InitSet.Instance.AllEnableModelNumbers.Count, dgv.RowCount);
-                using (Radio radio = new Radio(m_dir))
+                using (StandInRadio radio = new StandInRadio(RadioSettings))
                 {
+                    radio.Connect();
                     Drive(
                         () =>
                         {
@@ -592,8 +531,9 @@ namespace New_PPS.Tests
             // A profile as programming leaves it on the radio: the zip of its database and folder.
             ProfileInfo profile = MakeProfile(VhfModel);
             File.WriteAllText(m_org + profile.Guid + "/customer.png", "logo");
-            using (Radio radio = new Radio(m_dir))
+            using (StandInRadio radio = new StandInRadio(RadioSettings))
             {
+                radio.Connect();
                 string zip = radio.Local(U3Device.U3_U3DBZipPATH_NEW);
                 Directory.CreateDirectory(Path.GetDirectoryName(zip));
                 using (ZipFile z = new ZipFile())

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -233,64 +230,6 @@ namespace New_PPS.Tests
                 + "bands = 0x0021\nprotocol_mode = 0xFFFFFFFF\n";
         }
 
-        /// <summary>
-        /// stubs/radio/radio.py on a free port with its settings, and the program connected to it
-        /// as Program.Main connects.
-        /// </summary>
-        private sealed class Radio : IDisposable
-        {
-            private readonly Process m_process;
-            public readonly string Folder;
-
-            public Radio(string dir, string settings)
-            {
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                int port = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
-                Folder = Path.Combine(dir, "radio");
-                Directory.CreateDirectory(Folder);
-                string ini = Path.Combine(dir, "radio.ini");
-                File.WriteAllText(ini, settings);
-                string repo = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(repo, "stubs", "radio", "radio.py")))
-                    repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-                ProcessStartInfo start = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"",
-                    Path.Combine(repo, "stubs", "radio", "radio.py"), port, Folder, ini));
-                start.UseShellExecute = false;
-                start.RedirectStandardOutput = true;
-                m_process = Process.Start(start);
-                ManualResetEventSlim listening = new ManualResetEventSlim();
-                m_process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("radio listening")) listening.Set(); };
-                m_process.BeginOutputReadLine();
-                Assert.True(listening.Wait(10000), "the stand-in radio did not start");
-
-                U3DeviceList.Instance.DisconnectDevices(false);
-                ConnectionStatus.Instance.ConnType = (int)View.Setting.PPSConnType.USB;
-                ConnectionStatus.Instance.IP = "127.0.0.1";
-                ConnectionStatus.Instance.Port = port;
-                U3DeviceList.Instance.InitializeNetDevices();
-                for (int i = 0; i < 400 && U3DeviceList.Instance.Devices.Count == 0; i++)
-                    Thread.Sleep(50);
-                Assert.Single(U3DeviceList.Instance.Devices);
-            }
-
-            public string Local(string radioPath)
-            {
-                return Path.Combine(Folder, radioPath.TrimStart('/'));
-            }
-
-            public void Dispose()
-            {
-                U3DeviceList.Instance.DisconnectDevices(false);
-                if (!m_process.HasExited)
-                {
-                    m_process.Kill();
-                    m_process.WaitForExit();
-                }
-            }
-        }
-
         #endregion
 
         [Fact]
@@ -298,8 +237,9 @@ namespace New_PPS.Tests
         {
             ProfileInfo profile = MakeProfile(VhfModel);
             AddChannel(profile.DBFileAbsolutePath);
-            using (Radio radio = new Radio(m_dir, Settings(VhfModel, "DBV2.01")))
+            using (StandInRadio radio = new StandInRadio(Settings(VhfModel, "DBV2.01")))
             {
+                radio.Connect();
                 BasePageControl page = StepPage(StepMenuhandler.ProgramStepId, profile);
                 Form host = Host(page);
                 try
@@ -339,8 +279,9 @@ namespace New_PPS.Tests
         {
             ProfileInfo profile = MakeProfile(VhfModel);
             AddChannel(profile.DBFileAbsolutePath);
-            using (Radio radio = new Radio(m_dir, Settings(model, dbVersion)))
+            using (StandInRadio radio = new StandInRadio(Settings(model, dbVersion)))
             {
+                radio.Connect();
                 BasePageControl page = StepPage(StepMenuhandler.ProgramStepId, profile);
                 Form host = Host(page);
                 try
@@ -365,8 +306,9 @@ namespace New_PPS.Tests
             byte[] kept = File.ReadAllBytes(pwdControl);
             try
             {
-                using (Radio radio = new Radio(m_dir, Settings(VhfModel, "DBV2.01")))
+                using (StandInRadio radio = new StandInRadio(Settings(VhfModel, "DBV2.01")))
                 {
+                    radio.Connect();
                     BasePageControl page = StepPage(StepMenuhandler.ProgramStepId, profile);
                     Form host = Host(page);
                     try
@@ -417,8 +359,9 @@ namespace New_PPS.Tests
         [Fact]
         public void SuperPassword_WritesItsFileToTheRadioAndRefusesAShortOne()
         {
-            using (Radio radio = new Radio(m_dir, Settings(VhfModel, "DBV2.01")))
+            using (StandInRadio radio = new StandInRadio(Settings(VhfModel, "DBV2.01")))
             {
+                radio.Connect();
                 Control page = StepMenuhandler.getProfileStepControl("Super Password");
                 Form host = Host(page);
                 TextBox password = Find<TextBoxControl>(page, "textBoxControl_password").ValueTextBox;

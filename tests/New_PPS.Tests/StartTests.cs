@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -405,59 +402,6 @@ namespace New_PPS.Tests
             Close(main);
 
             Assert.True(radio.WaitForLine("bye-bye"));
-        }
-
-        /// <summary>stubs/radio/radio.py as a process on a free port, with its files in a temp folder.</summary>
-        private sealed class StandInRadio : IDisposable
-        {
-            private readonly Process process;
-            private readonly List<string> lines = new List<string>();
-            private readonly string folder = Path.Combine(Path.GetTempPath(), "radio_" + Guid.NewGuid().ToString("N"));
-
-            public StandInRadio()
-            {
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                Port = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
-                Directory.CreateDirectory(folder);
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(dir, "stubs", "radio", "radio.py")))
-                    dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-                ProcessStartInfo start = new ProcessStartInfo("python3",
-                    string.Format("\"{0}\" {1} \"{2}\"", Path.Combine(dir, "stubs", "radio", "radio.py"), Port, folder));
-                start.UseShellExecute = false;
-                start.RedirectStandardOutput = true;
-                process = Process.Start(start);
-                process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
-                process.BeginOutputReadLine();
-                if (!WaitForLine("radio listening")) throw new InvalidOperationException("the stand-in radio did not start");
-            }
-
-            public int Port { get; private set; }
-
-            public bool WaitForLine(string start)
-            {
-                for (int i = 0; i < 200; i++)
-                {
-                    lock (lines)
-                    {
-                        if (lines.Any(l => l.StartsWith(start))) return true;
-                    }
-                    Thread.Sleep(50);
-                }
-                return false;
-            }
-
-            public void Dispose()
-            {
-                if (!process.HasExited)
-                {
-                    process.Kill();
-                    process.WaitForExit();
-                }
-                Directory.Delete(folder, true);
-            }
         }
     }
 }
