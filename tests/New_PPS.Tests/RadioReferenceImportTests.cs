@@ -16,6 +16,7 @@ using View.EditProfileUI;
 using View.Profile;
 using View.ResourcesDefine;
 using Xunit;
+using static New_PPS.Tests.RadioReferenceUi;
 using static New_PPS.Tests.UiDriver;
 
 namespace New_PPS.Tests
@@ -63,101 +64,23 @@ namespace New_PPS.Tests
 
         #region Driving the program on one UI thread
 
-        private static Control s_ui;
-        private static readonly Dictionary<Type, Action<Form>> s_dialogs = new Dictionary<Type, Action<Form>>();
         /// <summary>The texts of the program's messages, in the order they were shown (each is answered OK).</summary>
         private static readonly List<string> s_messages = new List<string>();
 
-        private static void OnUi(Action body)
+        /// <summary>Answers each message with OK, noting its text, and closes anything else but the login and wait forms, noting its texts.</summary>
+        private static void AnswerTheRest(Form f)
         {
-            lock (s_dialogs)
+            if (f is PPSMessageBox)
             {
-                if (s_ui == null)
-                {
-                    ManualResetEvent ready = new ManualResetEvent(false);
-                    Thread thread = new Thread(() =>
-                    {
-                        s_ui = new Control();
-                        s_ui.CreateControl();
-                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                        timer.Tick += (s, e) =>
-                        {
-                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                            {
-                                Action<Form> act;
-                                if (s_dialogs.TryGetValue(f.GetType(), out act))
-                                {
-                                    s_dialogs.Remove(f.GetType());
-                                    act(f);
-                                }
-                                else if (f is PPSMessageBox)
-                                {
-                                    s_messages.Add(((Label)f.GetType().GetField("lblMsg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Text);
-                                    f.DialogResult = DialogResult.OK;
-                                }
-                                else if (!(f is RadioReferenceLoginForm) && f.GetType().Name != "WinWaitForm")
-                                {
-                                    // Anything else (an error report) is noted with its texts and closed.
-                                    s_messages.Add(f.GetType().Name + ": " + string.Join(" ", All(f).Select(c => c.Text)));
-                                    f.Close();
-                                }
-                            }
-                        };
-                        timer.Start();
-                        ready.Set();
-                        Application.Run();
-                    });
-                    thread.SetApartmentState(ApartmentState.STA);
-                    thread.IsBackground = true;
-                    thread.Start();
-                    ready.WaitOne();
-                }
+                s_messages.Add(((Label)f.GetType().GetField("lblMsg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Text);
+                f.DialogResult = DialogResult.OK;
             }
-            Exception error = null;
-            IAsyncResult done = s_ui.BeginInvoke((MethodInvoker)(() =>
+            else if (!(f is RadioReferenceLoginForm) && f.GetType().Name != "WinWaitForm")
             {
-                try { body(); }
-                catch (Exception e) { error = e; }
-            }));
-            Assert.True(done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)), "the UI did not finish; open: "
-                + string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + " " + f.Text)) + "; messages: " + string.Join(" | ", s_messages));
-            if (error != null)
-                throw new Exception("on the UI thread", error);
-        }
-
-        private static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            s_dialogs[typeof(T)] = f => act((T)f);
-        }
-
-        private static void WaitFor(Func<bool> cond)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!cond())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
+                // Anything else (an error report) is noted with its texts and closed.
+                s_messages.Add(f.GetType().Name + ": " + string.Join(" ", All(f).Select(c => c.Text)));
+                f.Close();
             }
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return root.Controls.Find(name, true).OfType<T>().First();
-        }
-
-        /// <summary>Mouse down, click and mouse up, as a left click raises them.</summary>
-        private static void Click(Control c)
-        {
-            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0);
-            foreach (var raise in new[] { Tuple.Create("OnMouseDown", (EventArgs)args), Tuple.Create("OnClick", EventArgs.Empty), Tuple.Create("OnMouseUp", (EventArgs)args) })
-                c.GetType().GetMethod(raise.Item1, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { raise.Item2.GetType() }, null)
-                    .Invoke(c, new object[] { raise.Item2 });
         }
 
         #endregion
@@ -170,17 +93,9 @@ namespace New_PPS.Tests
         /// </summary>
         private static MainForm StartProgram()
         {
-            s_dialogs.Clear();
+            FreshStart(s_url);
+            Unregistered = AnswerTheRest;
             s_messages.Clear();
-            foreach (RadioReferenceForm old in Application.OpenForms.OfType<RadioReferenceForm>().ToList())
-                old.Dispose();
-            typeof(RadioReferenceStarter).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(RadioReferenceController).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            // The client's endpoint setting names a fixed port; the stand-in of these tests has its own.
-            RRWsdlPortTypeClient client = (RRWsdlPortTypeClient)typeof(RadioReferenceController).GetField("m_service", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(RadioReferenceController.Instance());
-            client.Url = s_url;
-            foreach (string file in new[] { "referenceSelectOption", "login", "login2" })
-                File.Delete(Path.Combine(Application.StartupPath, file));
             if (Directory.Exists(RadioReferenceController.Instance().offlineDataDir))
                 Directory.Delete(RadioReferenceController.Instance().offlineDataDir, true);
 

@@ -12,6 +12,7 @@ using RadioReference;
 using RadioReference.ServiceReference;
 using Raldafen.Controls;
 using Xunit;
+using static New_PPS.Tests.RadioReferenceUi;
 
 namespace New_PPS.Tests
 {
@@ -49,24 +50,20 @@ namespace New_PPS.Tests
         }
     }
 
-    public class RadioReferenceTests : IClassFixture<RadioReferenceServer>
+    /// <summary>
+    /// The program's RadioReference part, driven on one UI thread that a test class's tests share:
+    /// each modal dialog that opens is answered with the action a test registered for its type.
+    /// </summary>
+    internal static class RadioReferenceUi
     {
-        private const string User = "rrtest", Password = "rrsecret";
-        private readonly RadioReferenceServer m_server;
-
-        public RadioReferenceTests(RadioReferenceServer server)
-        {
-            m_server = server;
-            s_url = server.Url;
-        }
-
-        // ---- the program's window, driven on one UI thread ----
-
         private static Control s_ui;
         private static readonly Dictionary<Type, Action<Form>> s_dialogs = new Dictionary<Type, Action<Form>>();
 
-        /// <summary>Runs body on the UI thread that all these tests share.</summary>
-        private static void OnUi(Action body)
+        /// <summary>Answers a modal dialog that no test registered for (none leaves it open).</summary>
+        internal static Action<Form> Unregistered;
+
+        /// <summary>Runs body on the UI thread.</summary>
+        internal static void OnUi(Action body)
         {
             lock (s_dialogs)
             {
@@ -77,18 +74,20 @@ namespace New_PPS.Tests
                     {
                         s_ui = new Control();
                         s_ui.CreateControl();
-                        // Answers each dialog that opens with the action the test registered for
-                        // its type.
                         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                         timer.Tick += (s, e) =>
                         {
-                            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                             {
                                 Action<Form> act;
-                                if (f.Visible && f.Modal && s_dialogs.TryGetValue(f.GetType(), out act))
+                                if (s_dialogs.TryGetValue(f.GetType(), out act))
                                 {
                                     s_dialogs.Remove(f.GetType());
                                     act(f);
+                                }
+                                else if (Unregistered != null)
+                                {
+                                    Unregistered(f);
                                 }
                             }
                         };
@@ -108,19 +107,20 @@ namespace New_PPS.Tests
                 try { body(); }
                 catch (Exception e) { error = e; }
             }));
-            Assert.True(done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)), "the UI did not finish");
+            Assert.True(done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)), "the UI did not finish; open: "
+                + string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + " " + f.Text)));
             if (error != null)
                 throw new Exception("on the UI thread", error);
         }
 
         /// <summary>The next time a modal T opens, act on it.</summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
+        internal static void WhenShown<T>(Action<T> act) where T : Form
         {
             s_dialogs[typeof(T)] = f => act((T)f);
         }
 
         /// <summary>Lets the window work (its loads post back to the UI thread) until cond holds.</summary>
-        private static void WaitFor(Func<bool> cond)
+        internal static void WaitFor(Func<bool> cond)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!cond())
@@ -136,29 +136,48 @@ namespace New_PPS.Tests
             }
         }
 
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         /// <summary>
-        /// A fresh start of the program's RadioReference part: no window yet, no signed-in user, no
-        /// saved selection or credentials beside the program.
+        /// The RadioReference part as at the program's first start: no window yet, no signed-in
+        /// user, no saved selection or credentials beside the program; its client at the stand-in.
         /// </summary>
-        private static string s_url;
-
-        private static void FreshStart()
+        internal static void FreshStart(string url)
         {
             s_dialogs.Clear();
+            Unregistered = null;
             foreach (RadioReferenceForm old in Application.OpenForms.OfType<RadioReferenceForm>().ToList())
                 old.Dispose();
             typeof(RadioReferenceStarter).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(RadioReferenceController).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             // The client's endpoint setting names a fixed port; the stand-in of these tests has its own.
             RRWsdlPortTypeClient client = (RRWsdlPortTypeClient)typeof(RadioReferenceController).GetField("m_service", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(RadioReferenceController.Instance());
-            client.Url = s_url;
+            client.Url = url;
             foreach (string file in new[] { "referenceSelectOption", "login", "login2" })
                 File.Delete(Path.Combine(Application.StartupPath, file));
+        }
+    }
+
+    public class RadioReferenceTests : IClassFixture<RadioReferenceServer>
+    {
+        private const string User = "rrtest", Password = "rrsecret";
+        private readonly RadioReferenceServer m_server;
+
+        public RadioReferenceTests(RadioReferenceServer server)
+        {
+            m_server = server;
+            s_url = server.Url;
+        }
+
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static string s_url;
+
+        /// <summary>A fresh start of the program's RadioReference part.</summary>
+        private static void FreshStart()
+        {
+            RadioReferenceUi.FreshStart(s_url);
             // First use: the offline data is prepared from OffLine.zip beside the program.
             WhenShown<PPSMessageBox>(box => box.DialogResult = DialogResult.OK);
         }

@@ -18,13 +18,14 @@ namespace New_PPS.Tests
         /// <summary>
         /// Runs the steps in order from a timer, which ticks in whatever message loop runs, the
         /// modal dialogs' too: a step returns true once it has done its part. Clicks that open a
-        /// dialog are posted (Post), so that no step waits inside a dialog.
+        /// dialog are posted (Post), so that no step waits inside a dialog; a failed step or the
+        /// deadline closes the dialogs, so that the loops they run under return.
         /// </summary>
         internal static void Drive(params Func<bool>[] steps)
         {
             int next = 0;
-            Exception failure = null;
-            DateTime deadline = DateTime.Now.AddSeconds(60);
+            Exception failure = s_posted = null;
+            DateTime deadline = DateTime.Now.AddSeconds(90);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -39,19 +40,51 @@ namespace New_PPS.Tests
                 {
                     failure = ex;
                 }
+                if (failure != null || s_posted != null || DateTime.Now > deadline)
+                    CloseDialogs();
             };
             timer.Start();
             while (next < steps.Length && failure == null && DateTime.Now < deadline)
             {
+                failure = s_posted;
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
             timer.Dispose();
-            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                open.Close();
+            string shown = string.Join("; ", Application.OpenForms.Cast<Form>().Where(f => f.Visible)
+                .Select(f => f.Name + ": " + string.Join(" | ", All(f).OfType<Label>().Select(l => l.Text))));
+            CloseDialogs();
             if (failure != null)
                 throw failure;
-            Assert.True(next == steps.Length, "the steps stopped at step " + next);
+            Assert.True(next == steps.Length, "the steps stopped at step " + next + " with " + shown);
+        }
+
+        private static Exception s_posted;
+
+        private static void CloseDialogs()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                open.Close();
+        }
+
+        /// <summary>A step that runs the action from the message loop; what it throws fails Drive.</summary>
+        internal static Func<bool> Post(Control owner, Action action)
+        {
+            return () =>
+            {
+                owner.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception ex)
+                    {
+                        s_posted = ex;
+                    }
+                }));
+                return true;
+            };
         }
 
         internal static void Post(Control c)

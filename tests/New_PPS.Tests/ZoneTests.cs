@@ -117,85 +117,6 @@ namespace New_PPS.Tests
         #region Driving the forms
 
         /// <summary>
-        /// Runs the steps in order from a timer, which ticks in whatever message loop runs, the
-        /// modal dialogs' too: a step returns true once it has done its part.
-        /// </summary>
-        private static void Drive(params Func<bool>[] steps)
-        {
-            int next = 0;
-            Exception failure = null;
-            DateTime deadline = DateTime.Now.AddSeconds(60);
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (failure != null)
-                {
-                    // A failed step's dialog would keep its modal loop, and so the test, waiting.
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        open.Close();
-                    return;
-                }
-                if (next >= steps.Length)
-                    return;
-                if (s_posted != null)
-                {
-                    failure = s_posted;
-                    s_posted = null;
-                    return;
-                }
-                try
-                {
-                    if (steps[next]())
-                        next++;
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-            };
-            timer.Start();
-            while (next < steps.Length && failure == null && DateTime.Now < deadline)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            timer.Dispose();
-            failure = failure ?? s_posted;
-            s_posted = null;
-            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                open.Close();
-            if (failure != null)
-                throw failure;
-            Assert.True(next == steps.Length, "the steps stopped at step " + next);
-        }
-
-        /// <summary>Runs the action later, from the message loop, so a dialog it opens does not block the step.</summary>
-        private static bool Post(Control c, Action action)
-        {
-            c.BeginInvoke((MethodInvoker)(() =>
-            {
-                try { action(); }
-                catch (Exception ex) { s_posted = ex; }
-            }));
-            return true;
-        }
-
-        /// <summary>What a posted action threw; Drive fails with it.</summary>
-        private static Exception s_posted;
-
-        /// <summary>Answers the message box that shows text with its button named answer.</summary>
-        private static bool Answer(string text, string answer)
-        {
-            PPSMessageBox box = Shown<PPSMessageBox>();
-            if (box == null)
-                return false;
-            Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
-            Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
-            return true;
-        }
-
-
-        /// <summary>
         /// Double-clicks a knob cell of the grid; for an empty knob it then picks the mode in the
         /// knob dialog and presses OK. Returns the editor that opens.
         /// </summary>
@@ -215,7 +136,7 @@ namespace New_PPS.Tests
         private static void PickMode(Control c, Action open, ReceivingModeType mode)
         {
             Drive(
-                () => Post(c, open),
+                Post(c, open),
                 () =>
                 {
                     SelectKnobReceiveModeForm dialog = Shown<SelectKnobReceiveModeForm>();
@@ -255,7 +176,7 @@ namespace New_PPS.Tests
         {
             bool saved = false;
             Drive(
-                () => Post(page, () => { Click(Save(page)); saved = true; }),
+                Post(page, () => { Click(Save(page)); saved = true; }),
                 () =>
                 {
                     PPSMessageBox box = Shown<PPSMessageBox>();
@@ -290,7 +211,7 @@ namespace New_PPS.Tests
             dgv.Rows[1].Cells["Column_ZoneAlias"].Value = "North";
             dgv.CurrentCell = dgv.Rows[0].Cells["Column_ZoneAlias"];
             Drive(
-                () => Post(page, () => Click(Find<Button>(page, "button_delete"))),
+                Post(page, () => Click(Find<Button>(page, "button_delete"))),
                 () => Answer("Zone 1", PpsLanguage.Properties.LKeyU4.P_70_Yes));
             Assert.Equal(2, dgv.RowCount);
             Assert.True(SavePage(page));
@@ -332,7 +253,7 @@ namespace New_PPS.Tests
 
             // Its mode changed to another of the same kind through the mode dialog, it keeps its channel.
             Drive(
-                () => Post(editor, () => Click(Find<Button>(editor, "button_recvMode"))),
+                Post(editor, () => Click(Find<Button>(editor, "button_recvMode"))),
                 () =>
                 {
                     ChangeRecvModeForm dialog = Shown<ChangeRecvModeForm>();
@@ -349,7 +270,7 @@ namespace New_PPS.Tests
 
             // Deleted from the grid's menu, the knob is empty again and its channel gone.
             Drive(
-                () => Post(page, () => Menu(page, 0, "Column_Knob2", "Delete Knob")),
+                Post(page, () => Menu(page, 0, "Column_Knob2", "Delete Knob")),
                 () => Answer("Z1/P2", PpsLanguage.Properties.LKeyU4.P_70_Yes));
             Assert.Equal("0", Table("select CurrentMode from tabReceivingMode_NewG4 where KnobIndex = 2").Rows[0][0].ToString());
             Assert.Equal(0, Table("select * from tabSingleConvCHKnob").Rows.Count);
@@ -405,7 +326,7 @@ namespace New_PPS.Tests
             // Zone 1 copied over Zone 2, which asks first: Zone 2 then holds Zone 1's knobs only.
             Menu(page, 0, "Column_Num", "Copy Zone");
             Drive(
-                () => Post(page, () => Menu(page, 1, "Column_Num", "Paste Zone")),
+                Post(page, () => Menu(page, 1, "Column_Num", "Paste Zone")),
                 () => Answer("Zone 2", PpsLanguage.Properties.LKeyU4.P_70_Yes));
             Assert.Equal(new[] { "2:F2" }, knobs("Zone 2").Rows.Cast<DataRow>().Select(r => r["KnobIndex"] + ":" + r["ConvFreqID"]));
             Assert.Contains("Selective Call", Grid(page).Rows[1].Cells["Column_Knob2"].Value.ToString());
@@ -427,7 +348,7 @@ namespace New_PPS.Tests
             Click(Find<Button>(editor, "button_AddNoPriority"));
             // Both talk groups acknowledge voice, text and images (the ACK dialog's Select All).
             Drive(
-                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "ButtonControl_Ack").SettingButton)),
+                Post(editor, () => Click(Find<ParameterButtonControl>(editor, "ButtonControl_Ack").SettingButton)),
                 () =>
                 {
                     ACKForm dialog = Shown<ACKForm>();
@@ -467,12 +388,12 @@ namespace New_PPS.Tests
 
             // Bound to call alert with no talk group for it: flagged, nothing saved.
             Drive(
-                () => Post(page, () => Click(Save(page))),
+                Post(page, () => Click(Save(page))),
                 () => Answer(PpsLanguage.Properties.LKeyU4.ucTrunkingTGScan_CallAlertBindingTGID, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
             Assert.Equal(0, Table("select * from tabP25TrunkingSystemKnob").Rows.Count);
 
             Drive(
-                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "parameterButtonControl_CallAlert").SettingButton)),
+                Post(editor, () => Click(Find<ParameterButtonControl>(editor, "parameterButtonControl_CallAlert").SettingButton)),
                 () =>
                 {
                     AssignCallAlertForm dialog = Shown<AssignCallAlertForm>();
@@ -506,14 +427,14 @@ namespace New_PPS.Tests
 
             // The sub-group list dialog, its talk group's row, then every sub-group of the assign dialog.
             Drive(
-                () => Post(editor, () => Click(Find<ParameterButtonControl>(editor, "buttonControl_SubGroupList").SettingButton)),
+                Post(editor, () => Click(Find<ParameterButtonControl>(editor, "buttonControl_SubGroupList").SettingButton)),
                 () =>
                 {
                     SubGroupTotalListForm list = Shown<SubGroupTotalListForm>();
                     if (list == null)
                         return false;
                     PPSDataGridView dgv = Find<PPSDataGridView>(list, "dgv");
-                    return Post(list, () => Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(dgv.Columns["Column_SubGroupList"].Index, 0)));
+                    return Post(list, () => Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(dgv.Columns["Column_SubGroupList"].Index, 0)))();
                 },
                 () =>
                 {
@@ -585,7 +506,7 @@ namespace New_PPS.Tests
             Click(Find<Button>(page.getSecondPanelControl(), "button_Remove"));
             Assert.Equal(1, members.Items.Count);
             Drive(
-                () => Post(page, () => Click(Save(page))),
+                Post(page, () => Click(Save(page))),
                 () => Answer(PpsLanguage.Properties.LKeyU4.ucKonbInfoSetting_M_SelectChannel, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
             Assert.Equal(2, Table(scanList).Rows.Count);
         }
@@ -601,7 +522,7 @@ namespace New_PPS.Tests
             start.Value = 150;
             end.Value = 150;
             Drive(
-                () => Post(page, () => Click(Save(page))),
+                Post(page, () => Click(Save(page))),
                 () => Answer(PpsLanguage.Properties.LKeyU4.ucKonbInfoSetting_M_CheckFreeScanFrequency, PpsLanguage.Properties.LKeyU4.P_61_Confirm));
             Assert.True(page.getSecondPanelVisible());
             Assert.Equal(0, Table("select * from tabAllBandScanBandParam").Rows.Count);
