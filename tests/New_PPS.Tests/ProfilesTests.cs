@@ -169,23 +169,6 @@ namespace New_PPS.Tests
             };
         }
 
-        /// <summary>Answers the message box that shows text with its button named answer.</summary>
-        private static Func<bool> Answer(string text, string answer)
-        {
-            return () =>
-            {
-                PPSMessageBox box = Application.OpenForms.OfType<PPSMessageBox>().FirstOrDefault(f => f.Visible);
-                if (box == null)
-                    return false;
-                Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
-                if (answer == null)
-                    box.Close();
-                else
-                    Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
-                return true;
-            };
-        }
-
         /// <summary>The page the main menu opens for the menu item.</summary>
         private static Control Page(string menuItem)
         {
@@ -289,7 +272,7 @@ namespace New_PPS.Tests
                             return true;
                         },
                         Post(select),
-                        Answer(UhfModel, LKeyU4.P_70_Yes),
+                        () => Answer(UhfModel, LKeyU4.P_70_Yes),
                         NoDialog(),
                         () => Editors().Contains(ProfileManagerBiz.NewProfilePath),
                         () =>
@@ -300,7 +283,7 @@ namespace New_PPS.Tests
                             return true;
                         },
                         Post(select),
-                        Answer(VhfModel, LKeyU4.P_70_Yes),
+                        () => Answer(VhfModel, LKeyU4.P_70_Yes),
                         NoDialog(),
                         () => Editors().Contains(ProfileManagerBiz.NewProfilePath));
                 }
@@ -377,7 +360,7 @@ namespace New_PPS.Tests
             try
             {
                 Drive(Select(page, doomed.Guid), Post(Find<ToolBarImageButton>(page, "btnDelete")),
-                    Answer(LKeyU4.P_12_QueryDelete, LKeyU4.P_70_Yes), NoDialog());
+                    () => Answer(LKeyU4.P_12_QueryDelete, LKeyU4.P_70_Yes), NoDialog());
                 Assert.Equal(rows - 1, dgv.RowCount);
             }
             finally
@@ -402,7 +385,7 @@ namespace New_PPS.Tests
             try
             {
                 Drive(Select(export, profile.Guid), Post(Find<ToolBarImageButton>(export, "btnExport")),
-                    FileDialog("Save", package), Answer(LKeyU4.frmExport_M_ExportSuccess, null), NoDialog());
+                    FileDialog("Save", package), () => Answer(LKeyU4.frmExport_M_ExportSuccess, null), NoDialog());
             }
             finally
             {
@@ -423,9 +406,9 @@ namespace New_PPS.Tests
                     List<Func<bool>> steps = new List<Func<bool>> {
                         Post(Find<Button>(import, "btnSingleSelect")), FileDialog("Open", package),
                         () => Find<ProfileTableControl>(import).GetDgvList().Count == 1,
-                        Post(Find<ToolBarImageButton>(import, "btnImport")), Answer(same, choice) };
+                        Post(Find<ToolBarImageButton>(import, "btnImport")), () => Answer(same, choice) };
                     if (choice != LKeyU4.P_29_Cancel)
-                        steps.AddRange(new[] { Answer(LKeyU4.frmImport_M_ImportSuccess, null), Answer(LKeyU4.frmImport_M_ImportSuccess, null) });
+                        steps.AddRange(new Func<bool>[] { () => Answer(LKeyU4.frmImport_M_ImportSuccess, null), () => Answer(LKeyU4.frmImport_M_ImportSuccess, null) });
                     steps.Add(NoDialog());
                     Drive(steps.ToArray());
                 }
@@ -468,7 +451,7 @@ namespace New_PPS.Tests
                         return true;
                     },
                     Post(Find<ToolBarImageButton>(export, "btnExport")), PickFolder(folder),
-                    Answer(LKeyU4.frmExport_M_ExportSuccess, null), NoDialog());
+                    () => Answer(LKeyU4.frmExport_M_ExportSuccess, null), NoDialog());
             }
             finally
             {
@@ -489,7 +472,7 @@ namespace New_PPS.Tests
                     },
                     () => Find<ProfileTableControl>(import).GetDgvList().Count == 2,
                     Post(Find<ToolBarImageButton>(import, "btnImport")),
-                    Answer(LKeyU4.frmImport_M_ImportSuccess, null), NoDialog());
+                    () => Answer(LKeyU4.frmImport_M_ImportSuccess, null), NoDialog());
             }
             finally
             {
@@ -515,7 +498,7 @@ namespace New_PPS.Tests
                 Drive(Post(Find<Button>(import, "btnSingleSelect")), FileDialog("Open", text),
                     () => Find<Label>(import, "labSingleFilePath").Text == text,
                     Post(Find<ToolBarImageButton>(import, "btnImport")),
-                    Answer(LKeyU4.frmImport_M_ImportFile, null), NoDialog());
+                    () => Answer(LKeyU4.frmImport_M_ImportFile, null), NoDialog());
                 Assert.Equal(0, Find<ProfileTableControl>(import).GetDgvList().Count);
             }
             finally
@@ -549,7 +532,7 @@ namespace New_PPS.Tests
                 try
                 {
                     Drive(() => Find<ToolBarImageButton>(page, "btnRead").Visible, Post(Find<ToolBarImageButton>(page, "btnRead")),
-                        Answer(LKeyU4.frmMonitorRadioDeviceList_M_ConfirmReadDevice, LKeyU4.P_70_Yes),
+                        () => Answer(LKeyU4.frmMonitorRadioDeviceList_M_ConfirmReadDevice, LKeyU4.P_70_Yes),
                         () => Made().Count == 1, NoDialog(), () => Editors().Count == 1);
                 }
                 finally
@@ -593,7 +576,7 @@ namespace New_PPS.Tests
             try
             {
                 Drive(Post(Find<ToolBarImageButton>(page, "btnExport")), FileDialog("Save", zip),
-                    Answer(LKeyU4.frmExport_M_ExportSuccess, null), NoDialog());
+                    () => Answer(LKeyU4.frmExport_M_ExportSuccess, null), NoDialog());
             }
             finally
             {

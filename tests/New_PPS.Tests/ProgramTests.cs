@@ -105,23 +105,6 @@ namespace New_PPS.Tests
 
         #region Driving the pages
 
-        /// <summary>Answers the message box that shows text with its button named answer (null closes it).</summary>
-        private static Func<bool> Answer(string text, string answer)
-        {
-            return () =>
-            {
-                PPSMessageBox box = Application.OpenForms.OfType<PPSMessageBox>().FirstOrDefault(f => f.Visible);
-                if (box == null)
-                    return false;
-                Assert.Contains(All(box).OfType<PPSLabel>(), l => l.Text.Contains(text));
-                if (answer == null)
-                    box.Close();
-                else
-                    Click(All(box).OfType<PPSButton>().Single(b => b.Visible && b.Text == answer));
-                return true;
-            };
-        }
-
         /// <summary>Types the password into the radio's access password dialog and presses OK or Cancel.</summary>
         private static Func<bool> AccessPassword(string password, string button)
         {
@@ -176,7 +159,7 @@ namespace New_PPS.Tests
                     Drive(() => ((ProgramView)page).dgv.RowCount == 1,
                         Post(page, () => ProgramController.Program(profile.DBFileAbsolutePath, page)),
                         AccessPassword("1234", "btnOk"),
-                        Answer(LKeyU4.frmProgrammingSelectMem_M_BurnSuccess, null), NoDialog());
+                        () => Answer(LKeyU4.frmProgrammingSelectMem_M_BurnSuccess, null), NoDialog());
                 }
                 finally
                 {
@@ -216,7 +199,7 @@ namespace New_PPS.Tests
                 try
                 {
                     Drive(Post(page, () => ProgramController.Program(profile.DBFileAbsolutePath, page)),
-                        Answer(refusal, null), NoDialog());
+                        () => Answer(refusal, null), NoDialog());
                 }
                 finally
                 {
@@ -298,10 +281,10 @@ namespace New_PPS.Tests
                 try
                 {
                     Drive(() => { password.Text = "123"; return true; }, Post(page, () => Click(program)),
-                        Answer("Password length should be 4 to 16.", null), NoDialog(),
+                        () => Answer("Password length should be 4 to 16.", null), NoDialog(),
                         () => { password.Text = "secret12"; return true; }, Post(page, () => Click(program)),
-                        Answer("Are you sure to change Super Password?", LKeyU4.P_70_Yes),
-                        Answer("Programming Succeed.", null), NoDialog());
+                        () => Answer("Are you sure to change Super Password?", LKeyU4.P_70_Yes),
+                        () => Answer("Programming Succeed.", null), NoDialog());
                 }
                 finally
                 {
