@@ -19,7 +19,7 @@ for c in $classes; do
         timeout -k 30 300 dotnet test tests/New_PPS.Tests --no-build --filter "FullyQualifiedName~$c" "$@" 2>&1 | tee "$logs/$c$run"
         rc=${PIPESTATUS[0]}
         [ $rc = 0 ] && break
-        echo "=== $c failed (exit $rc, 124: hung)"
+        echo "=== $c failed (exit $rc; 124 or 137: stopped after 5 minutes)"
     done
     [ $rc = 0 ] || failed="$failed $c"
 done
@@ -27,7 +27,8 @@ done
 for c in $failed; do
     for run in 1 2; do
         echo "--- $c run $run:"
-        grep -hE '\[FAIL\]|Long Running Test|Test Run Aborted|^ *(System\.|---- )' "$logs/$c$run" | sed -E 's/^ *(\[xUnit[^]]*\] *)?//' | cut -c1-200 | head -5
+        awk 'e { print; e = 0 } /Error Message:/ { e = 1 } /\[FAIL\]|Long Running Test|Test Run Aborted|^---- /' "$logs/$c$run" \
+            | sed -E 's/^ *(\[xUnit[^]]*\] *)?//' | cut -c1-200 | head -6
     done
 done
 echo "FAILED:$failed"
