@@ -51,6 +51,7 @@ namespace New_PPS.Tests
                 Thread.Sleep(10);
             }
             timer.Dispose();
+            failure = failure ?? s_posted;
             string shown = string.Join("; ", Application.OpenForms.Cast<Form>().Where(f => f.Visible)
                 .Select(f => f.Name + ": " + string.Join(" | ", All(f).OfType<Label>().Select(l => l.Text))));
             CloseDialogs();
