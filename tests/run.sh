@@ -11,25 +11,59 @@ cd "$(dirname "$0")/.." || exit 1
 dotnet build tests/New_PPS.Tests || exit 1
 classes=$(dotnet test tests/New_PPS.Tests --no-build --list-tests | grep -oE '^\s+New_PPS\.Tests\.[A-Za-z0-9_]+\.' | sort -u)
 [ -n "$classes" ] || { echo "no tests found"; exit 1; }
+# The program's own log (Log.DefaultPath, which the tests' DataRoot sets to the tests' output folder).
+programLog=tests/New_PPS.Tests/bin/Debug/net48/Log
 logs=$(mktemp -d)
 failed=""
 for c in $classes; do
     for run in 1 2; do
         echo "=== $c"
-        timeout -k 30 300 dotnet test tests/New_PPS.Tests --no-build --filter "FullyQualifiedName~$c" "$@" 2>&1 | tee "$logs/$c$run"
+        touch "$logs/start"
+        # Ten seconds before a hanging class is stopped, Mono prints the stacks of the test host's
+        # threads (on SIGQUIT); the detailed console log shows what the test host prints.
+        (sleep 290; pkill -QUIT -f testhost) & dog=$!
+        timeout -k 30 300 dotnet test tests/New_PPS.Tests --no-build --filter "FullyQualifiedName~$c" \
+            --logger "console;verbosity=detailed" "$@" 2>&1 | tee "$logs/$c$run"
         rc=${PIPESTATUS[0]}
+        kill $dog 2>/dev/null
+        find "$programLog" -name 'log_*.txt' -newer "$logs/start" -exec cat {} + > "$logs/$c$run.program" 2>/dev/null
         [ $rc = 0 ] && break
         echo "=== $c failed (exit $rc; 124 or 137: stopped after 5 minutes)"
     done
     [ $rc = 0 ] || failed="$failed $c"
 done
 [ -z "$failed" ] && { echo "all test classes passed"; exit 0; }
+# For each failed class, from its second run: the failed tests with their messages (and the values
+# an assertion compared), the test still running when it was stopped with each thread's innermost
+# call and project frames, and the errors the program logged.
 for c in $failed; do
-    for run in 1 2; do
-        echo "--- $c run $run:"
-        awk 'e { print; e = 0 } /Error Message:/ { e = 1 } /\[FAIL\]|Long Running Test|Test Run Aborted|^---- /' "$logs/$c$run" \
-            | sed -E 's/^ *(\[xUnit[^]]*\] *)?//' | cut -c1-200 | head -6
-    done
+    echo "--- $c (run 1: $(grep -c '\[FAIL\]' "$logs/${c}1") failed$(grep -q 'Full thread dump' "$logs/${c}1" && echo ', stopped')):"
+    awk '
+        e { print; e = 0 }
+        /Error Message:/ { e = 1 }
+        /\[FAIL\]|^ *---- |^ *(Expected|Actual):/ { print }
+        /Long Running Test/ { running = $0 }
+        /^Full thread dump/ { dump = 1; if (running) print running }
+        dump && /^"/ { flush(); inner = ""; frames = "" }
+        dump && /^ +at / {
+            m = $2 == "(wrapper" ? $4 : $2
+            if (inner == "") inner = m
+            if (m ~ /^(New_PPS|View|Raldafen|RadioReference|Global|PpsLanguage|commraldafen)\./ && split(frames, f, " < ") < 3)
+                frames = frames (frames == "" ? "" : " < ") m
+        }
+        function flush() { if (frames != "") print "  thread: " inner " < " frames; frames = "" }
+        END { flush() }
+    ' "$logs/${c}2" | sed -E 's/^ *(\[xUnit[^]]*\] *)?//' | cut -c1-220 | head -14
+    awk '
+        /\[Exception Type\]:/ { flush(); t = $0; sub(/.*\]:/, "", t) }
+        /^\[Exception Message\]:/ { m = substr($0, 21) }
+        t && /^(\[Exception StackTrace\]:)? *at / {
+            f = $0; sub(/^(\[Exception StackTrace\]:)? *at /, "", f); sub(/ \(.*/, "", f)
+            if (at == "" || (at !~ /^(New_PPS|View|Raldafen|RadioReference|Global|commraldafen)\./ && f ~ /^(New_PPS|View|Raldafen|RadioReference|Global|commraldafen)\./)) at = f
+        }
+        function flush() { if (t) print "  program: " t ": " m " at " at; t = m = at = "" }
+        END { flush() }
+    ' "$logs/${c}2.program" 2>/dev/null | uniq | tail -4 | cut -c1-220
 done
 echo "FAILED:$failed"
 exit 1

@@ -29,6 +29,9 @@ namespace New_PPS.Tests
             string repo = Path.GetFullPath(Path.Combine(bin, "..", "..", "..", "..", ".."));
             string outDir = Path.Combine(repo, "004_NewPPS", "bin", configuration, "net48");
             Shipped = Path.Combine(outDir, "Data");
+            // The program logs its errors beside its executable (Program.Main); here beside the
+            // tests, where tests/run.sh reads them for a failed class.
+            Raldafen.PPSLog.Log.DefaultPath = bin;
             ProcessStartInfo start = new ProcessStartInfo("/bin/sh",
                 string.Format("\"{0}\" \"{1}\"", Path.Combine(repo, "004_NewPPS", "layout-data.sh"), outDir));
             start.UseShellExecute = false;
