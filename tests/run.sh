@@ -53,7 +53,7 @@ for c in $failed; do
         }
         function flush() { if (frames != "") print "  thread: " inner " < " frames; frames = "" }
         END { flush() }
-    ' "$logs/${c}2" | sed -E 's/^ *(\[xUnit[^]]*\] *)?//' | cut -c1-220 | head -14
+    ' "$logs/${c}2" | sed -E 's/^ *(\[xUnit[^]]*\] *)?//' | cut -c1-160 | head -10
     awk '
         /\[Exception Type\]:/ { flush(); t = $0; sub(/.*\]:/, "", t) }
         /^\[Exception Message\]:/ { m = substr($0, 21) }
@@ -63,7 +63,7 @@ for c in $failed; do
         }
         function flush() { if (t) print "  program: " t ": " m " at " at; t = m = at = "" }
         END { flush() }
-    ' "$logs/${c}2.program" 2>/dev/null | uniq | tail -4 | cut -c1-220
+    ' "$logs/${c}2.program" 2>/dev/null | uniq | tail -2 | cut -c1-160
 done
 echo "FAILED:$failed"
 exit 1
