@@ -36,30 +36,31 @@ done
 # For each failed class, from its second run: the failed tests with their messages (and the values
 # an assertion compared), the test still running when it was stopped with each thread's innermost
 # call and project frames, and the errors the program logged.
+ours='^(New_PPS|View|Raldafen|RadioReference|Global|PpsLanguage|commraldafen)\.'
 for c in $failed; do
     echo "--- $c (run 1: $(grep -c '\[FAIL\]' "$logs/${c}1") failed$(grep -q 'Full thread dump' "$logs/${c}1" && echo ', stopped')):"
-    awk '
+    awk -v ours="$ours" '
         e { print; e = 0 }
         /Error Message:/ { e = 1 }
         /\[FAIL\]|^ *---- |^ *(Expected|Actual):/ { print }
         /Long Running Test/ { running = $0 }
         /^Full thread dump/ { dump = 1; if (running) print running }
-        dump && /^"/ { flush(); inner = ""; frames = "" }
+        dump && /^"/ { flush(); inner = "" }
         dump && /^ +at / {
             m = $2 == "(wrapper" ? $4 : $2
             if (inner == "") inner = m
-            if (m ~ /^(New_PPS|View|Raldafen|RadioReference|Global|PpsLanguage|commraldafen)\./ && split(frames, f, " < ") < 3)
+            if (m ~ ours && split(frames, f, " < ") < 3)
                 frames = frames (frames == "" ? "" : " < ") m
         }
         function flush() { if (frames != "") print "  thread: " inner " < " frames; frames = "" }
         END { flush() }
     ' "$logs/${c}2" | sed -E 's/^ *(\[xUnit[^]]*\] *)?//' | cut -c1-160 | head -10
-    awk '
+    awk -v ours="$ours" '
         /\[Exception Type\]:/ { flush(); t = $0; sub(/.*\]:/, "", t) }
         /^\[Exception Message\]:/ { m = substr($0, 21) }
         t && /^(\[Exception StackTrace\]:)? *at / {
             f = $0; sub(/^(\[Exception StackTrace\]:)? *at /, "", f); sub(/ \(.*/, "", f)
-            if (at == "" || (at !~ /^(New_PPS|View|Raldafen|RadioReference|Global|commraldafen)\./ && f ~ /^(New_PPS|View|Raldafen|RadioReference|Global|commraldafen)\./)) at = f
+            if (at == "" || (at !~ ours && f ~ ours)) at = f
         }
         function flush() { if (t) print "  program: " t ": " m " at " at; t = m = at = "" }
         END { flush() }
