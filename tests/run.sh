@@ -34,14 +34,17 @@ for c in $classes; do
 done
 [ -z "$failed" ] && { echo "all test classes passed"; exit 0; }
 # For each failed class, from its second run: the failed tests with their messages (and the values
-# an assertion compared), the test still running when it was stopped with each thread's innermost
-# call and project frames, and the errors the program logged.
+# an assertion compared, and where an inner exception was thrown), the test still running when it
+# was stopped with each thread's innermost call and project frames, the errors the program logged
+# (innermost and outermost project frame) and the first errors of the SQLite stand-in.
 ours='^(New_PPS|View|Raldafen|RadioReference|Global|PpsLanguage|commraldafen)\.'
 for c in $failed; do
     echo "--- $c (run 1: $(grep -c '\[FAIL\]' "$logs/${c}1") failed$(grep -q 'Full thread dump' "$logs/${c}1" && echo ', stopped')):"
     awk -v ours="$ours" '
         e { print; e = 0 }
         /Error Message:/ { e = 1 }
+        i && /^ *(\[xUnit[^]]*\] *)?at / { sub(/^ *(\[xUnit[^]]*\] *)?/, ""); sub(/ \[0x.*/, ""); print "  thrown " $0; i = 0 }
+        /Inner Stack Trace/ { i = 1 }
         /\[FAIL\]|^ *---- |^ *(Expected|Actual):/ { print }
         /Long Running Test/ { running = $0 }
         /^Full thread dump/ { dump = 1; if (running) print running }
@@ -54,17 +57,19 @@ for c in $failed; do
         }
         function flush() { if (frames != "") print "  thread: " inner " < " frames; frames = "" }
         END { flush() }
-    ' "$logs/${c}2" | sed -E 's/^ *(\[xUnit[^]]*\] *)?//' | cut -c1-160 | head -10
+    ' "$logs/${c}2" | sed -E 's/^ *(\[xUnit[^]]*\] *)?//' | cut -c1-160 | awk '!seen[$0]++' | head -10
     awk -v ours="$ours" '
         /\[Exception Type\]:/ { flush(); t = $0; sub(/.*\]:/, "", t) }
         /^\[Exception Message\]:/ { m = substr($0, 21) }
         t && /^(\[Exception StackTrace\]:)? *at / {
             f = $0; sub(/^(\[Exception StackTrace\]:)? *at /, "", f); sub(/ \(.*/, "", f)
             if (at == "" || (at !~ ours && f ~ ours)) at = f
+            if (f ~ ours) out = f
         }
-        function flush() { if (t) print "  program: " t ": " m " at " at; t = m = at = "" }
+        function flush() { if (t) print "  program: " t ": " m " at " at (out != at && out != "" ? " < " out : ""); t = m = at = out = "" }
         END { flush() }
     ' "$logs/${c}2.program" 2>/dev/null | uniq | tail -2 | cut -c1-160
+    grep -o 'SQLiteDll64: .*' "$logs/${c}2" | awk '!seen[$0]++' | head -3 | cut -c1-160 | sed 's/^/  /'
 done
 echo "FAILED:$failed"
 exit 1
