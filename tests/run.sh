@@ -15,6 +15,7 @@ classes=$(dotnet test tests/New_PPS.Tests --no-build --list-tests | grep -oE '^\
 programLog=tests/New_PPS.Tests/bin/Debug/net48/Log
 logs=$(mktemp -d)
 failed=""
+rerun=""
 for c in $classes; do
     for run in 1 2; do
         echo "=== $c"
@@ -31,6 +32,10 @@ for c in $classes; do
         echo "=== $c failed (exit $rc; 124 or 137: stopped after 5 minutes)"
     done
     [ $rc = 0 ] || failed="$failed $c"
+    [ $rc = 0 ] && [ $run = 2 ] && rerun="$rerun $c"
+done
+for c in $rerun; do
+    echo "passed on the second run: $c (run 1: $(grep -oE '[A-Za-z0-9_]+(\(.*\))? \[FAIL\]' "$logs/${c}1" | sed -E 's/[( ].*//' | paste -sd ' ' | cut -c1-120)$(grep -q 'Full thread dump' "$logs/${c}1" && echo ' stopped'))"
 done
 [ -z "$failed" ] && { echo "all test classes passed"; exit 0; }
 # For each failed class, from its second run: the failed tests with their messages (and the values
