@@ -69,8 +69,9 @@ namespace View.BaseControl
             }
 
             // DisposedEvent runs before base.Dispose, which marks the control disposed. Moving it
-            // after the base call would stop the child pages from being disposed here.
-            if (!base.IsDisposed)
+            // after the base call would stop the child pages from being disposed here. It disposes
+            // child controls, so it runs only on an explicit Dispose, never from the finalizer.
+            if (disposing && !base.IsDisposed)
             {
                 DisposedEvent();
             }
