@@ -9,6 +9,12 @@
 export MONO_WINFORMS_XIM_STYLE=disabled
 cd "$(dirname "$0")/.." || exit 1
 dotnet build tests/New_PPS.Tests || exit 1
+# The classes share the program's data root (README: Start the program), which starts empty for the
+# run: what was there (the user's data, or an earlier run's files, which layout-data.sh keeps even
+# when their schema is older) is set aside and put back at the end.
+data=/usr/share/Raldafen
+if [ -e "$data.before-tests" ]; then rm -rf "$data"; elif [ -e "$data" ]; then mv "$data" "$data.before-tests"; fi
+trap 'rm -rf "$data"; [ -e "$data.before-tests" ] && mv "$data.before-tests" "$data"' EXIT
 classes=$(dotnet test tests/New_PPS.Tests --no-build --list-tests | grep -oE '^\s+New_PPS\.Tests\.[A-Za-z0-9_]+\.' | sort -u)
 [ -n "$classes" ] || { echo "no tests found"; exit 1; }
 # The program's own log (Log.DefaultPath, which the tests' DataRoot sets to the tests' output folder).
