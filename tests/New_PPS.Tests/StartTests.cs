@@ -278,6 +278,14 @@ namespace New_PPS.Tests
             On(() => { Find<TextBox>(add, "txt_LoginUserName").Text = name; Find<TextBox>(add, "txtNewPassword").Text = "pass12"; Find<TextBox>(add, "txtConPassword").Text = "pass12"; });
             Click(Find<Control>(add, "btnSave"));
             WaitFor(() => UserNames(grid).Contains(name), "the new user in the list");
+            Click(Find<Control>(main, "btn_Add"));
+            add = WaitForForm<View.UserSetting.User_Add>();
+            On(() => { Find<TextBox>(add, "txt_LoginUserName").Text = name; Find<TextBox>(add, "txtNewPassword").Text = "pass34"; Find<TextBox>(add, "txtConPassword").Text = "pass34"; });
+            Click(Find<Control>(add, "btnSave"));
+            Answer(LKeyU4.UserPwd_Edit_M_UserNameExist);
+            Click(Find<Control>(add, "btnCancel"));
+            WaitFor(() => !add.Visible, "the add dialog to close");
+            Assert.Single(new PpsSettingDataRepository().PpsSystemSetting.UserPwd.Rows.Cast<DataRow>(), r => r["LoginUserName"].ToString() == name);
             Close(main);
 
             main = LogIn(name, "pass12");

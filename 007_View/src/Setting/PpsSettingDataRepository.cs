@@ -37,11 +37,10 @@ namespace View.Setting
             }
         }
 
-        /// <summary>Whether an account of the login type already has the name.</summary>
+        /// <summary>Whether an account (of any type) already has the name.</summary>
         public bool UserNameRepeat(UserType loginType, string name)
         {
-            return open().GetTableByName(UserTable).Rows.Cast<DataRow>().Any(r =>
-                r["LoginPpsType"].ToString() == ((int)loginType).ToString() && r["LoginUserName"].ToString() == name);
+            return open().GetTableByName(UserTable).Rows.Cast<DataRow>().Any(r => r["LoginUserName"].ToString() == name);
         }
 
         /// <summary>The ID for a new account: one above the highest in use.</summary>
