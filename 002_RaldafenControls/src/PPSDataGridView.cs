@@ -512,7 +512,7 @@ namespace Raldafen.Controls
         {
             if (this.isSorting) return;
             if (e.RowIndex > -1 && CharacterManageColumnIndexList.Contains(e.ColumnIndex))
-                ManageStr = Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                ManageStr = Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             base.OnCellEnter(e);
         }
 

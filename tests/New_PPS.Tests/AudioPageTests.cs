@@ -141,21 +141,22 @@ namespace New_PPS.Tests
             return dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[aliasColumn].Value.ToString() == alias).Index;
         }
 
-        private static void Select(DataGridView dgv, int row)
+        /// <summary>Clicks the item's alias cell, which selects its row.</summary>
+        private static void Select(DataGridView dgv, string aliasColumn, string alias)
         {
-            dgv.ClearSelection();
-            dgv.Rows[row].Selected = true;
+            dgv.CurrentCell = dgv.Rows[RowOf(dgv, aliasColumn, alias)].Cells[aliasColumn];
         }
 
         /// <summary>
-        /// The custom list of a resource manager page, run as a user runs it: two items added from
-        /// WAV files, a text file refused, one played to its end, one renamed, one deleted, then
-        /// saved with the page's Save button. Returns the saved rows.
+        /// The custom list of a resource manager page, run as a user runs it: three items added from
+        /// WAV files, a text file refused, one played to its end, one renamed, the unsaved middle one
+        /// deleted, then saved with the page's Save button. Returns the saved rows.
         /// </summary>
         private DataTable ManageCustomList<TNewForm>(FuncPageControl page, Control list, string database, string table, string aliasColumn)
             where TNewForm : Form
         {
             string chime = MakeWav("chime.wav", 16000, 1, 0.8);
+            string gong = MakeWav("gong.wav", 22050, 1, 0.4);
             string bell = MakeWav("bell.wav", 44100, 2, 0.6);
             string notes = MakeText("notes.wav");
             DataGridView dgv = Find<DataGridView>(list, "dgv");
@@ -166,22 +167,22 @@ namespace New_PPS.Tests
             try
             {
                 int rows = dgv.RowCount;
-                Drive(Add<TNewForm>(list, chime, "Chime").Concat(Add<TNewForm>(list, bell, "Bell")).Concat(Refuse<TNewForm>(list, notes)).Concat(new Func<bool>[]
+                Drive(Add<TNewForm>(list, chime, "Chime").Concat(Add<TNewForm>(list, gong, "Gong")).Concat(Add<TNewForm>(list, bell, "Bell")).Concat(Refuse<TNewForm>(list, notes)).Concat(new Func<bool>[]
                 {
                     () =>
                     {
-                        Assert.Equal(rows + 2, dgv.RowCount);
-                        Select(dgv, RowOf(dgv, aliasColumn, "Chime"));
+                        Assert.Equal(rows + 3, dgv.RowCount);
+                        Select(dgv, aliasColumn, "Gong");
                         Post(Find<Button>(list, "button_play"));
                         return true;
                     },
-                    () => dgv.Rows[RowOf(dgv, aliasColumn, "Chime")].Cells["Column_PlayFlag"].Value == PPSDataGridView.Bitmap_Play,
+                    () => dgv.Rows[RowOf(dgv, aliasColumn, "Gong")].Cells["Column_PlayFlag"].Value == PPSDataGridView.Bitmap_Play,
                     () => finished != null,
                     () =>
                     {
-                        Assert.Same(PPSDataGridView.Bitmap_Empty, dgv.Rows[RowOf(dgv, aliasColumn, "Chime")].Cells["Column_PlayFlag"].Value);
+                        Assert.Same(PPSDataGridView.Bitmap_Empty, dgv.Rows[RowOf(dgv, aliasColumn, "Gong")].Cells["Column_PlayFlag"].Value);
                         dgv.Rows[RowOf(dgv, aliasColumn, "Bell")].Cells[aliasColumn].Value = "Siren";
-                        Select(dgv, RowOf(dgv, aliasColumn, "Chime"));
+                        Select(dgv, aliasColumn, "Gong");
                         Post(Find<Button>(list, "button_delete"));
                         return true;
                     },
@@ -216,7 +217,7 @@ namespace New_PPS.Tests
                 AlertToneTotalControl page = new AlertToneTotalControl();
                 DataTable saved = ManageCustomList<NewAlertToneForm>(page, Find<AlertToneListControl>(page), database, "tabCustomAlertTone", "Column_ToneAlias");
 
-                Assert.Equal(before + 1, saved.Rows.Count);
+                Assert.Equal(before + 2, saved.Rows.Count);
                 DataRow siren = saved.Rows.Cast<DataRow>().Single(r => r["ToneAlias"].ToString() == "Siren");
                 Assert.Equal("bell.wav", siren["SourceFileName"]);
                 using (WaveFileReader wav = new WaveFileReader(PathsManagement.AlertTonePath(siren["ID"].ToString(), database).Replace('\\', '/')))
@@ -237,7 +238,7 @@ namespace New_PPS.Tests
                 VoicePromptResourceControl page = new VoicePromptResourceControl();
                 DataTable saved = ManageCustomList<NewVoicePromptForm>(page, Find<CustomVoicePromptListControl>(page), database, "tabKnobChAnnouncement", "Column_VoicePromptAlias");
 
-                Assert.Equal(before + 1, saved.Rows.Count);
+                Assert.Equal(before + 2, saved.Rows.Count);
                 DataRow siren = saved.Rows.Cast<DataRow>().Single(r => r["VoicePromptAlias"].ToString() == "Siren");
                 Assert.Equal("bell.wav", siren["VoicePromptFileName"]);
                 using (WaveFileReader wav = new WaveFileReader(PathsManagement.VoicePromptPath(siren["ID"].ToString(), database).Replace('\\', '/')))
