@@ -536,12 +536,19 @@ namespace New_PPS.Tests
         }
 
         [Fact]
-        public void ResourcePaneApply_PutsTheFrequencyIntoTheOpenChannel()
+        public void ResourcePaneApply_PutsTheFrequencyAndTheProtocolIntoTheOpenChannel()
         {
             AddFrequencies();
+            // A 2-Tone and an MDC1200 protocol entry, and an MDC1200 talk group in a grouping.
+            new SQLiteDataBase(m_profile).ExeNonQuery("insert into tabProtocolSetting values('P1', '1', '2-Tone 1', 1);"
+                + "insert into tabProtocolSetting values('P2', '2', 'MDC 1', 5);"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, MDCAddr) values('G1', 'Fire', 1, '9999', '1001');"
+                + "insert into tabGroupGrouping values('GG1', 'Fire only', 5, ''); insert into tabGroupingOfGroup values('GG1', 'G1');");
             ZoneListControl page = Open();
             Click(Find<Button>(page, "button_add"));
-            OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
+            BasePageControl editor = OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall);
+            ComboBox type = Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolType").SettingComboBox;
+            ComboBox alias = Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolAlias").SettingComboBox;
 
             // The status bar's "Frequency List" button opens the list in the resource pane; its
             // "Apply" on a row goes through the editor to the open channel.
@@ -550,8 +557,27 @@ namespace New_PPS.Tests
             PPSDataGridView freqs = Find<PPSDataGridView>(list, "dgv");
             freqs.CurrentCell = freqs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Column_FreqID"].Value.ToString() == "F2").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             freqs.AppliedMenuItem.PerformClick();
+
+            // The "Protocol List" button: each row applied selects its protocol type and alias.
+            Click(Find<ImageButton>(page.FindForm(), "imageButton3"));
+            PPSDataGridView protocols = Find<PPSDataGridView>(Find<View.ProtocolSetting.ProtocolList>(page.FindForm()), "dgv");
+            foreach (string[] row in new[] { new[] { "P1", "1" }, new[] { "P2", "5" } })
+            {
+                protocols.CurrentCell = protocols.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Column_ID"].Value.ToString() == row[0]).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                protocols.AppliedMenuItem.PerformClick();
+                Assert.Equal(row[1], Convert.ToString(type.SelectedValue));
+                Assert.Equal(row[0], Convert.ToString(alias.SelectedValue));
+            }
             Assert.True(SavePage(page));
-            Assert.Equal("F2", Table("select ConvFreqID from tabSingleConvCHKnob").Rows[0][0].ToString());
+            DataRow knob = Table("select * from tabSingleConvCHKnob").Rows.Cast<DataRow>().Single();
+            Assert.Equal("F2", knob["ConvFreqID"].ToString());
+            Assert.Equal("P2", knob["ProtocolSettingID"].ToString());
+
+            // Reopened, the knob shows them again.
+            Close();
+            editor = OpenKnob(Open(), 0, 1, ReceivingModeType.None);
+            Assert.Equal("5", Convert.ToString(Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolType").SettingComboBox.SelectedValue));
+            Assert.Equal("P2", Convert.ToString(Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolAlias").SettingComboBox.SelectedValue));
         }
 
         [Fact]

@@ -371,7 +371,7 @@ namespace View.Zone
                         return;
                     }
 
-                    this.comboBoxControl_protocolType.SettingComboBox.SelectedValue = t.ToString();
+                    this.comboBoxControl_protocolType.SettingComboBox.SelectedValue = t;
 
                     // The alias list has to be rebuilt for the new type before the changed profile
                     // key can be selected in it.
