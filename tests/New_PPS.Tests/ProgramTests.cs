@@ -276,7 +276,9 @@ namespace New_PPS.Tests
                 radio.Connect();
                 Control page = StepMenuhandler.getProfileStepControl("Super Password");
                 Form host = Host(page);
-                TextBox password = Find<TextBoxControl>(page, "textBoxControl_password").ValueTextBox;
+                TextBoxControl field = Find<TextBoxControl>(page, "textBoxControl_password");
+                Assert.Equal("Super Password (4 - 16 characters)", field.Title);
+                TextBox password = field.ValueTextBox;
                 ToolBarImageButton program = Find<ToolBarImageButton>(page, "btnProgram");
                 try
                 {

@@ -22,6 +22,7 @@ namespace View.GeneralSetting
             {
                 m_days[i] = new CheckBox();
                 m_days[i].AutoSize = true;
+                m_days[i].ForeColor = SystemColors.ControlText;
                 m_days[i].Text = CultureInfo.InvariantCulture.DateTimeFormat.AbbreviatedDayNames[i];
                 m_days[i].Location = new Point(3 + i * 58, 4);
                 panelHead3.Controls.Add(m_days[i]);
