@@ -74,6 +74,17 @@ namespace New_PPS.Tests
             return InitSet.Instance.AllProfileInfos.Single(p => p.DBFileAbsolutePath == ProfileManagerBiz.NewProfilePath);
         }
 
+        /// <summary>
+        /// The profile as the start lists it from the disk after a restart (its path has '/'
+        /// separators), in place of the one made in this run.
+        /// </summary>
+        private static ProfileInfo Listed(ProfileInfo made)
+        {
+            ProfileInfo listed = ProfileManagerBiz.GetAllProfiles().Single(p => p.Guid == made.Guid);
+            InitSet.Instance.UpdateProfile(listed);
+            return listed;
+        }
+
         /// <summary>The profiles open in the editor.</summary>
         private static List<string> Editors()
         {
@@ -377,7 +388,7 @@ namespace New_PPS.Tests
         [Fact]
         public void ExportSingleAndImportBack_OverwritesMakesNewOrSkipsTheProfileThatExists()
         {
-            ProfileInfo profile = MakeProfile(UhfModel);
+            ProfileInfo profile = Listed(MakeProfile(UhfModel));
             File.WriteAllText(m_org + profile.Guid + "/customer.png", "logo");
             string package = Path.Combine(m_dir, "one.unipps");
             Control export = Page("Export Single Profile");
@@ -433,8 +444,8 @@ namespace New_PPS.Tests
         [Fact]
         public void ExportMultipleAndImportBack_AddsTheMissingProfileAndACopyOfTheOneThatExists()
         {
-            ProfileInfo first = MakeProfile(UhfModel);
-            ProfileInfo second = MakeProfile(VhfModel);
+            ProfileInfo first = Listed(MakeProfile(UhfModel));
+            ProfileInfo second = Listed(MakeProfile(VhfModel));
             string folder = Path.Combine(m_dir, "packages");
             Directory.CreateDirectory(folder);
             Control export = Page("Export Multiple Profile");

@@ -304,11 +304,15 @@ namespace New_PPS.Tests
             AddChannel(vhf.DBFileAbsolutePath);
             ProfileInfo uhf = MakeProfile(UhfModel);
             AddChannel(uhf.DBFileAbsolutePath);
+            // The VHF package is of an older version: the update upgrades it and packs it again.
+            new SQLiteDataBase(vhf.DBFileAbsolutePath).ExeNonQuery("update tabDBVersion set MainVersion = 5, SubVersion = 1;");
             string packages = Path.Combine(m_dir, "packages");
             Directory.CreateDirectory(packages);
             ProfileManagerBiz biz = new ProfileManagerBiz();
-            Assert.True(biz.CreateUnippsFiles(vhf.DBFileAbsolutePath, Path.Combine(packages, "vhf.unipps")));
-            Assert.True(biz.CreateUnippsFiles(uhf.DBFileAbsolutePath, Path.Combine(packages, "uhf.unipps")));
+            // The profiles as the start lists them from the disk after a restart ('/' separators).
+            List<ProfileInfo> listed = ProfileManagerBiz.GetAllProfiles();
+            Assert.True(biz.CreateUnippsFiles(listed.Single(p => p.Guid == vhf.Guid).DBFileAbsolutePath, Path.Combine(packages, "vhf.unipps")));
+            Assert.True(biz.CreateUnippsFiles(listed.Single(p => p.Guid == uhf.Guid).DBFileAbsolutePath, Path.Combine(packages, "uhf.unipps")));
             File.WriteAllText(Path.Combine(packages, "other.unipps"), "not a package");
 
             Control page = StepMenuhandler.getProfileStepControl("Default Profile Update");
@@ -333,6 +337,8 @@ namespace New_PPS.Tests
                     () => page.GetType().Name == "CreateMultiU3dbStep2",
                     Post(page, () => Click(Find<PPSButton>(page, "btnUpgrade"))),
                     () => Find<ToolBarImageButton>(page, "btnNext").Enabled && rows("step2").Rows.Cast<DataRow>().All(r => r["status"].ToString() == "Success"),
+                    // Step 3 clears the output folder, so the repacked package is kept aside.
+                    () => { File.Copy(Path.Combine(packages, "output", "vhf", "vhf.unipps"), Path.Combine(m_dir, "upgraded.unipps")); return true; },
                     Post(page, () => Click(Find<ToolBarImageButton>(page, "btnNext"))),
                     () => page.GetType().Name == "CreateMultiU3dbStep3",
                     Post(page, () => Click(Find<PPSButton>(page, "btnUpgrade"))),
@@ -342,6 +348,8 @@ namespace New_PPS.Tests
             {
                 host.Close();
             }
+            Assert.True(biz.CreateDBFile(Path.Combine(m_dir, "upgraded.unipps"), Path.Combine(m_dir, "upgraded")));
+            Assert.Equal("8", Table(Directory.GetFiles(Path.Combine(m_dir, "upgraded"), "*.db").Single(), "select MainVersion from tabDBVersion").Rows[0][0].ToString());
             foreach (ProfileInfo p in new[] { vhf, uhf })
             {
                 string name = p == vhf ? "vhf" : "uhf";

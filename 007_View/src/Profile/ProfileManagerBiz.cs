@@ -388,9 +388,9 @@ namespace View.Profile
 
                 //数据库文件和音频资源文件打包
                 ProfileData profile = new ProfileData();
-                // The ID is the file name without ".db". The LastIndexOf on the full path only
-                // lines up because ".db" is removed after the last backslash.
-                profile.ProfileID = dbPath.Replace(".db", "").Substring(dbPath.LastIndexOf("\\") + 1);
+                // The ID is the file name without ".db". A path built by PathsManagement has '\'
+                // separators; one listed from disk has '/' under Mono.
+                profile.ProfileID = dbPath.Replace(".db", "").Substring(dbPath.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                 string profilePath = dbPath.Replace(".db", "");
                 if (!Directory.Exists(profilePath))
                 {
