@@ -15,6 +15,7 @@ using Raldafen.SQLite;
 using View.BaseControl;
 using View.Common;
 using View.DetailReport;
+using View.EditProfileUI;
 using View.MenuBar;
 using View.ProfileCheck;
 using View.Profile;
@@ -149,6 +150,8 @@ namespace New_PPS.Tests
         {
             ProfileInfo profile = MakeProfile(VhfModel);
             AddChannel(profile.DBFileAbsolutePath);
+            byte[] sent = File.ReadAllBytes(profile.DBFileAbsolutePath);
+            DateTime start = DateTime.Now.AddSeconds(-1);
             using (StandInRadio radio = new StandInRadio(Settings(VhfModel, "DBV2.01")))
             {
                 radio.Connect();
@@ -167,7 +170,7 @@ namespace New_PPS.Tests
                 }
 
                 string pps = radio.Local("/defpara/Applications/PPS/");
-                Assert.Equal(File.ReadAllBytes(profile.DBFileAbsolutePath), File.ReadAllBytes(pps + "u3db_PC.db"));
+                Assert.Equal(sent, File.ReadAllBytes(pps + "u3db_PC.db"));
                 Assert.Equal(DataCheck.MD5File(pps + "u3db.db"), File.ReadAllText(pps + "u3db.db.md5"));
                 Assert.Equal(DataCheck.MD5File(pps + "u3db_PC.zip"), File.ReadAllText(pps + "u3db_PC.zip.md5"));
                 using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(pps + "u3db_PC.zip"))
@@ -181,6 +184,32 @@ namespace New_PPS.Tests
                 Assert.Equal(new object[] { "Fire", "1", "1", "1" }, new object[] { knob["Name"].ToString(), knob["RecvMode"].ToString(), knob["VoiceBuffering"].ToString(), knob["AlertMode"].ToString() });
                 Assert.Equal("150012500", Table(u3db, "select RxFreq from tabConvChannel where ChannelID = 101").Rows[0][0].ToString());
                 Assert.Equal("99999", Table(u3db, "select ID from tabMyContact").Rows[0][0].ToString());
+
+                // The profile keeps when it was programmed; the Welcome page lists it first, and
+                // its Program button programs it again through the editor's Program step.
+                string programmed = Table(profile.DBFileAbsolutePath, "select PreProgramDate from tabPublicInfo").Rows[0][0].ToString();
+                Assert.InRange(Convert.ToDateTime(programmed), start, DateTime.Now);
+                Assert.Equal(programmed, profile.PreProgramDate);
+                host = Host(new View.Welcome.Welcome());
+                DataGridView listed = Find<DataGridView>(host, "dgvOrganization");
+                Assert.Equal(new object[] { profile.OrgName, Convert.ToDateTime(programmed) },
+                    new[] { listed.Rows[0].Cells["colOrgName"].Value, listed.Rows[0].Cells["colPreProgramDate"].Value });
+                Directory.Delete(pps, true);
+                EditProfileController editors = EditProfileController.Instance();
+                try
+                {
+                    Drive(Post(listed, () => { listed.CurrentCell = listed.Rows[0].Cells["colProgram"]; Raise(listed, "OnCellContentClick", new DataGridViewCellEventArgs(listed.CurrentCell.ColumnIndex, 0)); }),
+                        Post(host, () => Click(Find<ToolBarImageButton>(editors.ProfileControl[profile.DBFileAbsolutePath], "toolBarImageButton_program"))),
+                        AccessPassword("1234", "btnOk"),
+                        () => Answer(LKeyU4.frmProgrammingSelectMem_M_BurnSuccess, null), NoDialog(),
+                        () => { editors.closeProfileEditUI(profile.DBFileAbsolutePath); return true; });
+                }
+                finally
+                {
+                    editors.closeProfileEditUI(profile.DBFileAbsolutePath);
+                    host.Close();
+                }
+                Assert.True(File.Exists(pps + "u3db_PC.db"));
             }
         }
 
@@ -235,6 +264,8 @@ namespace New_PPS.Tests
                         host.Close();
                     }
                     Assert.False(Directory.Exists(radio.Local("/defpara/Applications/PPS/")));
+                    // A failed program records no programming date.
+                    Assert.Equal(new[] { "", "" }, new[] { profile.PreProgramDate, Table(profile.DBFileAbsolutePath, "select PreProgramDate from tabPublicInfo").Rows[0][0].ToString() });
                 }
             }
             finally

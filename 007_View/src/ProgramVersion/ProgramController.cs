@@ -216,6 +216,15 @@ namespace View.ProgramVersion
             // non-string result also counts as success here.
             if (string.IsNullOrEmpty(errinfo))
             {
+                // The original profile keeps when it was last programmed; the Welcome page lists
+                // the programmed profiles by this date.
+                p.PreProgramDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                SQLiteDataBase db = new SQLiteDataBase(profilePath);
+                DataTable info = db.GetTableByName("tabPublicInfo");
+                foreach (DataRow row in info.Rows)
+                    row["PreProgramDate"] = p.PreProgramDate;
+                db.SaveDataTableEx(info);
+                InitSet.ProfileChange(p.Guid);
                 PPSMessageBox.PromptSuccess(LKeyU4.frmProgrammingSelectMem_M_BurnSuccess);
             }
             else
