@@ -280,19 +280,22 @@ namespace New_PPS.Tests
         public void ConventionalKnob_TakesAProtocolAndAGroupingOfItsTalkGroups()
         {
             AddFrequencies();
-            // An MDC1200 protocol entry, two talk groups and two groupings of them (as the
-            // protocol and group steps store them).
-            new SQLiteDataBase(m_profile).ExeNonQuery("insert into tabProtocolSetting values('P1', '1', 'MDC 1', 5);"
-                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, MDCAddr) values('G1', 'Fire', 1, '9999', '1001');"
-                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, MDCAddr) values('G2', 'Police', 1, '9999', '1002');"
-                + "insert into tabGroupGrouping values('GG1', 'Fire only', 5, ''); insert into tabGroupingOfGroup values('GG1', 'G1');"
-                + "insert into tabGroupGrouping values('GG2', 'Both', 5, ''); insert into tabGroupingOfGroup values('GG2', 'G1'); insert into tabGroupingOfGroup values('GG2', 'G2');");
+            // A 2-Tone protocol entry, three talk groups (the third's tones too close to the
+            // first's) and groupings of them (as the protocol and group steps store them).
+            new SQLiteDataBase(m_profile).ExeNonQuery("insert into tabProtocolSetting values('P1', '1', '2-Tone 1', 1);"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, TwoToneAddr) values('G1', 'Fire', 1, '9999', '0,3300,4500');"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, TwoToneAddr) values('G2', 'Police', 1, '9999', '0,6000,7000');"
+                + "insert into tabGroup_New (GroupID, GroupName, AlertMode, AlertToneID, TwoToneAddr) values('G3', 'Rescue', 1, '9999', '0,3310,4500');"
+                + "insert into tabGroupGrouping values('GG1', 'Fire only', 1, ''); insert into tabGroupingOfGroup values('GG1', 'G1');"
+                + "insert into tabGroupGrouping values('GG2', 'Both', 1, ''); insert into tabGroupingOfGroup values('GG2', 'G1'); insert into tabGroupingOfGroup values('GG2', 'G2');"
+                + "insert into tabGroupGrouping values('GG3', 'Close', 1, ''); insert into tabGroupingOfGroup values('GG3', 'G1'); insert into tabGroupingOfGroup values('GG3', 'G3');");
             ZoneListControl page = Open();
             Click(Find<Button>(page, "button_add"));
             SelectiveCallControl editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 1, ReceivingModeType.SelectiveCall));
-            Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolType").SettingComboBox.SelectedValue = (int)ProtocolType.MDC1200;
+            Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolType").SettingComboBox.SelectedValue = (int)ProtocolType.TwoTone;
             Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolAlias").SettingComboBox.SelectedValue = "P1";
-            Find<ParameterComboBoxControl>(Find<ConventionalRxGroupListControl>(editor), "comboBoxControl_RxGroupList").SettingComboBox.SelectedValue = "GG2";
+            ComboBox grouping = Find<ParameterComboBoxControl>(Find<ConventionalRxGroupListControl>(editor), "comboBoxControl_RxGroupList").SettingComboBox;
+            grouping.SelectedValue = "GG2";
             Assert.True(SavePage(page));
 
             DataRow knob = Table("select * from tabSingleConvCHKnob").Rows.Cast<DataRow>().Single();
@@ -300,6 +303,22 @@ namespace New_PPS.Tests
             string channel = knob["ChannelID"].ToString();
             Assert.Equal("GG2", Table("select GroupingID from tabChannelGroupList where isRevert = 0 and ChannelID = '" + channel + "'").Rows.Cast<DataRow>().Single()[0].ToString());
             Assert.Equal(new[] { "G1", "G2" }, Table("select GroupID from tabChannelGroup where ChannelID = '" + channel + "' order by GroupID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+            // Reopened, the knob shows them again; a grouping whose tones are too close is saved
+            // after the talk group list's warning.
+            Close();
+            page = Open();
+            editor = Assert.IsType<SelectiveCallControl>(OpenKnob(page, 0, 1, ReceivingModeType.None));
+            Assert.Equal("1", Convert.ToString(Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolType").SettingComboBox.SelectedValue));
+            Assert.Equal("P1", Convert.ToString(Find<ParameterComboBoxControl>(editor, "comboBoxControl_protocolAlias").SettingComboBox.SelectedValue));
+            grouping = Find<ParameterComboBoxControl>(Find<ConventionalRxGroupListControl>(editor), "comboBoxControl_RxGroupList").SettingComboBox;
+            Assert.Equal("GG2", Convert.ToString(grouping.SelectedValue));
+            grouping.SelectedValue = "GG3";
+            Drive(
+                Post(page, () => Click(Save(page))),
+                () => Answer(PpsLanguage.Properties.LKeyU4.CodeSet_M_SetTwoTone, null),
+                () => Answer(PpsLanguage.Properties.LKeyU4.P_16_SaveSuccess, null));
+            Assert.Equal("GG3", Table("select GroupingID from tabChannelGroupList where isRevert = 0 and ChannelID = '" + channel + "'").Rows.Cast<DataRow>().Single()[0].ToString());
         }
 
         [Fact]

@@ -245,6 +245,9 @@ namespace View.Zone
             
             (comboBoxControl_RxGroupList.SettingComboBox as ComboBox).DisplayMember = "Name";
             (comboBoxControl_RxGroupList.SettingComboBox as ComboBox).ValueMember = "Value";
+            // As the ValueMember assignment raises SelectedValueChanged on .NET (not on Mono):
+            // the panel drops the designer's sample row, which setProtocolType leaves for 2-Tone.
+            RxGroupLis_SelectedValueChanged(null, null);
             m_pType = pType;
 
             if (pType != ProtocolType.CSQ)
