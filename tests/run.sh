@@ -27,10 +27,11 @@ for c in $classes; do
         echo "=== $c"
         touch "$logs/start"
         # Ten seconds before a hanging class is stopped, Mono prints the stacks of the test host's
-        # threads (on SIGQUIT); the detailed console log shows what the test host prints.
-        (sleep 290; pkill -QUIT -f testhost) & dog=$!
-        timeout -k 30 300 dotnet test tests/New_PPS.Tests --no-build --filter "FullyQualifiedName~$c" \
-            --logger "console;verbosity=detailed" "$@" 2>&1 | tee "$logs/$c$run"
+        # threads (on SIGQUIT); the detailed console log shows what the test host prints. The test
+        # host of this run is found by parent: timeout, dotnet test, vstest.console, the test host.
+        (sleep 290; p=$(cat "$logs/pid"); for level in 1 2 3; do p=$(pgrep -d, -P "$p"); done; kill -QUIT ${p//,/ }) & dog=$!
+        (echo $BASHPID > "$logs/pid"; exec timeout -k 30 300 dotnet test tests/New_PPS.Tests --no-build --filter "FullyQualifiedName~$c" \
+            --logger "console;verbosity=detailed" "$@") 2>&1 | tee "$logs/$c$run"
         rc=${PIPESTATUS[0]}
         kill $dog 2>/dev/null
         find "$programLog" -name 'log_*.txt' -newer "$logs/start" -exec cat {} + > "$logs/$c$run.program" 2>/dev/null
