@@ -18,6 +18,9 @@ namespace New_PPS.Tests
 
         public AudioTests()
         {
+            // The program sets this once it has started; the resource pages and their dialogs,
+            // which fill their forms, rely on it.
+            View.Profile.InitSet.AppStart = true;
             m_dir = Path.Combine(Path.GetTempPath(), "AudioTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(m_dir);
         }
