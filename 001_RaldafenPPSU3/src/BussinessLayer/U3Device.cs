@@ -576,7 +576,16 @@ namespace Raldafen.PPS.U3.BussinessLayer
                 
                 for (int i = 0; i < pcfiles.Length; i++)
                 {
-                    FileStream fs = new FileStream(pcfiles[i], FileMode.Open);
+                    FileStream fs;
+                    try
+                    {
+                        fs = new FileStream(pcfiles[i], FileMode.Open, FileAccess.Read);
+                    }
+                    catch
+                    {
+                        StopBusiness(0x01);
+                        throw;
+                    }
                     try
                     {
                         // The whole file is loaded into memory, and fs.Length is cast to int, so
@@ -603,6 +612,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
                         if (!WriteDevice(WRITEFILEOPCODE, info, pcfile))
                         {
                             Log.error("WriteDevice failed.");
+                            StopBusiness(0x01);
                             return -3;
                         }
                     }
@@ -680,7 +690,16 @@ namespace Raldafen.PPS.U3.BussinessLayer
                 }
                 for (int i = 0; i < pcfiles.Length; i++)
                 {                   
-                    FileStream fs = new FileStream(pcfiles[i], FileMode.Open);
+                    FileStream fs;
+                    try
+                    {
+                        fs = new FileStream(pcfiles[i], FileMode.Open, FileAccess.Read);
+                    }
+                    catch
+                    {
+                        StopBusiness(0x01);
+                        throw;
+                    }
                     try
                     {
                         byte[] pcfile = new byte[fs.Length];
@@ -698,10 +717,13 @@ namespace Raldafen.PPS.U3.BussinessLayer
                         , DataConvert.ToBytes(u3files[i])
                         , new byte[]{0}
                     });
-                        // The result of WriteDevice is ignored here, so a failed write does not
-                        // stop the loop, and the method still returns 0 when StopBusiness
-                        // succeeds.
-                        WriteDevice(WRITEFILEOPCODE, info, pcfile);
+                        // A failed write ends the session with code 0x01 and returns -3;
+                        // otherwise the method returns 0 when StopBusiness succeeds.
+                        if (!WriteDevice(WRITEFILEOPCODE, info, pcfile))
+                        {
+                            StopBusiness(0x01);
+                            return -3;
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -899,7 +921,11 @@ namespace Raldafen.PPS.U3.BussinessLayer
                             , DataConvert.ToBytes(filesPath[i])
                             , new byte[]{0}
                         });
-                        WriteDevice(WRITEFILEOPCODE, info, files[i]);
+                        if (!WriteDevice(WRITEFILEOPCODE, info, files[i]))
+                        {
+                            StopBusiness(0x01);
+                            return false;
+                        }
                     }
                     catch
                     {
@@ -969,7 +995,11 @@ namespace Raldafen.PPS.U3.BussinessLayer
                         , DataConvert.ToBytes(U3_KEYPATH)
                         , new byte[]{0}
                     });
-                    WriteDevice(WRITEFILEOPCODE, info, keyTable);
+                    if (!WriteDevice(WRITEFILEOPCODE, info, keyTable))
+                    {
+                        StopBusiness(0x01);
+                        return false;
+                    }
                 }
                 catch
                 {
@@ -1017,6 +1047,15 @@ namespace Raldafen.PPS.U3.BussinessLayer
 
                 string webVerFile;
                 int retCode = DBVersion(par, out webVerFile);
+                if (retCode != 0)
+                {
+                    StopBusiness(retCode == 1 ? (byte)0x00 : (byte)0x01);
+                    if (beginBusiness)
+                    {
+                        isBusiness = false;
+                    }
+                    return retCode;
+                }
                 List<U3FileInfo> fileList = ReadU3Files(par);
                 string webFile = par.TempPath + "web.db";
 
@@ -1078,8 +1117,16 @@ namespace Raldafen.PPS.U3.BussinessLayer
                 }
                 // The database file and then its version file are written last, after the images,
                 // so a failed image step never leaves a new version number on the device.
-                ProgrammingFile(webFile, par.U3DBPath + par.DBFile, WRITEFILEOPCODE);
-                ProgrammingFile(webVerFile, par.U3DBPath + par.VersionFile, WRITEFILEOPCODE);
+                try
+                {
+                    ProgrammingFile(webFile, par.U3DBPath + par.DBFile, WRITEFILEOPCODE);
+                    ProgrammingFile(webVerFile, par.U3DBPath + par.VersionFile, WRITEFILEOPCODE);
+                }
+                catch
+                {
+                    StopBusiness(0x01);
+                    throw;
+                }
 
                 if (!StopBusiness(0x00))
                 {
@@ -1518,10 +1565,14 @@ namespace Raldafen.PPS.U3.BussinessLayer
                         , DataConvert.ToBytes(radioFile)
                         , new byte[]{0}
                     });
-            WriteDevice(opCode, info, pcByte);
+            bool written = WriteDevice(opCode, info, pcByte);
             if (beginBusiness)
             {
                 isBusiness = false;
+            }
+            if (!written)
+            {
+                throw new IOException("WriteDevice failed: " + radioFile);
             }
         }
         /// <summary>
