@@ -15,8 +15,8 @@ using System.Net.NetworkInformation;
 namespace Raldafen.PPS.U3.BussinessLayer
 {
     /// <summary>
-    /// Single process-wide registry of handheld devices. USB and network devices live in separate
-    /// lists, and Devices is rebuilt from both by reloadDevices. Removed devices are parked in
+    /// Single process-wide registry of handheld devices. USB, network and serial devices live in
+    /// separate lists, and Devices is rebuilt from them by reloadDevices. Removed devices are parked in
     /// dieDevices until their path is deleted. None of the lists is locked, so callers on the
     /// detection threads and the UI share them as-is.
     /// </summary>
@@ -88,6 +88,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
         {
             get { return netDevices; }
         }
+        private List<U3Device> comDevices = new List<U3Device>();//串口设备列表
         private List<U3Device> dieDevices = new List<U3Device>();//已移除的设备列表
         //可用设备列表
         public List<U3Device> Devices
@@ -101,6 +102,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
             devices.Clear();
             devices.AddRange(usbDevices);
             devices.AddRange(netDevices);
+            devices.AddRange(comDevices);
         }
         
         //设备索引
@@ -136,6 +138,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
         private ProtocolType protocolType = ProtocolType.HighProtocol;//通讯用的协议类型
         private Semaphore semaphore = null;//据点，限定应用程序初始化执行的线程和最大线程数
         private Thread t = null;
+        private Thread scanThread = null;
         #endregion
         #region 只读属性
         /// <summary>
@@ -330,11 +333,12 @@ namespace Raldafen.PPS.U3.BussinessLayer
             // retries it even if the duplicate check below rejects the device.
             DeleteUnknownPath(u3.DevicePath);//在开始检测过程中，是否存在对应关系	 
 
-            // Adds straight to Devices, not to the USB or network list. The next reloadDevices
-            // drops it again. This is the path used for serial-port devices.
+            // Adds to the serial list, not to the USB or network list, and rebuilds Devices.
+            // This is the path used for serial-port devices.
             if (!Devices.Contains(u3) && FindDeviceByPath(u3.DevicePath) == null)//这个判断很重要，不然容易插入重复值			 
             {
-                Devices.Add(u3);
+                comDevices.Add(u3);
+                reloadDevices();
 
                 // Unsubscribe before subscribing, so calling Add twice for one device never
                 // doubles the handler.
@@ -462,6 +466,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
             {
                 USBDevices.Remove(u3);
                 u3.StopHeartbeat();//止规则的心跳
+                reloadDevices();
                 DeviceChangeEventArgs e
                     = new DeviceChangeEventArgs(true, u3, DeviceChangeType.DEVICEREMOVECOMPLETE, u3.DevicePath);
                 OnDeviceChange(e);
@@ -592,11 +597,15 @@ namespace Raldafen.PPS.U3.BussinessLayer
             this.readPIPE = readPIPE;
             this.writePIPE = writePIPE;
 
-            // A new endless scan thread on every call. Earlier threads are never stopped, so
-            // repeated calls add scanners.
-            Thread theTh = new Thread(new ThreadStart(ConnectedUnknownDevices));
-            theTh.IsBackground = true;//特化成为与主线程同生共死的线，又叫做background线程
-            theTh.Start();
+            // An endless scan thread is started only when none is running yet; a running one
+            // picks up the new list.
+            if (scanThread == null || !scanThread.IsAlive)
+            {
+                Thread theTh = new Thread(new ThreadStart(ConnectedUnknownDevices));
+                theTh.IsBackground = true;//特化成为与主线程同生共死的线，又叫做background线程
+                theTh.Start();
+                scanThread = theTh;
+            }
         }
 
         /// <summary>
@@ -609,9 +618,13 @@ namespace Raldafen.PPS.U3.BussinessLayer
 
             unconnectedPaths = USBDevice.GetUSBDeviceList(GUID);
 
-            Thread theTh = new Thread(new ThreadStart(ConnectedUnknownDevices));
-            theTh.IsBackground = true;//特化成为与主线程同生共死的线，又叫做background线程
-            theTh.Start();
+            if (scanThread == null || !scanThread.IsAlive)
+            {
+                Thread theTh = new Thread(new ThreadStart(ConnectedUnknownDevices));
+                theTh.IsBackground = true;//特化成为与主线程同生共死的线，又叫做background线程
+                theTh.Start();
+                scanThread = theTh;
+            }
         }
 
         public void InitializeCOMDevices()
@@ -889,6 +902,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
             
             NETDevices.Clear();
             USBDevices.Clear();
+            comDevices.Clear();
             reloadDevices();
             
             // Listeners receive null event args here, not a DeviceChangeEventArgs, so handlers
