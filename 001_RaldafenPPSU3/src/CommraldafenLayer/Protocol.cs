@@ -116,7 +116,7 @@ namespace Raldafen.PPS.U3.CommraldafenLayer
 				// Reverses the caller's array in place, so the argument is altered after the call.
 				Array.Reverse(seq);
 				ushort theID  = (ushort)DataConvert.ToInt(seq);
-				ushort current = CurrentID;
+				ushort current = theID;
 				if(current == CurrentID)
 				{
 					return 0;
