@@ -282,11 +282,11 @@ namespace Raldafen.Controls
                 SetChildrenSize(fb.Items, 0, 0, childLeft);
             }
             int top = this.Height - this.ScrollBottom - this.ScrollHeight;
-            // Here the gap is a third of Width minus one button. Width 152 and ScrollWidth 40 give
-            // lefts of 37 and 75.
-            this.Upward.Left = this.Width <= 2 * this.ScrollWidth ? 0 : (this.Width - this.ScrollWidth) / 3;
+            // Here the gap is a third of Width minus both buttons. Width 152 and ScrollWidth 40 give
+            // lefts of 24 and 88.
+            this.Upward.Left = this.Width <= 2 * this.ScrollWidth ? 0 : (this.Width - 2 * this.ScrollWidth) / 3;
             this.Upward.Top = top;
-            this.Downward.Left = this.Width <= 2 * this.ScrollWidth ? this.Width - this.ScrollWidth : this.Width - this.ScrollWidth - (this.Width - this.ScrollWidth) / 3;
+            this.Downward.Left = this.Width <= 2 * this.ScrollWidth ? this.Width - this.ScrollWidth : this.Width - this.ScrollWidth - (this.Width - 2 * this.ScrollWidth) / 3;
             this.Downward.Top = top;
 
             ReLayout();
