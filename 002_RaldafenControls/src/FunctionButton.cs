@@ -188,7 +188,7 @@ namespace Raldafen.Controls
 					StringFormat tmpFormat = new StringFormat();
 					if (languageFeature != null && languageFeature.LayoutMode == LayoutMode.RightToLeft)
 					{
-						tmpRectangle = new Rectangle(this.TextRightGap, k, this.Width - this.TextLeft - this.TextRightGap, this.Height);
+						tmpRectangle = new Rectangle(this.Width - 2 - 48, k, 48, 48);
 						tmpFormat.Alignment = StringAlignment.Far;
 					}
 					else
