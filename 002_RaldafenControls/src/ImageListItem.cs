@@ -407,7 +407,7 @@ namespace Raldafen.Controls
                 // there is no image.
                 int textx = x + 10;
                 // The text rectangle has zero height, so texty is the line the caption is centred
-                // on. Without an image it stays 0.
+                // on. Without an image it is the middle of the tile.
                 int texty = 0;
 
                 if (this.ItemImage != null)
@@ -425,6 +425,10 @@ namespace Raldafen.Controls
                             texty = this.Height - this.ItemImage.Height / 2;
                             break;
                     }
+                }
+                else
+                {
+                    texty = this.Height / 2;
                 }
 
                 int width = this.Width - textx;
