@@ -103,7 +103,7 @@ namespace Raldafen.Controls
             if (!PreLocation.Equals(Point.Empty) && this.Parent != null)
             {
                 // Mirrors across the parent. Parent width 400, X 20 and Width 100 give X 280.
-                this.Location = new System.Drawing.Point(this.Parent.Size.Width - PreLocation.X - this.Width, PreLocation.Y);
+                this.Location = new System.Drawing.Point(this.Parent.ClientSize.Width - PreLocation.X - this.Width, PreLocation.Y);
                 this.RightToLeft = RightToLeft.Yes;
             }
         }
