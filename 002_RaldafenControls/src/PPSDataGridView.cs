@@ -356,7 +356,7 @@ namespace Raldafen.Controls
 				// Mirrors the recorded x within the parent. Example: parent width 800, X 20, Width
 				// 300 gives 480. FlowLayoutPanel parents are skipped because they position their
 				// own children.
-				Location = new Point(Parent.Size.Width - PreLocation.X - Width, PreLocation.Y);
+				Location = new Point(Parent.ClientSize.Width - PreLocation.X - Width, PreLocation.Y);
 				RightToLeft = RightToLeft.Yes;
 			}
 		}
@@ -808,6 +808,7 @@ namespace Raldafen.Controls
 							m_Mutuiling = false;
 						}
 					}
+					m_Mutuiling = false;
 					isTwoInit = false;
 					this.CommitEdit(DataGridViewDataErrorContexts.Commit);
 				}
@@ -1989,7 +1990,7 @@ namespace Raldafen.Controls
 		public void ErrortextForHeaderCell(int ColumnIndex, string Error)
 		{
 			Columns[ColumnIndex].HeaderCell.ErrorText = Error;
-			Color col = Columns[ColumnIndex].HeaderCell.Style.BackColor;
+			Color col = m_HeaderErrorMap.ContainsKey(ColumnIndex) ? m_HeaderErrorMap[ColumnIndex] : Columns[ColumnIndex].HeaderCell.Style.BackColor;
 			Columns[ColumnIndex].HeaderCell.Style.BackColor = m_ErrorColor;
 			if (m_HeaderErrorMap.ContainsKey(ColumnIndex) && m_HeaderErrorMap2.ContainsKey(ColumnIndex))
 			{
@@ -2016,7 +2017,7 @@ namespace Raldafen.Controls
 		{
 			return (from DataGridViewRow r in Rows
 					where r.Cells[ColumnIndex].Value.ToString().Equals(Value)
-					select r).FirstOrDefault().Index;
+					select r.Index).DefaultIfEmpty(-1).First();
 		}
 
 		/// <summary>
