@@ -12,6 +12,7 @@ namespace Raldafen.Controls
 	{
 		private Point preLocation = Point.Empty;
 		private bool setLocation = true;
+		private Image flippedImage = null;
 
 		public bool SetLocation
 		{
@@ -67,13 +68,14 @@ namespace Raldafen.Controls
 		{
 			if (!PreLocation.Equals(Point.Empty) && this.Parent != null && this.Parent.GetType() != typeof(FlowLayoutPanel))
 			{
-				Location = new Point(this.Parent.Size.Width - PreLocation.X - this.Width, PreLocation.Y);
+				Location = new Point(this.Parent.ClientSize.Width - PreLocation.X - this.Width, PreLocation.Y);
 				this.RightToLeft = RightToLeft.Yes;
-                // RotateFlip changes the Image object itself, so each call flips it again; two
-                // calls restore the original orientation.
-                if (null != this.Image)
+                // RotateFlip changes the Image object itself, so the image flipped last is kept
+                // and not flipped again by a later layout.
+                if (null != this.Image && !object.ReferenceEquals(this.Image, flippedImage))
                 {
                     this.Image.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                    flippedImage = this.Image;
                 }
 			}
 		}
