@@ -74,7 +74,8 @@ namespace Raldafen.Controls
         private void TimeoutProcess(object obj)
         {
             TimeoutClose();
-            Stop();
+            if (InvokeRequired) Invoke(new MethodInvoker(Stop));
+            else Stop();
             WebStatus = WebStatus.Timeout;
         }
 
