@@ -557,6 +557,8 @@ namespace Raldafen.Controls
 
             int width = rec.Width - Radius - BorderSize * 2;
             int height = rec.Height / 2;
+            if (width <= 0 || height <= 0)
+                return;
             Rectangle rect1 = new Rectangle(rec.X + (rec.Width - width) / 2, rec.Y - height, width, height * 2);
             // The brush rectangle begins 1 px below rec's top and spans the visible half of the
             // pie. Alpha 255 and 0 override any alpha in BrightColor.
