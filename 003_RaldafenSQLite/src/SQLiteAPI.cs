@@ -66,7 +66,7 @@ namespace Raldafen.SQLite
         public static extern void SQLiteClose(IntPtr sqlite);
 
         [DllImport("SQLiteDll.dll", EntryPoint = "sqlite_get_table", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int SQLiteGetTable(IntPtr sqlite, string sql, IntPtr table, ref int row, ref int column, out string[] error);
+        public static extern int SQLiteGetTable(IntPtr sqlite, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raldafen.SQLite.UTF8Marshaler")]string sql, IntPtr table, ref int row, ref int column, out string[] error);
 
         [DllImport("SQLiteDll.dll", EntryPoint = "sqlite_free_table", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SQLiteFreeTable(IntPtr table);
@@ -85,7 +85,7 @@ namespace Raldafen.SQLite
         public static extern void SQLiteClose(IntPtr sqlite);
 
         [DllImport("SQLiteDll64.dll", EntryPoint = "sqlite_get_table", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int SQLiteGetTable(IntPtr sqlite, string sql, IntPtr table, ref int row, ref int column, out string[] error);
+        public static extern int SQLiteGetTable(IntPtr sqlite, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raldafen.SQLite.UTF8Marshaler")]string sql, IntPtr table, ref int row, ref int column, out string[] error);
 
         [DllImport("SQLiteDll64.dll", EntryPoint = "sqlite_free_table", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SQLiteFreeTable(IntPtr table);
