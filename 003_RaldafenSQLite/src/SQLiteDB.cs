@@ -145,7 +145,8 @@ namespace Raldafen.SQLite
         public DataTable GetTableByName(string tbName)
         {
             DataTable dt = GetTableBySQL("SELECT * FROM \"" + (tbName ?? "").Replace("\"", "\"\"") + "\"");
-            dt.TableName = tbName;
+            if (dt != null)
+                dt.TableName = tbName;
             return dt;
         }
         #endregion
