@@ -486,8 +486,12 @@ namespace Raldafen.SQLite
             for (int i = 0; i < cols.Count; i++)
             {
                 // The WHERE clause matches every original column value as text, so it deletes
-                // every stored row with the same values, not only this one.
-                values += string.Format("{0}='{1}' and ", cols[i].ColumnName, row[i, DataRowVersion.Original].ToString().Replace("'", "''"));
+                // every stored row with the same values, not only this one. A DBNull matches NULL
+                // or an empty text, which both read back as DBNull.
+                if (Convert.IsDBNull(row[i, DataRowVersion.Original]))
+                    values += string.Format("({0}='' or {0} is null) and ", cols[i].ColumnName);
+                else
+                    values += string.Format("{0}='{1}' and ", cols[i].ColumnName, row[i, DataRowVersion.Original].ToString().Replace("'", "''"));
             }
             if (values != string.Empty)
             {
@@ -507,7 +511,10 @@ namespace Raldafen.SQLite
             for (int i = 0; i < cols.Count; i++)
             {
                 set += string.Format("{0}='{1}',", cols[i].ColumnName, row[i, DataRowVersion.Current].ToString().Replace("'", "''"));
-                where += string.Format("{0}='{1}' and ", cols[i].ColumnName, row[i, DataRowVersion.Original].ToString().Replace("'", "''"));
+                if (Convert.IsDBNull(row[i, DataRowVersion.Original]))
+                    where += string.Format("({0}='' or {0} is null) and ", cols[i].ColumnName);
+                else
+                    where += string.Format("{0}='{1}' and ", cols[i].ColumnName, row[i, DataRowVersion.Original].ToString().Replace("'", "''"));
                 if (!hasDiff && row[i, DataRowVersion.Current].ToString() != row[i, DataRowVersion.Original].ToString())
                 {
                     hasDiff = true;
@@ -591,8 +598,10 @@ namespace Raldafen.SQLite
                         tabList.Add(m_tabMap[tabName].Copy());
                     else
                     {
-                        m_tabMap.Add(tabName, getTabelByTableNameUnSafe(tabName));
-                        tabList.Add(m_tabMap[tabName].Copy());
+                        DataTable tab = getTabelByTableNameUnSafe(tabName);
+                        if (tab.TableName == tabName)
+                            m_tabMap.Add(tabName, tab);
+                        tabList.Add(tab.Copy());
                     }
                 }
 

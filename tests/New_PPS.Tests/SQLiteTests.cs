@@ -84,6 +84,32 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void SaveDataTableUpdatesAndDeletesRowsWithAnEmptyColumn()
+        {
+            using (SQLiteDataBase db = new SQLiteDataBase(m_dbPath))
+            {
+                // Rows inserted without a column hold NULL there; the program's own inserts hold ''.
+                db.ExeNonQuery("create table tabNote(ID integer, Note varchar(16));"
+                    + "insert into tabNote(ID) values(1);insert into tabNote values(2,'');insert into tabNote(ID) values(3);");
+            }
+            using (SQLiteDataBase db = new SQLiteDataBase(m_dbPath))
+            {
+                DataTable tab = db.GetTableByName("tabNote");
+                tab.Rows[0]["Note"] = "first";
+                tab.Rows[1]["Note"] = "second";
+                tab.Rows[2].Delete();
+                db.SaveDataTable(tab);
+            }
+            using (SQLiteDataBase db = new SQLiteDataBase(m_dbPath))
+            {
+                DataTable tab = db.ExcDataTable("select ID, Note from tabNote order by ID", "tabNote");
+                Assert.Equal(2, tab.Rows.Count);
+                Assert.Equal("first", tab.Rows[0]["Note"]);
+                Assert.Equal("second", tab.Rows[1]["Note"]);
+            }
+        }
+
+        [Fact]
         public void BadSqlRaisesSQLiteException()
         {
             using (SQLiteDataBase db = new SQLiteDataBase(m_dbPath))
