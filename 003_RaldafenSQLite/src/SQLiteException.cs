@@ -12,10 +12,10 @@ namespace Raldafen.SQLite
         public SQLiteException() { }
 
         public SQLiteException(string message)
-            : base(message) { }
+            : base(message) { errorMsg = new string[] { message }; }
 
         public SQLiteException(string message, Exception innerException)
-            : base(message, innerException) { }
+            : base(message, innerException) { errorMsg = new string[] { message }; }
 
         public SQLiteException(string message, int code, string command)
             : base(message)
