@@ -497,9 +497,9 @@ namespace Raldafen.SQLite
                 }
                 else
                 {
-                    DataTable pVerTab = pdb.GetTableByName("tabVersion");
-                    DataTable bVerTab = bdb.GetTableByName("tabVersion");
-                    if ((pVerTab == null || pVerTab.Rows.Count == 0) || (pVerTab.Rows[0]["version"].ToString() != bVerTab.Rows[0]["version"].ToString()))
+                    DataTable pVerTab = pdb.TableExist("tabVersion") ? pdb.GetTableByName("tabVersion") : null;
+                    DataTable bVerTab = bdb.TableExist("tabVersion") ? bdb.GetTableByName("tabVersion") : null;
+                    if (bVerTab != null && bVerTab.Rows.Count > 0 && ((pVerTab == null || pVerTab.Rows.Count == 0) || (pVerTab.Rows[0]["version"].ToString() != bVerTab.Rows[0]["version"].ToString())))
                     {
                         sqlList.Add(deleteTableEx("tabVersion"));
                         sqlList.AddRange(insertData(bVerTab.TableName, bVerTab));

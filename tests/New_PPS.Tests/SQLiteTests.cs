@@ -110,6 +110,28 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void SynchronizeDBWithoutVersionTableAddsTheBaseColumn()
+        {
+            // As a trunking system file is brought to its base: neither has a version table.
+            string basePath = Path.Combine(m_dir, "base.db");
+            File.WriteAllBytes(basePath, new byte[0]);
+            using (SQLiteDataBase db = new SQLiteDataBase(basePath))
+            {
+                db.ExeNonQuery("create table tabMember(ID integer primary key,\nName varchar(32) default '' NOT NULL,\nRadioNo varchar(8) default '' NOT NULL,\nNote varchar(16) default '' NOT NULL);\n"
+                    + "create table tabEmpty(ID integer primary key,\nAlias varchar(16) default '' NOT NULL);");
+            }
+
+            Assert.Equal(1, SQLiteSynchronise.synchronizeDB(m_dbPath, basePath));
+
+            using (SQLiteDataBase db = new SQLiteDataBase(m_dbPath))
+            {
+                DataTable tab = db.ExcDataTable("select Name, Note from tabMember order by ID", "tabMember");
+                Assert.Equal(2, tab.Rows.Count);
+                Assert.Equal("Bravo", tab.Rows[1]["Name"]);
+            }
+        }
+
+        [Fact]
         public void BadSqlRaisesSQLiteException()
         {
             using (SQLiteDataBase db = new SQLiteDataBase(m_dbPath))
