@@ -73,7 +73,7 @@ namespace Raldafen.SQLite
 
             while (txt_columns.Length > 0)
             {
-                int index = txt_columns.IndexOf(",");
+                int index = IndexOfTopLevelComma(txt_columns);
 
                 string line = "";
 
@@ -115,6 +115,7 @@ namespace Raldafen.SQLite
                 {
                     if (line.IndexOf("(", n_u + "primary key".Length) >= 0)
                     {
+                        ParsePrimartKey(st, line);
                         break;
                     }
                 }
@@ -138,6 +139,22 @@ namespace Raldafen.SQLite
 
                 st.FieldList.Add(sf);
             }
+        }
+
+        private static int IndexOfTopLevelComma(string txt)
+        {
+            int depth = 0;
+            for (int i = 0; i < txt.Length; ++i)
+            {
+                char c = txt[i];
+                if (c == '(')
+                    depth++;
+                else if (c == ')')
+                    depth--;
+                else if (c == ',' && depth <= 0)
+                    return i;
+            }
+            return -1;
         }
 
         private static string ReplaceComma(string txt_columns, string sign)
@@ -225,9 +242,8 @@ namespace Raldafen.SQLite
                 t = t.Replace("\n", "");
             }
             t = SqlParserTools.TrimStartAndEnd(t);
-            // The commas are removed after the line is split on spaces, so "default(\"-1\")" stays
-            // as one token.
-            t = t.Replace(",", "");
+            // Only the trailing comma is removed, so a comma inside brackets stays in its token.
+            t = SqlParserTools.TrimStartAndEnd(t.TrimEnd(','));
             string[] ss = SqlParserTools.Split(t, " ");
 
             sf.FieldName = ss[0].Trim().Trim(new char[] { '[', ']' });
