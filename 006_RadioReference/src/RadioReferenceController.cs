@@ -321,9 +321,9 @@ namespace RadioReference
                                 stateInfo.trsList[i].sid = Convert.ToInt32(dr2["sid"]);
                                 stateInfo.trsList[i].sName = dr2["sName"].ToString();
                                 stateInfo.trsList[i].sType = Convert.ToInt32(dr2["sType"]);
-                                stateInfo.trsList[i].sVoice = Convert.ToInt32(dr2["sType"]);
-                                stateInfo.trsList[i].sFlavor = Convert.ToInt32(dr2["sType"]);
-                                stateInfo.trsList[i].sCity = dr2["sType"].ToString();
+                                stateInfo.trsList[i].sVoice = Convert.ToInt32(dr2["sVoice"]);
+                                stateInfo.trsList[i].sFlavor = Convert.ToInt32(dr2["sFlavor"]);
+                                stateInfo.trsList[i].sCity = dr2["sCity"].ToString();
                                 DateTime tempTime = new DateTime();
                                 DateTime.TryParse(dr2["lastUpdated"].ToString(), out tempTime);
                                 stateInfo.trsList[i].lastUpdated = tempTime;
@@ -452,9 +452,9 @@ namespace RadioReference
                                 countyInfo.trsList[i].sid = Convert.ToInt32(dr2["sid"]);
                                 countyInfo.trsList[i].sName = dr2["sName"].ToString();
                                 countyInfo.trsList[i].sType = Convert.ToInt32(dr2["sType"]);
-                                countyInfo.trsList[i].sVoice = Convert.ToInt32(dr2["sType"]);
-                                countyInfo.trsList[i].sFlavor = Convert.ToInt32(dr2["sType"]);
-                                countyInfo.trsList[i].sCity = dr2["sType"].ToString();
+                                countyInfo.trsList[i].sVoice = Convert.ToInt32(dr2["sVoice"]);
+                                countyInfo.trsList[i].sFlavor = Convert.ToInt32(dr2["sFlavor"]);
+                                countyInfo.trsList[i].sCity = dr2["sCity"].ToString();
                                 tempTime = new DateTime();
                                 DateTime.TryParse(dr2["lastUpdated"].ToString(), out tempTime);
                                 countyInfo.trsList[i].lastUpdated = tempTime;
@@ -1577,12 +1577,12 @@ namespace RadioReference
             ss[0] = "sName,sType,sFlavor,sVoice,sCity,sCounty,sState,sCountry,lat,lon,range,lastUpdated,b0,b1,b2,b3,b4,b5,b6,b7,sysids,sysid,ct,wacn,bandplan,@base,spacing,offset";
 
             string scountys = "";
-            foreach (ctid ctid in Trs.sCounty)
+            foreach (ctid ctid in Trs.sCounty ?? new ctid[0])
                 scountys += ctid.ctid1.ToString() + ";";
             scountys = scountys.TrimEnd(';');
 
             string sstates = "";
-            foreach (stid stid in Trs.sState)
+            foreach (stid stid in Trs.sState ?? new stid[0])
                 sstates += stid.stid1.ToString() + ";";
             sstates = sstates.TrimEnd(';');
 
@@ -1628,7 +1628,7 @@ namespace RadioReference
                     trs.sVoice = Convert.ToInt32(dr["sVoice"]);
                     trs.sCity = dr["sCity"].ToString();
                     var scountys = dr["sCounty"].ToString();
-                    string[] st = scountys.Split(new char[]{';'});
+                    string[] st = scountys.Split(new char[]{';'}, StringSplitOptions.RemoveEmptyEntries);
                     List<ctid> ctidl = new List<ctid>();
                     foreach (string s in st)
                     {
@@ -1642,7 +1642,7 @@ namespace RadioReference
                         trs.sCounty = null;
 
                     var sstates = dr["sState"].ToString();
-                    string[] st3 = sstates.Split(new char[] { ';' });
+                    string[] st3 = sstates.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                     List<stid> stidl = new List<stid>();
                     foreach (string s in st3)
                     {
