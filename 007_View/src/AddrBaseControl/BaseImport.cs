@@ -290,7 +290,12 @@ namespace View.AddrBaseControl
                         m_RedTab.Columns.Add(dgCol.DataPropertyName);
                     }
                     else
+                    {
+                        int reIndex = m_RedTab.Columns.IndexOf(dgCol.DataPropertyName);
+                        if (reIndex >= 0 && reIndex != m_RedTab.Columns.IndexOf(dgCol.HeaderText))
+                            m_RedTab.Columns.Remove(dgCol.DataPropertyName);
                         m_RedTab.Columns[dgCol.HeaderText].ColumnName = dgCol.DataPropertyName;
+                    }
                 }
             }
         }
