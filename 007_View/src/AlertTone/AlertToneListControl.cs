@@ -349,7 +349,7 @@ namespace View.AlertTone
             else
                 PPSMessageBox.Error(PpsLanguage.Properties.LKeyU4.P_21_SaveFailed);
 
-            return true;
+            return succeed;
         }
 
         #endregion
@@ -650,6 +650,10 @@ namespace View.AlertTone
                 FileInfo[] files = folder.GetFiles();
                 foreach (FileInfo file in files)
                 {
+                    if (m_tabCustomAlertTone.Rows.Count >= MaxCount)
+                    {
+                        break;
+                    }
                     // Only .mp3 and .wav files are taken, compared without case. Each is converted
                     // to WAV in a temp file, then copied under a new ID.
                     if (file.Extension.ToLower().Equals(".mp3") || file.Extension.ToLower().Equals(".wav"))
