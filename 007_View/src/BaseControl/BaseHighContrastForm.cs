@@ -62,6 +62,10 @@ namespace View.BaseControl
         #region Designer 生成的代码
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SystemEvents.UserPreferenceChanged -= new UserPreferenceChangedEventHandler(UserPreferenceChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
