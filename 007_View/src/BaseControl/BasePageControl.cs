@@ -1016,6 +1016,11 @@ namespace View.BaseControl
                             }
                         }
                     }
+
+                    if (!needAdd && c.Controls.OfType<BasePageControl>().Any())
+                    {
+                        subTitleNo++;
+                    }
                 }
             }
         }
