@@ -282,7 +282,7 @@ namespace View.BaseControl
             set
             {
                 this.panelHead3.Size = value;
-                if (this.lblSetting.AutoSize)
+                if (!this.lblSetting.AutoSize)
                 {
                     int a = this.panelHead3.BorderStyle == BorderStyle.FixedSingle ? 1 : 0;
                     this.lblSetting.Size = new System.Drawing.Size(value.Width - 2 * a, value.Height - 2 * a);
