@@ -276,6 +276,20 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void M5Clone_ClonesAOneFrequencyFileWhoseSwitchMonitorsF2()
+        {
+            byte[] image = M5Image();
+            // No F2: a one-frequency file, its switch B still on "monitor F2".
+            Put(image, M5Address(intM5Name.F2_N), Le(0, 4));
+            Clone("M5 Clone to Gx Pager", M5File(image));
+
+            string db = Assert.Single(NewProfiles()).DBFileAbsolutePath;
+            Assert.Equal(new[] { "F1 Narrow", "F1 Wide" }, Column(db, "select Name from tabConvFreqList order by Name"));
+            Assert.Equal(new[] { "1 1 SW-A", "2 33 SW-B" },
+                Column(db, "select KnobIndex || ' ' || CurrentMode || ' ' || ifnull(ChannelName, '') from tabReceivingMode_NewG4 r join tabZone_New z on z.ID = r.ZoneID where z.Name = 'M6 Zone' and KnobIndex <= 2 order by KnobIndex"));
+        }
+
+        [Fact]
         public void Clone_RefusesAShortFileAndAFileOfTheWrongKind()
         {
             byte[] m5 = M5Image();

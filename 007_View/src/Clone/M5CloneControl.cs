@@ -1245,6 +1245,7 @@ namespace View.Clone
                         return Convert.ToString(tabConvFreqList.Rows[2]["FreqID"]);
                     }
 
+                    if (tabConvFreqList.Rows.Count < 4) return "";
                     return Convert.ToString(tabConvFreqList.Rows[3]["FreqID"]);
             }
             return "";
