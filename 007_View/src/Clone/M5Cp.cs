@@ -286,8 +286,8 @@ namespace View.Clone
                 {
                     M5ReadOk = false;
                     Raldafen.PPSLog.Log.exceptionToLog(ex);
-                    // On failure, a zeroed 513-byte buffer is returned instead of null.
-                    buffer = new byte[513];
+                    // On failure, null is returned.
+                    buffer = null;
                     sa.Close();
                 }
             }
@@ -296,7 +296,7 @@ namespace View.Clone
                 M5ReadOk = false;
                 Raldafen.PPSLog.Log.exceptionToLog(ex);
 
-                buffer = new byte[513];
+                buffer = null;
             }
 
             return buffer;
@@ -313,8 +313,8 @@ namespace View.Clone
             try
             {
                 bBuffer = ReadPager(sPort);
-                // ReadPager never returns null in the shown code, so this branch always runs, even
-                // with the zeroed fallback buffer.
+                // ReadPager returns null when the read fails, so this branch runs only with data
+                // that arrived from the pager.
                 if (bBuffer != null)
                 {
                     M5_Codeplug = getCp(bBuffer);
@@ -355,7 +355,7 @@ namespace View.Clone
             {
                 M5ReadOk = false;
                 Raldafen.PPSLog.Log.exceptionToLog(ex);
-                buffer = new byte[513];
+                buffer = null;
                 sa.Close();
             }
             return buffer;
