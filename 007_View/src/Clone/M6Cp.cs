@@ -83,8 +83,8 @@ namespace View.Clone
         }
 
         /// <summary>
-        /// ReadFile catches its own errors and never returns null here, so a failed read still goes
-        /// through getValue, on a zeroed buffer.
+        /// ReadFile catches its own errors and never returns null here, so a failed read is detected
+        /// through M6ReadOk and its zeroed buffer is not parsed.
         /// </summary>
         public static string[] M6ReadFile(string fileName)
         {
@@ -94,7 +94,7 @@ namespace View.Clone
             try
             {
                 M6_Codeplug = ReadFile(fileName);
-                if (M6_Codeplug != null)
+                if (M6_Codeplug != null && M6ReadOk)
                 {
                     sCodeplugVar = M6CpToVar.getValue(M6_Codeplug);
                     M6ReadOk = true;
