@@ -126,7 +126,18 @@ namespace View.DefaultProfileUpdate
             // cannot start another worker while one is running.
             if (!btnUpgrade.Enabled) return;
             btnUpgrade.Enabled = false;
-            System.Threading.Thread bt = new System.Threading.Thread(upgradeProfile);
+            System.Threading.Thread bt = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    upgradeProfile();
+                }
+                catch (Exception ex)
+                {
+                    updatebtn(false);
+                    MessageBox.Show(ex.Message);
+                }
+            });
             // A background thread keeps the UI responsive during the batch and will not keep the
             // process alive on exit.
             bt.IsBackground = true;
@@ -159,15 +170,24 @@ namespace View.DefaultProfileUpdate
             return repo.GetModel();  
         }
 
+        private void setStatus(DataRow row, string status)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke((MethodInvoker)delegate() { row["status"] = status; });
+                return;
+            }
+            row["status"] = status;
+        }
+
         private void upgradeProfile()
         {
             DataTable dt = tableCreateU3dbControl1.dgvDataSource;
             
             foreach (DataRow row in dt.Rows)
             {
-                // The table is bound to the grid, yet this worker thread writes row statuses
-                // directly.
-                row["status"] = upgradeWait;
+                // The table is bound to the grid, so row statuses are written on the UI thread.
+                setStatus(row, upgradeWait);
             }
 
             ProfileManagerBiz biz = new ProfileManagerBiz();
@@ -188,6 +208,8 @@ namespace View.DefaultProfileUpdate
             bool ret = true;
             foreach (DataRow row in dt.Rows)
             {
+                try
+                {
                 string filePath = string.Format("{0}\\{1}", m_foldPath, row["profileDetail"]);
                 string path = string.Format("{0}\\{1}", foldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString()));
                 string dbPath = findDb(path);
@@ -204,7 +226,7 @@ namespace View.DefaultProfileUpdate
                     // never matches, so every profile is re-extracted.
                     if (m_curVersion == newVer)
                     {
-                        { row["status"] = upgradeSuccess; }
+                        setStatus(row, upgradeSuccess);
                         continue;
                     }
                     // Only a profile whose database is older than the newest supported version is
@@ -215,7 +237,7 @@ namespace View.DefaultProfileUpdate
                 ret = biz.CreateDBFile(filePath, path);
                 if (!ret)
                 {
-                    { row["status"] = "檔案解析失敗"; }
+                    setStatus(row, "檔案解析失敗");
                     continue;
                 }
                 //check debPath
@@ -223,7 +245,7 @@ namespace View.DefaultProfileUpdate
 
                 if (string.IsNullOrEmpty(dbPath))
                 {
-                    { row["status"] = "解壓後找不到Profile db"; }
+                    setStatus(row, "解壓後找不到Profile db");
                     ret = false;
                     continue;
                 }
@@ -240,7 +262,8 @@ namespace View.DefaultProfileUpdate
                 // through.
                 if (checker.Check(dbPath, PathsManagement.GetU4ppsDbPathFullName(), 0, ref msg) < 0)
                 {
-                    { row["status"] = String.Format("Profile db 升級失敗:{0}", msg); }
+                    setStatus(row, String.Format("Profile db 升級失敗:{0}", msg));
+                    ret = false;
                     Directory.Delete(string.Format("{0}\\{1}", m_outputfoldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString())), true);
                     continue;
                 }
@@ -250,12 +273,18 @@ namespace View.DefaultProfileUpdate
                 ret = biz.CreateUnippsFiles(dbPath, resultPath);
                 if (!ret)
                 {
-                    { row["status"] = String.Format("生成rpps 失敗"); }
+                    setStatus(row, String.Format("生成rpps 失敗"));
                     Directory.Delete(string.Format("{0}\\{1}", m_outputfoldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString())), true);
                     continue;
                 }
 
-                { row["status"] = upgradeSuccess; }
+                setStatus(row, upgradeSuccess);
+                }
+                catch (Exception ex)
+                {
+                    setStatus(row, ex.Message);
+                    ret = false;
+                }
             }
             // Runs once after all rows, on the worker thread, which is why updatebtn marshals to
             // the UI thread.
