@@ -112,7 +112,19 @@ namespace View.DefaultProfileUpdate
 
             btnUpgrade.Enabled = false;
 
-            Thread genDbThread = new Thread(new ParameterizedThreadStart(generateDB));
+            Thread genDbThread = new Thread(new ParameterizedThreadStart(o =>
+            {
+                try
+                {
+                    generateDB(o);
+                }
+                catch (Exception ex)
+                {
+                    updateDgv();
+                    updatebtn(true);
+                    MessageBox.Show(ex.Message);
+                }
+            }));
             genDbThread.IsBackground = true;
             // The version is read here on the UI thread and passed in, because the worker thread
             // must not read the combo box.
@@ -148,9 +160,8 @@ namespace View.DefaultProfileUpdate
             var dt = this.tableCreateU3dbControl1.dgvDataSource;
             foreach (DataRow row in dt.Rows)
             {
-                // These writes run on the worker thread against the bound table, before any
-                // marshalling to the UI thread.
-                row["status"] = generateWait;
+                // Each write is marshalled to the UI thread, which owns the bound table.
+                setStatus(row, generateWait);
             }
 
             string u3dbVer = u3dbVersion as string;
@@ -158,8 +169,9 @@ namespace View.DefaultProfileUpdate
             var u3dbBasicDbFullName = PathsManagement.GetU3DB_BaseDbPathFullName(u3dbVer);
             if (File.Exists(u3dbBasicDbFullName) == false)
             {
-                // Returning here, or at the missing org folder check below, skips updatebtn, so
-                // the button stays disabled and the rows stay at the waiting text.
+                // Returning here, or at the missing org folder check below, re-enables the button
+                // and leaves the rows at the waiting text.
+                updatebtn(true);
                 return;
             }
 
@@ -180,6 +192,7 @@ namespace View.DefaultProfileUpdate
             //检查是否能找到原始profile文件
             if (Directory.Exists(foldPath_org) == false)
             {
+                updatebtn(true);
                 return;
             }
 
@@ -200,7 +213,7 @@ namespace View.DefaultProfileUpdate
                 var old = findDb(ProFolderName);
                 if (string.IsNullOrEmpty(old))
                 {
-                    dr["status"] = "找不到Profile db";
+                    setStatus(dr, "找不到Profile db");
                     continue;
                 }
 
@@ -221,7 +234,7 @@ namespace View.DefaultProfileUpdate
                 // its output folder; the same holds after either convert step fails.
                 if (!n3Converter.CheckProfile(ref msg))
                 {
-                    dr["status"] = "Profile db 有問題：" + msg;
+                    setStatus(dr, "Profile db 有問題：" + msg);
                     continue;
                 }
 
@@ -232,18 +245,18 @@ namespace View.DefaultProfileUpdate
 
                 if (!n3Converter.convertPublic(u3dbProName))
                 {
-                    dr["status"] = "Profile db convert Public fail";
+                    setStatus(dr, "Profile db convert Public fail");
                     continue;
                 }
 
                 if (!n3Converter.convertPrivate(u3dbProName, string.Empty))
                 {
-                    dr["status"] = "Profile db convert Private fail";
+                    setStatus(dr, "Profile db convert Private fail");
                     continue;
                 }
 
 
-                dr["status"] = generateSuccess;
+                setStatus(dr, generateSuccess);
                 // Refreshes colors after each success; failures are recolored by the next success
                 // or by the final call after the loop.
                 updateDgv();
@@ -300,6 +313,16 @@ namespace View.DefaultProfileUpdate
                 BeginInvoke(invoker);
             }
             else this.btnUpgrade.Enabled = true;
+        }
+
+        private void setStatus(DataRow row, string status)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(() => setStatus(row, status)));
+                return;
+            }
+            row["status"] = status;
         }
 
         private System.ComponentModel.IContainer components = null;
