@@ -117,7 +117,10 @@ namespace View.EditProfileUI
 
         private void EditProfileForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            m_EditProfileControl.EnableExist(null);
+            if (m_EditProfileControl != null)
+            {
+                m_EditProfileControl.EnableExist(null);
+            }
         }
 
         public void SetHighContrast()
