@@ -37,11 +37,11 @@ namespace View.EditProfileUI
             m_DB.Columns.Add("ProfileName");
             m_DB.Columns.Add("ModelNumber");
             foreach (string DbPath in ProfileDbPathList) {
-                if(string.IsNullOrEmpty(DbPath))return;
+                if(string.IsNullOrEmpty(DbPath))continue;
                 ProfileInfo Info = InitSet.Instance.AllProfileInfos.Find(t => t.DBFileAbsolutePath == DbPath);
-                if (Info == null) return;
+                if (Info == null) continue;
                 ModelNumberInfo mInfo = InitSet.FindModelInfoInAllModel(Info.Model);
-                if (mInfo == null) return;
+                if (mInfo == null) continue;
                 DataRow row = m_DB.NewRow();
                 m_DB.Rows.Add(row);
                 row["Flag"] = PPSDataGridView.Bitmap_Empty;
@@ -52,7 +52,7 @@ namespace View.EditProfileUI
                 // The display name is OrgName from the first row of tabOrganization_New in that
                 // profile database.
                 DataTable tab = db.GetTableByName("tabOrganization_New");
-                if (tab == null || tab.Rows.Count == 0) return;
+                if (tab == null || tab.Rows.Count == 0) continue;
                 DataRow row1 = tab.Rows[0];
                 row["ProfileName"] = row1["OrgName"].ToString();
             }
