@@ -249,6 +249,21 @@ namespace New_PPS.Tests
                 stored.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["RxFreq"]).OrderBy(n => n));
         }
 
+        [Fact]
+        public void Frequencies_EditedRxFrequency_IsStoredAsTxFrequencyToo()
+        {
+            string path = NewProfile();
+            EditProfileForm form;
+            FreqSettingControl page = OpenFrequencies(path, out form);
+            Click(Find<Button>(page, "button_add"));
+            Assert.Null(Type(page.dgv, 0, "Column_RxFreq", "151.25"));
+            Drive(
+                () => { Post(Tool(form, "toolBarImageButton_save")); return true; },
+                () => Answer(LKeyU4.P_16_SaveSuccess, null));
+            DataRow stored = Table(path, "tabConvFreqList").Rows.Cast<DataRow>().Single();
+            Assert.Equal("151250000 151250000", stored["RxFreq"] + " " + stored["TxFreq"]);
+        }
+
         /// <summary>
         /// The Frequency list goes out as CSV through its Export button and a RadioReference.com
         /// CSV comes in through Import: the rows in the model's band are offered, picked and

@@ -379,10 +379,11 @@ namespace View.FrequencySetting
                                 // mapped, the wider upper limit is kept instead of adding a
                                 // duplicate key. This handles the overlapping band starts in the
                                 // summary above. A second-band start that is already present with
-                                // an equal or larger upper limit also falls to Add, which throws.
-                                if (RangeMap.ContainsKey(first) && second > RangeMap[first])
+                                // an equal or smaller upper limit leaves the mapped range as it is.
+                                if (RangeMap.ContainsKey(first))
                                 {
-                                    RangeMap[first] = second;
+                                    if (second > RangeMap[first])
+                                        RangeMap[first] = second;
                                 }
                                 else
                                 {
@@ -510,6 +511,7 @@ namespace View.FrequencySetting
                 // Keeps the integer-Hz RxFreq in step with the MHz value the user edits, for
                 // example 851.0125 × 1000000 = 851012500.
                 m_tabConvFreqList.Rows[e.RowIndex]["RxFreq"] = Convert.ToInt32(Convert.ToDecimal(this.dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)*1000000);
+                m_tabConvFreqList.Rows[e.RowIndex]["TxFreq"] = m_tabConvFreqList.Rows[e.RowIndex]["RxFreq"];
             }
         }
 
