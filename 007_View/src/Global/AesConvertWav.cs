@@ -83,8 +83,8 @@ namespace Global
                             //先读取数据，readcount是读取的字节数
                             readcount = fileReader.Read(buffer, 0, buffer.Length);
                             int mod16 = readcount % 16;
-                            int blockcount = readcount;
-                            if (mod16 > 0)
+                            int blockcount = readcount - mod16;
+                            if (blockcount == 0)
                             {
 
                             }
