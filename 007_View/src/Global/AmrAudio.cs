@@ -71,6 +71,8 @@ namespace Global
                         Int32 outputsize = Encoder_Interface_Encode(handle, (Int32)0, i, o, 0);
                         byte[] bufferout = new byte[outputsize];
                         System.Runtime.InteropServices.Marshal.Copy(o, bufferout, 0, outputsize);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(i);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(o);
                         fileout.Write(bufferout, 0, outputsize);
                         // The final read, short or empty, is still encoded and written before the
                         // loop stops.
@@ -181,6 +183,8 @@ namespace Global
                         byte[] bufferout = new byte[320];
                         // Every frame, whatever its size, decodes to exactly 320 output bytes.
                         System.Runtime.InteropServices.Marshal.Copy(o, bufferout, 0, 320);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(i);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(o);
                         fileout.Write(bufferout, 0, 320);
                     }
                 }
