@@ -73,6 +73,8 @@ namespace Global
                         System.Runtime.InteropServices.Marshal.Copy(buffer, 0, i, buffer.Length);
                         wrtfG729EncodeEx(handle, i, o);
                         System.Runtime.InteropServices.Marshal.Copy(o, buffer2, 0, 10);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(i);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(o);
                         fileout.Write(buffer2, 0, buffer2.Length);
                         // The final read, short or empty, still produces one 10-byte frame before
                         // the loop stops.
@@ -138,6 +140,8 @@ namespace Global
                         System.Runtime.InteropServices.Marshal.Copy(buffer, 0, i, buffer.Length);
                         wrtfG729DecodeEx(handle, i, o);
                         System.Runtime.InteropServices.Marshal.Copy(o, buffer2, 0, 160);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(i);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal(o);
                         fileout.Write(buffer2, 0, buffer2.Length);
                         // A short or empty read is still decoded once, producing a full 160-byte
                         // block, before the loop ends.
