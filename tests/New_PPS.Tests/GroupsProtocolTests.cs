@@ -542,6 +542,51 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void GroupingList_PasteReplaceOfItselfAndAnotherLinksEachGroupOnce()
+        {
+            string path = NewProfile();
+            try
+            {
+                AddProtocols(path, ProtocolType.MDC1200);
+                // Two MDC1200 groups; grouping G1 holds Fire, grouping G2 holds Fire and Police.
+                new SQLiteDataBase(path).ExeNonQuery(new List<string>
+                {
+                    "insert into tabGroup_New (GroupID, GroupName, GroupNo, RecordFlag, Type, Relay, Priority, DutyStatus, AlertMode, AlertToneID, KeyStrapOption, MDCAddr) values ('A', 'Fire', '1', 1, 0, 0, 0, 0, 1, '9999', 2, '57601');",
+                    "insert into tabGroup_New (GroupID, GroupName, GroupNo, RecordFlag, Type, Relay, Priority, DutyStatus, AlertMode, AlertToneID, KeyStrapOption, MDCAddr) values ('B', 'Police', '2', 1, 0, 0, 0, 0, 1, '9999', 2, '57602');",
+                    "insert into tabGroupGrouping values ('G1', 'TGID List 1', " + (int)ProtocolType.MDC1200 + ", '');",
+                    "insert into tabGroupGrouping values ('G2', 'TGID List 2', " + (int)ProtocolType.MDC1200 + ", '');",
+                    "insert into tabGroupingOfGroup values ('G1', 'A');",
+                    "insert into tabGroupingOfGroup values ('G2', 'A');",
+                    "insert into tabGroupingOfGroup values ('G2', 'B');",
+                });
+                GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
+                Form host = Host(page);
+                GroupingList groupings = Find<GroupingList>(page);
+                PPSDataGridView dgv = Find<PPSDataGridView>(groupings);
+                bool saved = false;
+                Drive(() =>
+                {
+                    // Both groupings copied in multi-select, then pasted over G1, replacing.
+                    Tab(page, 1);
+                    Click(Find<Button>(groupings, "button_multi"));
+                    dgv.Rows[0].Selected = true;
+                    dgv.Rows[1].Selected = true;
+                    dgv.CopyMenuItem.PerformClick();
+                    Raise(dgv, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(dgv.Columns["Column_GroupingAlias"].Index, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                    dgv.PasteMenuItem.DropDownItems[2].PerformClick();
+                    return Later(page, () => saved = page.EnableExist(false));
+                }, () => saved);
+                host.Close();
+
+                Assert.Equal(new[] { "A", "B" }, Table(path, "tabGroupingOfGroup").Select("GroupingID = 'G1'", "GroupID").Select(r => r["GroupID"].ToString()));
+            }
+            finally
+            {
+                DeleteProfile(path);
+            }
+        }
+
+        [Fact]
         public void ProtocolPage_AddsEditsAndDeletesEachKindAndSavesThem()
         {
             string path = NewProfile();

@@ -159,8 +159,8 @@ namespace View.GroupSetting
                     string filter = string.Format("GroupingID = '{0}'", curRowGroupingID);
                     DataRow[] grows = this.m_tabGroupingOfGroup.Select(filter);
                     count = grows.Length;
-                    Dictionary<string, string> GroupIDMap = new Dictionary<string, string>();
-                    bool isHave = false;
+                    bool isHave = boardList[0].Rows.Cast<DataRow>().Any(t => t["GroupingID"].ToString() == curRowGroupingID);
+                    Dictionary<string, string> GroupIDMap = isHave ? grows.ToDictionary(t => t["GroupID"].ToString(), t => (string)null) : new Dictionary<string, string>();
                     for (int i = 0; i < boardList[0].Rows.Count; i++)
                     {
                         DataRow pasteRow = boardList[0].Rows[i];
@@ -359,11 +359,9 @@ namespace View.GroupSetting
                                             tgid=groupRow["TwoTone"].ToString();
                                             break;
                                         case ProtocolType.FiveSixTone:
-                                            // This reads "FiveTone", but GetTGIDMap reads
-                                            // "FiveToneAddr" for the same protocol, so the two
-                                            // sides of the five-tone comparison come from
-                                            // different columns.
-                                            tgid =groupRow["FiveTone"].ToString();
+                                            // This reads "FiveToneAddr", the same column that
+                                            // GetTGIDMap reads for this protocol.
+                                            tgid =groupRow["FiveToneAddr"].ToString();
                                             break;
                                         case ProtocolType.MDC1200:
                                             tgid=groupRow["MDCAddr"].ToString();
