@@ -41,12 +41,12 @@ namespace View.MenuBar
         List<FunctionButton> m_FunctionList = new List<FunctionButton>();
         /// <summary>
         /// Replaces the menu and starts at page 0. The list passed in is kept by reference, and the
-        /// detail entry is appended to it when showDetailButton is true. The old list is cleared
-        /// first, so passing the same list again empties it before the buttons are built.
+        /// detail entry is appended to it when showDetailButton is true. The detail entry added by
+        /// an earlier load is taken out of the old list first; the caller's entries are kept.
         /// </summary>
         public void addMemuList(List<FuncMenuItem> MenuList, MenuStyle menuStype, IMenuParentHandler menuParent, bool showDetailButton = false)
         {
-            if (m_MenuList != null)m_MenuList.Clear();
+            if (m_MenuList != null)m_MenuList.Remove(DetailReportAndProgram.Tag as FuncMenuItem);
             m_MenuList = MenuList;
             m_MenuParenct = menuParent;
             creatFunctionBars(MenuList, menuStype, showDetailButton);
@@ -131,6 +131,9 @@ namespace View.MenuBar
         private void creatFunctionBars(List<FuncMenuItem> MenuList, MenuStyle menuStype,bool showDetailButton)
         {
             //开始画按钮
+            foreach (var oldBtn in m_FunctionList)
+                if (oldBtn != DetailReportAndProgram)
+                    oldBtn.Dispose();
             m_FunctionList.Clear();
             int iFIndex = 0;
             FunctionButton funBtn;
@@ -151,7 +154,7 @@ namespace View.MenuBar
                 funBtn.NormalTitleColor = menuStype == MenuStyle.MenuStyle_MainMenu ? Color.Black : Color.White;
                 funBtn.ActiveTitleColor = menuStype == MenuStyle.MenuStyle_MainMenu ? Color.White : Color.White;
                 // Handlers are attached to new buttons every call. DetailReportAndProgram is
-                // reused, so each call that shows it attaches another pair of handlers.
+                // reused, so its handlers are detached before being attached again.
                 funBtn.BeforeButtonStatusChanged += new System.ComponentModel.CancelEventHandler(BeforeButtonStatusChanged);
                 funBtn.ButtonStatusChanged += new EventHandler(ButtonStatusChanged);
                 m_FunctionList.Add(funBtn);
@@ -176,6 +179,8 @@ namespace View.MenuBar
                 DetailReportAndProgram.NormalTitleColor = menuStype == MenuStyle.MenuStyle_MainMenu ? Color.Black : Color.White;
                 DetailReportAndProgram.ActiveTitleColor = menuStype == MenuStyle.MenuStyle_MainMenu ? Color.White : Color.White;
                 DetailReportAndProgram.Tag = detailITem;
+                DetailReportAndProgram.BeforeButtonStatusChanged -= new System.ComponentModel.CancelEventHandler(BeforeButtonStatusChanged);
+                DetailReportAndProgram.ButtonStatusChanged -= new EventHandler(ButtonStatusChanged);
                 DetailReportAndProgram.BeforeButtonStatusChanged += new System.ComponentModel.CancelEventHandler(BeforeButtonStatusChanged);
                 DetailReportAndProgram.ButtonStatusChanged += new EventHandler(ButtonStatusChanged);
                 m_FunctionList.Add(DetailReportAndProgram);
