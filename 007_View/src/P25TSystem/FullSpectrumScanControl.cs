@@ -155,11 +155,11 @@ namespace View.P25TSystem
         private void setFreq(int index, Dictionary<decimal, decimal> RxfreqMap, PPSNumericUpDown start, PPSNumericUpDown end, PPSNumericUpDown step)
         {
             // These are the fallbacks when a column is empty: a 12500 Hz step, the first key of
-            // m_RangeMap1 and the last value of m_RangeMap1. Indexing at 0 and Count - 1 throws
-            // when m_RangeMap1 is empty.
+            // m_RangeMap1 and the last value of m_RangeMap1. Both are 0 when m_RangeMap1 is
+            // empty.
             decimal stepValue = 12500;
-            decimal startFreq = m_RangeMap1.Keys.ToArray()[0];
-            decimal endFreq = m_RangeMap1.Values.ToArray()[m_RangeMap1.Count - 1];
+            decimal startFreq = m_RangeMap1.Keys.FirstOrDefault();
+            decimal endFreq = m_RangeMap1.Values.LastOrDefault();
             try
             {
                 // Conversion failures are logged and leave the fallback in place for the remaining
