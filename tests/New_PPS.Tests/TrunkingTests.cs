@@ -573,6 +573,8 @@ namespace New_PPS.Tests
 
             Assert.Equal(new[] { "Group 1:1", "FD Dispatch:101", "PD Main Channe:202" },
                 SystemTable(id, "tabGroup_New").Rows.Cast<DataRow>().Select(r => r["GroupName"] + ":" + r["P25TAddr"]));
+            // Each imported talk group takes the next free number.
+            Assert.Equal(new[] { "1", "2", "3" }, SystemTable(id, "tabGroup_New").Rows.Cast<DataRow>().Select(r => r["GroupNo"].ToString()));
         }
 
         /// <summary>The library page "P25 Trunking System Manager", shown.</summary>

@@ -860,9 +860,9 @@ namespace View.P25TSystem
                 row_group["Flag"] = PPSDataGridView.Bitmap_Empty;
                 row_group["Select"] = false;
                 row_group["P25T"] = GroupList.addrToString(ProtocolType.P25T, row_group["P25TAddr"], true);
+                row_group["GroupNo"] = CommonFunction.GetNextName("", tabGroup, "GroupNo", true);
                 tabGroup.Rows.Add(row_group);
 
-                row_group["GroupNo"] = CommonFunction.GetNextName("", m_tabGroup_New, "GroupNo", true);
                 row_group["Note"] = "";
                 row_group["RecordFlag"] = 1;
                 row_group["Type"] = "0";//暂时没有数据设计
