@@ -1341,7 +1341,8 @@ namespace View.P25TSystem
                 string bandCode = isAdd ? type_bandCode[1]: dgv.SelectedRows[0].Cells[Column_BandTypeCode.Index].Value.ToString();
                 if (string.IsNullOrEmpty(bandCode))
                 {
-                    bandCode = getCurrenProfileBandTypeCode(m_profileDB.ConnectionString).Substring(0, 2);
+                    string profileBandCode = getCurrenProfileBandTypeCode(m_profileDB.ConnectionString);
+                    bandCode = profileBandCode.Length > 1 ? profileBandCode.Substring(0, 2) : profileBandCode;
                     dgv.SelectedRows[0].Cells[Column_BandTypeCode.Index].Value = bandCode;
                 }
                         
