@@ -589,6 +589,10 @@ namespace View.P25TSystem
             // Names and IDs are captured before the optional clear, so a replace-all import can
             // keep the IDs of sites it re-imports, and with them their control channel links.
             Dictionary<string, string> OldIDMap = BaseI.GetAllColumnMap(KeyColumnList, BaseI.DgvCopy_Tab);
+            DataTable usedIDTab = new DataTable();
+            usedIDTab.Columns.Add("ID", BaseI.DgvCopy_Tab.Columns["ID"].DataType);
+            foreach (DataRow oldRow in BaseI.DgvCopy_Tab.Rows)
+                usedIDTab.Rows.Add(oldRow["ID"]);
 
             if (BaseI.DeleteAll)
             {
@@ -643,7 +647,8 @@ namespace View.P25TSystem
                     }
                     else
                     {
-                        dr["ID"] = CommonFunction.GetNextName("", BaseI.DgvCopy_Tab, "ID", true);
+                        dr["ID"] = CommonFunction.GetNextName("", usedIDTab, "ID", true);
+                        usedIDTab.Rows.Add(dr["ID"]);
                         // A new ID has no control channel links yet.
                         dr["Detail"] = "0 Control Channel(s)";
                     }
