@@ -257,12 +257,11 @@ namespace View.Profile
             int freqValue = 0;
             int freqDisplay = 0;
             // This runs after registration. If the model is unknown, or empty in the fallback
-            // branch, and the lookup returns null, this line throws after the profile has been
-            // registered.
+            // branch, the lookup returns null and the frequency is set as with no band info.
             ModelNumberInfo modelNumberInfo = InitSet.FindModelInfoInAllModel(model);
-            if (modelNumberInfo.FirstBandTypeInfo != null)
+            if (modelNumberInfo != null && modelNumberInfo.FirstBandTypeInfo != null)
                 freqValue = modelNumberInfo.FirstBandTypeInfo.RxMinFreq;
-            else if (modelNumberInfo.SecondBandTypeInfo != null)
+            else if (modelNumberInfo != null && modelNumberInfo.SecondBandTypeInfo != null)
                 freqValue = modelNumberInfo.SecondBandTypeInfo.RxMinFreq;
             // The display frequency is the first band's lowest receive frequency plus 12500. For
             // example, 400000000 gives 400012500. With no band info, the value is 0 and the
@@ -444,6 +443,11 @@ namespace View.Profile
             catch (Exception ex)
             {
                 //删除未生产完成的 savePath;
+                if (fs != null)
+                {
+                    fs.Close();
+                    fs = null;
+                }
                 File.Delete(savePath);
                 //记录异常到日志，不需要显示异常
                 Log.exception(ex, false);
