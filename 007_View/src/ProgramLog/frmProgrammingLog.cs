@@ -55,6 +55,7 @@ namespace View.ProgramLog
             // Only the designer columns are shown. Each one binds through DataPropertyName, so any
             // other columns returned by "select *" are ignored.
             this.dgvLog.AutoGenerateColumns = false;
+            this.dgvLog.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dgvLog_CellFormatting);
         
             this.m_strSql = string.Format("select * from tabOrganizationProgramLog;");
 
@@ -86,6 +87,15 @@ namespace View.ProgramLog
                 // Shows the grid again in case an earlier empty result had hidden it.
                 this.dgvLog.Visible = true;
                 this.btnDelete.Visible = true;
+            }
+        }
+
+        private void dgvLog_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == this.colRowNo.Index && e.RowIndex >= 0)
+            {
+                e.Value = (e.RowIndex + 1).ToString();
+                e.FormattingApplied = true;
             }
         }
 
@@ -367,7 +377,6 @@ namespace View.ProgramLog
             // 
             // colRowNo
             // 
-            this.colRowNo.DataPropertyName = "ID";
             resources.ApplyResources(this.colRowNo, "colRowNo");
             this.colRowNo.Name = "colRowNo";
             this.colRowNo.ReadOnly = true;
@@ -416,6 +425,7 @@ namespace View.ProgramLog
             // 
             // ID
             // 
+            this.ID.DataPropertyName = "ID";
             resources.ApplyResources(this.ID, "ID");
             this.ID.Name = "ID";
             this.ID.ReadOnly = true;
