@@ -275,6 +275,20 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void ChangeDB_DropsTheTalkGroupsOfAChannelOnARemovedProtocol()
+        {
+            string db = MakeProfile(VhfModel).DBFileAbsolutePath;
+            AddChannel(db);
+            AddRow(db, "tabProtocolSetting", "ID", "dmr-1", "ProtocolNo", "1", "ProtocolName", "DMR 1", "ProtocolType", (int)View.Profile.ProtocolType.DMR);
+            new SQLiteDataBase(db).ExeNonQuery("update tabSingleConvCHKnob set ProtocolSettingID = 'dmr-1';");
+            AddRow(db, "tabChannelGroup", "ChannelID", "channel-1", "GroupID", "group-1");
+
+            Assert.True(new ProgramController().ChangeDB(db, UhfModel, new List<View.Profile.ProtocolType> { View.Profile.ProtocolType.DMR }));
+
+            Assert.Empty(Table(db, "select * from tabChannelGroup where ChannelID = 'channel-1'").Rows);
+        }
+
+        [Fact]
         public void DetailReport_ShowsTheProfilesDataAndTheCheckFindsItsChannelWithoutFrequency()
         {
             ProfileInfo profile = MakeProfile(VhfModel);

@@ -500,12 +500,12 @@ namespace View.ProgramVersion
                     sqlList.Add(string.Format("delete from tabGroupGrouping where Type = '{0}';", (int)type));
                 }
 
+                // This subselect runs before the update below, so it still finds the channels
+                // pointing at the removed settings.
+                sqlList.Add(string.Format("delete from tabChannelGroup where ChannelID in (select ChannelID  from tabSingleConvCHKnob where ProtocolSettingID in ({0})) and GroupID !='0000000000000000';", settingIds));
                 // Channels pointing at a removed setting are reset to the all-zero setting ID
                 // rather than deleted.
                 sqlList.Add(string.Format("update tabSingleConvCHKnob set ProtocolSettingID = '0000000000000000' where ProtocolSettingID in ({0});", settingIds));
-                // This subselect runs after the update above, so it finds no channels still
-                // pointing at the removed settings.
-                sqlList.Add(string.Format("delete from tabChannelGroup where ChannelID in (select ChannelID  from tabSingleConvCHKnob where ProtocolSettingID in ({0})) and GroupID !='0000000000000000';", settingIds));
 
                 sqlList.Add(string.Format("update tabAdvancedConvCHKnob set DigitalProtocolSettingID = '' where DigitalProtocolSettingID in ({0});", settingIds));
                 sqlList.Add(string.Format("delete from tabAdvancedChannelGroup where ProtocolSettingID in ({0});", settingIds));
@@ -732,6 +732,7 @@ namespace View.ProgramVersion
             catch (Exception)
             {
                 U3DeviceList.Instance.CurrentDevice = null;
+                errMsg = "Some exception occurs. Please pull out USB cable and plug in, and try again.";
                 return false;
             }
 
@@ -1064,11 +1065,12 @@ namespace View.ProgramVersion
             {
                 string id = dr["P25TrunkingID"].ToString();
                 string systemPath = getTrunkingDBPath(db.ConnectionString, id);
-                // A system whose database file is missing is still processed here, then removed
+                // A system whose database file is missing is skipped here, then removed
                 // with all its channels below.
                 if (!File.Exists(systemPath))
                 {
                     missFiles.Add(id);
+                    continue;
                 }
 
                 // 修改Band级别
