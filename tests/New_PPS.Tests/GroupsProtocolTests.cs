@@ -652,5 +652,34 @@ namespace New_PPS.Tests
                 DeleteProfile(path);
             }
         }
+
+        [Fact]
+        public void ProtocolPage_SavedAgainKeepsTheStoredFiveToneRepeaterAccessType()
+        {
+            string path = NewProfile();
+            try
+            {
+                AddProtocols(path, ProtocolType.FiveSixTone);
+                // A repeater access type other than its tone table's (0).
+                new SQLiteDataBase(path).ExeNonQuery("update tabFiveToneRepeaterSetting set RepeaterAccessTxType = 1");
+                ProtocolControl page = (ProtocolControl)Step("Protocol Parameter Setting", path);
+                Form host = Host(page);
+                PPSDataGridView dgv = Find<ProtocolList>(page).Dgv;
+                bool saved = false;
+                Drive(() =>
+                {
+                    dgv.CurrentCell = dgv.Rows[0].Cells["Column_Alias"];
+                    Assert.True(Find<FiveToneSetting>(page).Visible);
+                    return Later(page, () => saved = page.EnableExist(false));
+                }, () => saved);
+                host.Close();
+
+                Assert.Equal("1", Table(path, "tabFiveToneRepeaterSetting").Rows[0]["RepeaterAccessTxType"].ToString());
+            }
+            finally
+            {
+                DeleteProfile(path);
+            }
+        }
     }
 }

@@ -401,6 +401,7 @@ namespace View.ProtocolSetting
             m_ToneDigit5 = tabFiveToneRepeaterSetting_r["ToneDigit5"].ToString();
             m_ToneDigit6 = tabFiveToneRepeaterSetting_r["ToneDigit6"].ToString();
             m_ToneDigit7 = tabFiveToneRepeaterSetting_r["ToneDigit7"].ToString();
+            m_RepeaterAccessTxType = tabFiveToneRepeaterSetting_r["RepeaterAccessTxType"].ToString();
             m_FirstRepeaterIdTxDuration = tabFiveToneRepeaterSetting_r["FirstRepeaterIdTxDuration"].ToString();
         }
 
