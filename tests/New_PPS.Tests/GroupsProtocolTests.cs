@@ -681,5 +681,34 @@ namespace New_PPS.Tests
                 DeleteProfile(path);
             }
         }
+
+        [Fact]
+        public void ProtocolPage_SavedAgainKeepsTheStoredTwoTonePretime()
+        {
+            string path = NewProfile();
+            try
+            {
+                AddProtocols(path, ProtocolType.TwoTone);
+                // A pretime other than its tone table's (600), as a clone may store it.
+                new SQLiteDataBase(path).ExeNonQuery("update tabTwoToneSignaling set Pretime = 700");
+                ProtocolControl page = (ProtocolControl)Step("Protocol Parameter Setting", path);
+                Form host = Host(page);
+                PPSDataGridView dgv = Find<ProtocolList>(page).Dgv;
+                bool saved = false;
+                Drive(() =>
+                {
+                    dgv.CurrentCell = dgv.Rows[0].Cells["Column_Alias"];
+                    Assert.True(Find<TwoToneSetting>(page).Visible);
+                    return Later(page, () => saved = page.EnableExist(false));
+                }, () => saved);
+                host.Close();
+
+                Assert.Equal("700", Table(path, "tabTwoToneSignaling").Rows[0]["Pretime"].ToString());
+            }
+            finally
+            {
+                DeleteProfile(path);
+            }
+        }
     }
 }

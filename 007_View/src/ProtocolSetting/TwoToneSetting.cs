@@ -146,7 +146,7 @@ namespace View.ProtocolSetting
             numbericUpDownControl_signalingActivityTimeout_2Tone.NumericUpDown.Value = Convert.ToInt32(r["SignallingActivityTimeout"]);
             numbericUpDownControl_rxTimeout.NumericUpDown.Value = Convert.ToInt32(r["RxTimeout"]);
             numbericUpDownControl_SignalDetectWaitTime.NumericUpDown.Value = Convert.ToInt32(r["MinToneDuration"]);
-            numbericUpDownControl_SignalDetectWaitTime.NumericUpDown.Value = Convert.ToInt32(r["MinToneDuration"]);
+            numbericUpDownControl_preTime_2Tone.NumericUpDown.Value = Convert.ToInt32(r["Pretime"]);
         }
 
         /// <summary>
