@@ -262,7 +262,7 @@ namespace View.RadioReference
                 DataRow drP25TrunkingSystem = tabP25TrunkingSystem.NewRow();
                 tabP25TrunkingSystem.Rows.Add(drP25TrunkingSystem);
 
-                string sysName = trs.sName.Trim().Substring(0, trs.sName.Length > 14 ? 14 : trs.sName.Length);
+                string sysName = trs.sName.Trim().Substring(0, trs.sName.Trim().Length > 14 ? 14 : trs.sName.Trim().Length);
                 drP25TrunkingSystem["ID"] = id;
                 drP25TrunkingSystem["Name"] = sysName;
                 drP25TrunkingSystem["SystemCreateType"] = 2;
