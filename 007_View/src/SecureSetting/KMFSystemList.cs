@@ -62,9 +62,12 @@ namespace View.SecureSetting
 
             // These three columns exist only for display and selection in the grid. They are added
             // to the loaded table, not to the profile schema.
-            m_tabOTARConnectionSetting.Columns.Add("Flag", typeof(Image));
-            m_tabOTARConnectionSetting.Columns.Add("Select");
-            m_tabOTARConnectionSetting.Columns.Add("KMFSetting");
+            if (!m_tabOTARConnectionSetting.Columns.Contains("Flag"))
+                m_tabOTARConnectionSetting.Columns.Add("Flag", typeof(Image));
+            if (!m_tabOTARConnectionSetting.Columns.Contains("Select"))
+                m_tabOTARConnectionSetting.Columns.Add("Select");
+            if (!m_tabOTARConnectionSetting.Columns.Contains("KMFSetting"))
+                m_tabOTARConnectionSetting.Columns.Add("KMFSetting");
 
             try
             {
