@@ -225,6 +225,10 @@ namespace View.VoicePrompt
                 string oLogMsg = "";
                 foreach (FileInfo oFile in oFiles)
                 {
+                    if (dgv.RowCount >= MaxCount)
+                    {
+                        break;
+                    }
                     if ((oFile.Extension.ToLower().Equals(".mp3")) ||
                         (oFile.Extension.ToLower().Equals(".wav")))
                     {
