@@ -346,9 +346,8 @@ namespace View.Zone
                 m_recvMode == ReceivingModeType.TrunkingTGMonitor ||
                 m_recvMode == ReceivingModeType.RadioCompatibleTrunkingMode)
             {
-                // This reads the binding combo's current Visible value, which is still the value
-                // from the previous pass because it is reassigned further down.
-                showResetMode = comboBoxControl_BindingFeature.Visible;
+                // This follows the binding visibility decided above in this pass.
+                showResetMode = showBindingFeature;
             }
             else if (m_recvMode == ReceivingModeType.SelectiveCall ||
                 m_recvMode == ReceivingModeType.MonitorMode)
@@ -730,6 +729,14 @@ namespace View.Zone
         {
             m_recvMode = recvMode;
             initUIDisplay();
+            int oldIndex = comboBoxControl_BindingFeature.SettingComboBox.SelectedIndex;
+            List<NameValueVModel> source = (recvMode == ReceivingModeType.TrunkingTGScan ||
+                recvMode == ReceivingModeType.RadioCompatibleTrunkingMode) ? P25T_BindingFeature : SelectiveCall_BindingFeature;
+            if (comboBoxControl_BindingFeature.SettingComboBox.DataSource != source)
+            {
+                comboBoxControl_BindingFeature.SettingComboBox.DataSource = source;
+                comboBoxControl_BindingFeature.SettingComboBox.SelectedIndex = oldIndex < source.Count ? oldIndex : 0;
+            }
             BindingFeature_SelectedIndexChanged(null, null);
             ResetMode_SelectedIndexChanged(null, null);
         }
