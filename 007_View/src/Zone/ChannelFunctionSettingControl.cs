@@ -210,7 +210,9 @@ namespace View.Zone
             // Buffering must rerun this method. The constructor hooks its CheckedChanged for that.
             checkBoxControl_VoiceBufferPrompt.Visible = voiceBuffering && checkBoxControl_Buffering.SettingChecked;
             checkBoxControl_Buffering.Visible = voiceBuffering;
-            checkBoxControl_VoiceBufferForceDrop.Visible = voiceBuffering && checkBoxControl_Buffering.SettingChecked;
+            checkBoxControl_VoiceBufferForceDrop.Visible = voiceBuffering && checkBoxControl_Buffering.SettingChecked &&
+                m_recvMode == ReceivingModeType.TrunkingTGScan && m_resetModeVisible &&
+                (m_resetModeValue == "6" || m_resetModeValue == "7" || m_resetModeValue == "8" || m_resetModeValue == "9");
 
             bool voiceStorage = true;
             // SelectiveCall with CSQ hides Voice Storage even when other protocols are in the
@@ -365,11 +367,11 @@ namespace View.Zone
         /// <returns></returns>
         public override bool Save()
         {
-            // Audio Squelch is written back only in the two trunking modes. In
-            // RadioCompatibleTrunkingMode it is shown but not saved, so the row keeps its loaded
-            // value.
+            // Audio Squelch is written back only in the modes where it is shown: the two trunking
+            // modes and RadioCompatibleTrunkingMode.
             if (m_KnobRow.Table.Columns.Contains("AudioSquelch") &&
-                (m_recvMode == ReceivingModeType.TrunkingTGMonitor || m_recvMode == ReceivingModeType.TrunkingTGScan))
+                (m_recvMode == ReceivingModeType.TrunkingTGMonitor || m_recvMode == ReceivingModeType.TrunkingTGScan ||
+                 m_recvMode == ReceivingModeType.RadioCompatibleTrunkingMode))
                 m_KnobRow["AudioSquelch"] = comboBoxControl_AudioSquelch.SettingComboBox.SelectedIndex;
             if (m_KnobRow.Table.Columns.Contains("Privacy"))
                 m_KnobRow["Privacy"] = comboBoxControl_Privacy.Visible ? comboBoxControl_Privacy.SettingComboBox.SelectedIndex : 0;
