@@ -429,6 +429,22 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void TrunkingKnob_EncryptedStoresTheChosenKmfSystem()
+        {
+            AddTrunkingSystem();
+            new SQLiteDataBase(m_profile).ExeNonQuery("insert into tabOTARConnectionSetting values('K1', 'KMF A', '10.0.0.30', 5000, '10.0.0.2', 64414);");
+            ZoneListControl page = Open();
+            Click(Find<Button>(page, "button_add"));
+            TrunkingKnobControl knobEditor = Assert.IsType<TrunkingKnobControl>(OpenKnob(page, 0, 1, ReceivingModeType.TrunkingTGScan));
+            TrunkingRxGroupListControl editor = Find<TrunkingRxGroupListControl>(knobEditor);
+            Find<PPSListBox>(editor, "ppsListBox_AllGroup").SelectedIndex = 0;
+            Click(Find<Button>(editor, "button_AddNoPriority"));
+            Find<ParameterCheckBoxControl>(knobEditor, "checkBoxControl_Encrypted").SettingCheckBox.Checked = true;
+            Assert.True(SavePage(page));
+            Assert.Equal("K1", Table("select KMFSystemID from tabP25TrunkingSystemKnob").Rows.Cast<DataRow>().Single()[0].ToString());
+        }
+
+        [Fact]
         public void TrunkingKnob_SubGroupsAssignedToItsTalkGroup_AreStored()
         {
             AddTrunkingSystem();

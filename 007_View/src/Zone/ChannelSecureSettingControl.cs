@@ -157,7 +157,7 @@ namespace View.Zone
             comboBoxControl_Private.Visible = privte_Visible;
             lableControl_Dynamic.Visible = dynamic_Visible;
             comboBoxControl_Dynamic.Visible = dynamic_Visible;
-            comboBoxControl_KMF.Visible = false;
+            comboBoxControl_KMF.Visible = KMF_Visible;
 
             // Visibility follows the protocol and enabling follows the checkbox, so unchecking
             // greys the fields out but keeps them on screen.
@@ -327,7 +327,7 @@ namespace View.Zone
             // never shows as blank.
             int tabIndex = keyAliasData_Channel.FindIndex(k => k.Value.ToString() == CHKeyID);
 
-            if (tabIndex < 0)
+            if (tabIndex < 0 && keyAliasData_Channel.Count > 0)
             {
                 CHKeyID = keyAliasData_Channel[0].Value.ToString();
             }
@@ -338,7 +338,7 @@ namespace View.Zone
 
             tabIndex = keyAliasData_Private.FindIndex(k => k.Value.ToString() == PrivateKeyID);
 
-            if (tabIndex < 0)
+            if (tabIndex < 0 && keyAliasData_Private.Count > 0)
             {
                 PrivateKeyID = keyAliasData_Private[0].Value.ToString();
             }
@@ -352,7 +352,7 @@ namespace View.Zone
 
                 tabIndex = keyAliasData_Dynamic.FindIndex(k => k.Value.ToString() == DynRegroupKeyID);
 
-                if (tabIndex < 0)
+                if (tabIndex < 0 && keyAliasData_Dynamic.Count > 0)
                 {
                     DynRegroupKeyID = keyAliasData_Dynamic[0].Value.ToString();
                 }
@@ -435,7 +435,7 @@ namespace View.Zone
             if (m_knobRow.Table.Columns.Contains("DynRegroupEncryptionKeyID"))
                 m_knobRow["DynRegroupEncryptionKeyID"] = (checkBoxControl_Encrypted.SettingCheckBox.Checked && comboBoxControl_Dynamic.Visible) ? comboBoxControl_Dynamic.SettingComboBox.SelectedValue.ToString() : "000000000000";
             if (m_knobRow.Table.Columns.Contains("KMFSystemID"))
-                m_knobRow["KMFSystemID"] = (checkBoxControl_Encrypted.SettingCheckBox.Checked && comboBoxControl_KMF.Visible) ? comboBoxControl_KMF.SettingComboBox.SelectedValue.ToString() : "000000000000";
+                m_knobRow["KMFSystemID"] = (checkBoxControl_Encrypted.SettingCheckBox.Checked && comboBoxControl_KMF.Visible) ? CommonFunction.getComboBoxValue(comboBoxControl_KMF, "000000000000") : "000000000000";
 
             return true;
         }
@@ -486,7 +486,7 @@ namespace View.Zone
                         int encFlag = 0;
                         if (knobRow.Table.Columns.Contains("EncryptedCallFlag"))
                         {
-                            encFlag = Convert.ToInt32(knobRow["EncryptedCallFlag"]);
+                            encFlag = knobRow.IsNull("EncryptedCallFlag") ? 0 : Convert.ToInt32(knobRow["EncryptedCallFlag"]);
                         }
                         else
                         {
