@@ -408,9 +408,10 @@ namespace View.Zone
             {
                 Common.Common.AddTableRow(tab, 1);
                 tab.Rows[i]["ParamName"] = comboBoxControl_SquelchOption.ParameterText;
-                // The report always resolves the squelch option through the selective-call table,
-                // whatever the receive mode.
-                List<NameValueVModel> table = table_SelectiveCall_Squelch_Option;
+                // The report resolves the squelch option through the monitor table in the monitor
+                // modes and through the selective-call table otherwise.
+                List<NameValueVModel> table = (recvMode == ReceivingModeType.MonitorMode || recvMode == ReceivingModeType.MultiMonitorMode) ?
+                    table_MonitorMode_Squelch_Option : table_SelectiveCall_Squelch_Option;
                 tab.Rows[i]["ParamValue"] = Common.Common.comboBoxString(table, tabSingleConvCHKnobRow["SquelchOption"].ToString());
             }
         }
