@@ -127,6 +127,8 @@ namespace View.Zone
         /// <param name="index"></param>
         public void setBindingFeature(bool bindingVisible, int index)
         {
+            m_bindingVisible = bindingVisible;
+            m_bindingIndex = index;
             // The sub-group button appears only in binding mode, for index 1, on a P25C channel.
             buttonControl_SubGroupList.Visible = (bindingVisible && index == 1 && m_pType == ProtocolType.P25C);
             upHeight();
