@@ -140,6 +140,8 @@ namespace View.Zone
 
         public void setBindingFeature(bool bindingVisible, int index)
         {
+            m_bindingVisible = bindingVisible;
+            m_bindingIndex = index;
             buttonControl_SubGroupList.Visible = bindingVisible && index == 1 && m_pType == ProtocolType.P25C;
             upHeight();
         }
@@ -762,9 +764,9 @@ namespace View.Zone
                         {
                             DataRow dr_channelGroup = dr;
                             ProtocolType sigType = (ProtocolType)Convert.ToInt32(dr_channelGroup["SigType"]);
-                            // SigType None corresponds to the '-1' rows used in init. A second row
-                            // for the same GroupID would make Add throw.
-                            if (sigType == ProtocolType.None || sigType == p) groupSetting.Add(dr_channelGroup["GroupID"].ToString(), dr_channelGroup);
+                            // SigType None corresponds to the '-1' rows used in init. As there, the
+                            // first row for each GroupID wins.
+                            if ((sigType == ProtocolType.None || sigType == p) && !groupSetting.ContainsKey(dr_channelGroup["GroupID"].ToString())) groupSetting.Add(dr_channelGroup["GroupID"].ToString(), dr_channelGroup);
                         }
                     }
                     foreach (DataRow dr in groupings)
