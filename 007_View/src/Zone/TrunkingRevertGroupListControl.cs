@@ -314,7 +314,7 @@ namespace View.Zone
             {
                 var Nvm = item as NameValueVModel;
                 string gid = Nvm.Value.ToString();
-                string tgid = getTGID(Nvm.Name.ToString());
+                string tgid = m_gMap[gid]["P25TAddr"].ToString();
                 // Every listed group ID must be in m_gMap, which setGroup fills from the same
                 // table the list entries were built from.
                 string name = m_gMap[gid]["GroupName"].ToString();
@@ -349,7 +349,7 @@ namespace View.Zone
             {
                 var Nvm = item as NameValueVModel;
                 string gid = Nvm.Value.ToString();
-                string tgid = getTGID(Nvm.Name.ToString());
+                string tgid = m_gMap[gid]["P25TAddr"].ToString();
                 string name = m_gMap[gid]["GroupName"].ToString();
 
                 //3. ATG !+ RG Address
@@ -396,16 +396,6 @@ namespace View.Zone
             }
 
             return true;
-        }
-
-        private string getTGID(string displayName)
-        {
-            int index = displayName.IndexOf('(');
-            int index2 = displayName.IndexOf(")");
-            // The display name is built as "Name (Address) AlertTone", so the text between the
-            // first '(' and the first ')' is the address; for "Fire (1001) Tone 2" this returns
-            // "1001".
-            return displayName.Substring(index + 1, index2 - index - 1);
         }
 
         public string checkWarning()
