@@ -488,11 +488,11 @@ namespace View.Zone
                 if (m_CallAlertGroupMap.ContainsKey(GID))
                     callAlertCount++;
 
-                var TGID = getTGID(p.Name.ToString());
+                var TGID = m_gMap[GID]["P25TAddr"].ToString();
                 List<string> subTGIDList;
                 var groupName = m_gMap[GID]["GroupName"].ToString();
-                // A talk-group ID equal to ATG is rejected. An empty ATG never matches a parsed ID
-                // unless the parentheses are empty.
+                // A talk-group ID equal to ATG is rejected. An empty ATG never matches a talk-group
+                // ID unless the group's address is empty.
                 if (ATG == TGID)
                 {
                     errMsg = string.Format(LKeyU4.ucTrunkingTGScan_ATGIDCannotBeSameWithTGID, groupName, Common.Common.GetProtocolShortName(ProtocolType.P25T));
@@ -531,7 +531,7 @@ namespace View.Zone
                 if (m_CallAlertGroupMap.ContainsKey(GID))
                     callAlertCount++;
 
-                var TGID = getTGID(p.Name.ToString());
+                var TGID = m_gMap[GID]["P25TAddr"].ToString();
                 List<string> subTGIDList;
                 var groupName = m_gMap[GID]["GroupName"].ToString();
                 if (ATG == TGID)
@@ -607,16 +607,6 @@ namespace View.Zone
             return true;
         }
 
-        private string getTGID(string displayName)
-        {
-            int indexBegin = displayName.IndexOf('(');
-            int indexEnd = displayName.IndexOf(")");
-            // The talk-group ID is read back out of the display text "Name (P25TAddr) tone",
-            // taking the text between the first '(' and the first ')'. For "Fire (1001) Tone 2"
-            // this gives "1001". A group name containing '(' or ')' shifts these indices, and a
-            // name with no parentheses makes Substring throw.
-            return displayName.Substring(indexBegin + 1, indexEnd - indexBegin - 1);
-        }
         #endregion
 
         #region GPS
