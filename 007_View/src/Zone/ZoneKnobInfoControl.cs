@@ -389,7 +389,7 @@ namespace View.Zone
             if (ResourceDataTableName == "tabKnobChAnnouncement")
             {
                 var availableItems = NameValueVModel.VoicePromptData(Convert.ToInt32(comboBoxControl_ReceiveMode.SettingComboBox.SelectedValue), m_profileDB);
-                string AlertToneID = comboBoxControl_VoicePrompt.SettingComboBox.SelectedValue.ToString();
+                string AlertToneID = Convert.ToString(comboBoxControl_VoicePrompt.SettingComboBox.SelectedValue);
                 if (!string.IsNullOrEmpty(AlertToneID))
                 {
                     if (availableItems.FindIndex(p => p.Value.ToString() == AlertToneID) < 0)
@@ -516,7 +516,7 @@ namespace View.Zone
         private void button_Play_Click(object sender, EventArgs e)
         {
             this.ErrorProviderClear();
-            string AlertToneID = this.comboBoxControl_VoicePrompt.SettingComboBox.SelectedValue.ToString();
+            string AlertToneID = Convert.ToString(this.comboBoxControl_VoicePrompt.SettingComboBox.SelectedValue);
 
             // "0" means no prompt is chosen, so there is nothing to play.
             if (string.IsNullOrEmpty(AlertToneID) || AlertToneID == "0")
