@@ -250,13 +250,12 @@ namespace View.excel
                 int endCol = value.GetUpperBound(1) + 1;//列数
                 sheet.Range[sheet.Cells[startRow, 1], sheet.Cells[startRow + endRowWrite - 1, endCol]].Value2 = value;
 
-                // Errors while writing or saving are swallowed, so true is returned even when
-                // nothing was saved.
+                // Errors while writing or saving make the call return false.
                 m_book.SaveAs(filename, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
             }
             catch (Exception)
             {
-
+                return false;
             }
             finally
             {
@@ -311,6 +310,7 @@ namespace View.excel
             }
             catch (Exception)
             {
+                return false;
             }
             finally
             {
@@ -321,7 +321,7 @@ namespace View.excel
                 m_app = null;
                 System.GC.Collect();
             }
-            // True is returned whatever happened inside the write.
+            // False is returned when the write or save fails.
             return true;
         }
 
@@ -342,8 +342,8 @@ namespace View.excel
             {
                 sheet = (Microsoft.Office.Interop.Excel._Worksheet)m_book.Worksheets.Add(Missing.Value, m_book.Worksheets[m_book.Sheets.Count], 1, Missing.Value);
             }
-            // Any failure inside, such as a non-numeric cell, skips the save and still returns
-            // true.
+            // Any failure inside, such as a non-numeric cell, skips the save and returns
+            // false.
             try
             {
                 int endRow = dt.Rows.Count;
@@ -431,6 +431,7 @@ namespace View.excel
             }
             catch (Exception)
             {
+                return false;
             }
             finally
             {
@@ -446,6 +447,7 @@ namespace View.excel
 
         public static bool DataTabletoExcel(string strFileName, System.Data.DataTable tmpDataTable)
         {
+            Microsoft.Office.Interop.Excel.Application xlApp = null;
             try
             {
                 if (tmpDataTable == null)
@@ -454,7 +456,7 @@ namespace View.excel
                 int dtColsCount = tmpDataTable.Columns.Count;
                 int iRow = 1;      //从第1行开始
                 int iCol = 0;
-                Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
+                xlApp = new Microsoft.Office.Interop.Excel.Application();
                 xlApp.Visible = false;
                 xlApp.ScreenUpdating = false;    //增加
                 xlApp.DefaultFilePath = "";
@@ -485,6 +487,14 @@ namespace View.excel
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                if (xlApp != null)
+                {
+                    xlApp.DisplayAlerts = false;
+                    xlApp.Quit();
+                }
             }
             return true;
         }
