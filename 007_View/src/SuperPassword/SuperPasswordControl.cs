@@ -85,7 +85,14 @@ namespace View.SuperPassword
             {
                 string devicePath = "/root/Applications/u3db/SuperPassword.conf";
                 byte[] devicetype = new byte[] { 1, 1, 2 };
-                Raldafen.PPS.U3.BussinessLayer.U3DeviceList.Instance.Devices[0].ProgrammingFile(path, devicePath, devicetype);
+                try
+                {
+                    Raldafen.PPS.U3.BussinessLayer.U3DeviceList.Instance.Devices[0].ProgrammingFile(path, devicePath, devicetype);
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
                 return true;
             }
             else
