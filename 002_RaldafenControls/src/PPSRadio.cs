@@ -89,7 +89,7 @@ namespace Raldafen.Controls
             if (!PreLocation.Equals(Point.Empty) && this.Parent != null)
             {
                 // Example: parent 500 wide, recorded X 30 and width 80 give X 390.
-                Location = new Point(this.Parent.Size.Width - PreLocation.X - this.Width, PreLocation.Y);
+                Location = new Point(this.Parent.ClientSize.Width - PreLocation.X - this.Width, PreLocation.Y);
                 this.RightToLeft = RightToLeft.Yes;
             }
         }
