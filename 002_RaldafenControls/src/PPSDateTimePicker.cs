@@ -72,7 +72,7 @@ namespace Raldafen.Controls
 			// to the right edge. Children of a FlowLayoutPanel are skipped.
 			if (!PreLocation.Equals(Point.Empty) && this.Parent != null && this.Parent.GetType() != typeof(FlowLayoutPanel))
 			{
-				Location = new Point(this.Parent.Size.Width - PreLocation.X - this.Width, PreLocation.Y);
+				Location = new Point(this.Parent.ClientSize.Width - PreLocation.X - this.Width, PreLocation.Y);
 				this.RightToLeft = RightToLeft.Yes;
 			}
 		}
