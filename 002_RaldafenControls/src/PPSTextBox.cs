@@ -101,7 +101,7 @@ namespace Raldafen.Controls
             {
                 // Mirrors the box inside the parent. With parent width 500, anchor X 20 and box
                 // width 100, the new X is 380.
-                Location = new System.Drawing.Point(Parent.Size.Width - PreLocation.X - Width, PreLocation.Y);
+                Location = new System.Drawing.Point(Parent.ClientSize.Width - PreLocation.X - Width, PreLocation.Y);
                 //重置RightToLeft为Yes
                 this.RightToLeft = RightToLeft.Yes;
             }
