@@ -427,7 +427,7 @@ namespace Raldafen.Controls
             {
                 // Unlike ImageButton, this also mirrors inside a FlowLayoutPanel. With a parent
                 // 800 wide, an anchor X of 100 and a Width of 70, X becomes 630.
-                Location = new Point(Parent.Size.Width - PreLocation.X - Width, PreLocation.Y);
+                Location = new Point(Parent.ClientSize.Width - PreLocation.X - Width, PreLocation.Y);
                 this.RightToLeft = RightToLeft.Yes;
             }
         }
