@@ -162,7 +162,7 @@ namespace Raldafen.Controls
             if (!PreLocation.Equals(System.Drawing.Point.Empty) && this.Parent != null)
             {
                 // Parent width 400, X 20 and Width 120 give X 260.
-                this.Location = new System.Drawing.Point(this.Parent.Size.Width - PreLocation.X - this.Width, PreLocation.Y);
+                this.Location = new System.Drawing.Point(this.Parent.ClientSize.Width - PreLocation.X - this.Width, PreLocation.Y);
                 this.RightToLeft = RightToLeft.Yes;
             }
         }
