@@ -99,7 +99,7 @@ namespace Raldafen.Controls
             {
                 // The left offset is mirrored against the parent's right edge: parent width 400, X
                 // 20, Width 100 gives 280.
-                Location = new Point(Parent.Size.Width - PreLocation.X - Width, PreLocation.Y);
+                Location = new Point(Parent.ClientSize.Width - PreLocation.X - Width, PreLocation.Y);
                 RightToLeft = RightToLeft.Yes;
             }
         }
