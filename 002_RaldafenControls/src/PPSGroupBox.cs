@@ -70,7 +70,7 @@ namespace Raldafen.Controls
 			if (!PreLocation.Equals(Point.Empty) && this.Parent != null && this.Parent.GetType() != typeof(FlowLayoutPanel))
 			{
 				// Example: parent 300 wide, recorded X 10 and width 120 give X 170.
-				Location = new Point(this.Parent.Size.Width - PreLocation.X - this.Width, PreLocation.Y);
+				Location = new Point(this.Parent.ClientSize.Width - PreLocation.X - this.Width, PreLocation.Y);
 				this.RightToLeft = RightToLeft.Yes;
 			}
 		}
