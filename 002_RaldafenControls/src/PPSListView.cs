@@ -66,7 +66,7 @@ namespace Raldafen.Controls
             if (!PreLocation.Equals(Point.Empty) && Parent != null)
             {
                 // Parent width 400, X 20, Width 100 gives X 280.
-                Location = new Point(Parent.Size.Width - PreLocation.X - Width, PreLocation.Y);
+                Location = new Point(Parent.ClientSize.Width - PreLocation.X - Width, PreLocation.Y);
                 RightToLeft = RightToLeft.Yes;
             }
         }
