@@ -206,7 +206,7 @@ namespace Raldafen.Controls
             {
                 // Mirrors the gap from the parent's right edge: parent 400 wide, reference X 20,
                 // own width 120 gives X = 260.
-                this.Location = new Point(this.Parent.Size.Width - PreLocation.X - this.Width, PreLocation.Y);
+                this.Location = new Point(this.Parent.ClientSize.Width - PreLocation.X - this.Width, PreLocation.Y);
                 this.RightToLeft = RightToLeft.Yes;
             }
         }
