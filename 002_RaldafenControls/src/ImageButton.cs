@@ -499,7 +499,7 @@ namespace Raldafen.Controls
             {
                 // Mirrors across the parent's width. With a parent 800 wide, an anchor X of 100
                 // and a Width of 150, X becomes 550. FlowLayoutPanel children are skipped.
-                Location = new Point(Parent.Size.Width - PreLocation.X - Width, PreLocation.Y);
+                Location = new Point(Parent.ClientSize.Width - PreLocation.X - Width, PreLocation.Y);
                 this.RightToLeft = RightToLeft.Yes;
             }
         }
