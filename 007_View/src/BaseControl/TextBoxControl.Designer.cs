@@ -59,6 +59,7 @@ namespace View.BaseControl
             this.imageButton_point.TabStop = false;
             this.imageButton_point.Tag = "1";
             this.imageButton_point.TextCenter = false;
+            this.imageButton_point.Click += new System.EventHandler(this.imageButton_point_Click);
             // 
             // label_default
             // 
