@@ -99,6 +99,17 @@ namespace New_PPS.Tests
             Assert.Equal(system["ID"].ToString(), db.GetTableByName("tabOTARFeatureControlSetting").Rows.Cast<DataRow>().Single()["ID"].ToString());
         }
 
+        /// <summary>A RadioReference import made on this step runs the step's init again.</summary>
+        [Fact]
+        public void Secure_InitAgain_LoadsTheLists()
+        {
+            BasePageControl page = Open("Secure Setting");
+            PPSDataGridView keyGrid = Find<PPSDataGridView>(Find<EncryptionKeyControl>(page, "encryptionKeyControl1"), "dgv");
+            int keys = keyGrid.RowCount;
+            page.init();
+            Assert.Equal(keys, keyGrid.RowCount);
+        }
+
         [Fact]
         public void SecureEkfImport_RefusesAWrongPasswordThenReplacesTheKeys()
         {

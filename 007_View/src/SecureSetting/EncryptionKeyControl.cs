@@ -63,8 +63,10 @@ namespace View.SecureSetting
             if (m_tabEncryptionKeyList == null)
                 m_tabEncryptionKeyList = m_profileDB.GetTableByName("tabEncryptionKeyList");           
 
-            this.m_tabEncryptionKeyList.Columns.Add("Flag", typeof(System.Drawing.Image));
-            m_tabEncryptionKeyList.Columns.Add("Select");
+            if (!this.m_tabEncryptionKeyList.Columns.Contains("Flag"))
+                this.m_tabEncryptionKeyList.Columns.Add("Flag", typeof(System.Drawing.Image));
+            if (!m_tabEncryptionKeyList.Columns.Contains("Select"))
+                m_tabEncryptionKeyList.Columns.Add("Select");
 
             try
             {
