@@ -210,75 +210,75 @@ namespace View.DefaultProfileUpdate
             {
                 try
                 {
-                string filePath = string.Format("{0}\\{1}", m_foldPath, row["profileDetail"]);
-                string path = string.Format("{0}\\{1}", foldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString()));
-                string dbPath = findDb(path);
+                    string filePath = string.Format("{0}\\{1}", m_foldPath, row["profileDetail"]);
+                    string path = string.Format("{0}\\{1}", foldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString()));
+                    string dbPath = findDb(path);
 
-                if (!string.IsNullOrEmpty(dbPath))
-                {
-                    //check version
-                    SQLiteDataBase _db = new SQLiteDataBase(dbPath);
-                    string sql = @"select MainVersion,SubVersion from tabDBVersion;";
-                    DataTable ds = _db.ExcDataTable(sql, "");
-                    string newVer = ds.Rows[0]["MainVersion"].ToString() + "." + ds.Rows[0]["SubVersion"].ToString();
-                    // Versions are compared as "Main.Sub" strings, so any mismatch, older or not,
-                    // takes the upgrade path. If getNewestVer failed, m_curVersion is empty and
-                    // never matches, so every profile is re-extracted.
-                    if (m_curVersion == newVer)
+                    if (!string.IsNullOrEmpty(dbPath))
                     {
-                        setStatus(row, upgradeSuccess);
+                        //check version
+                        SQLiteDataBase _db = new SQLiteDataBase(dbPath);
+                        string sql = @"select MainVersion,SubVersion from tabDBVersion;";
+                        DataTable ds = _db.ExcDataTable(sql, "");
+                        string newVer = ds.Rows[0]["MainVersion"].ToString() + "." + ds.Rows[0]["SubVersion"].ToString();
+                        // Versions are compared as "Main.Sub" strings, so any mismatch, older or not,
+                        // takes the upgrade path. If getNewestVer failed, m_curVersion is empty and
+                        // never matches, so every profile is re-extracted.
+                        if (m_curVersion == newVer)
+                        {
+                            setStatus(row, upgradeSuccess);
+                            continue;
+                        }
+                        // Only a profile whose database is older than the newest supported version is
+                        // re-extracted: its stale extraction folder is removed so CreateDBFile below
+                        // unpacks the profile again from scratch.
+                        Directory.Delete(path, true);
+                    }
+                    ret = biz.CreateDBFile(filePath, path);
+                    if (!ret)
+                    {
+                        setStatus(row, "檔案解析失敗");
                         continue;
                     }
-                    // Only a profile whose database is older than the newest supported version is
-                    // re-extracted: its stale extraction folder is removed so CreateDBFile below
-                    // unpacks the profile again from scratch.
-                    Directory.Delete(path, true);
-                }
-                ret = biz.CreateDBFile(filePath, path);
-                if (!ret)
-                {
-                    setStatus(row, "檔案解析失敗");
-                    continue;
-                }
-                //check debPath
-                dbPath = findDb(path);
+                    //check debPath
+                    dbPath = findDb(path);
 
-                if (string.IsNullOrEmpty(dbPath))
-                {
-                    setStatus(row, "解壓後找不到Profile db");
-                    ret = false;
-                    continue;
-                }
+                    if (string.IsNullOrEmpty(dbPath))
+                    {
+                        setStatus(row, "解壓後找不到Profile db");
+                        ret = false;
+                        continue;
+                    }
                 
-                // A copy of the extracted database is kept as org.db beside it before
-                // checker.Check runs on dbPath.
-                File.Copy(dbPath,path+"\\org.db",true);
-                Directory.CreateDirectory(string.Format("{0}\\{1}", m_outputfoldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString())));
+                    // A copy of the extracted database is kept as org.db beside it before
+                    // checker.Check runs on dbPath.
+                    File.Copy(dbPath,path+"\\org.db",true);
+                    Directory.CreateDirectory(string.Format("{0}\\{1}", m_outputfoldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString())));
 
-                //依版本來處理
-                string msg = "";
-                // A negative result from Check means the upgrade failed. The output subfolder made
-                // just above is then removed, so the output folder holds only profiles that got
-                // through.
-                if (checker.Check(dbPath, PathsManagement.GetU4ppsDbPathFullName(), 0, ref msg) < 0)
-                {
-                    setStatus(row, String.Format("Profile db 升級失敗:{0}", msg));
-                    ret = false;
-                    Directory.Delete(string.Format("{0}\\{1}", m_outputfoldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString())), true);
-                    continue;
-                }
+                    //依版本來處理
+                    string msg = "";
+                    // A negative result from Check means the upgrade failed. The output subfolder made
+                    // just above is then removed, so the output folder holds only profiles that got
+                    // through.
+                    if (checker.Check(dbPath, PathsManagement.GetU4ppsDbPathFullName(), 0, ref msg) < 0)
+                    {
+                        setStatus(row, String.Format("Profile db 升級失敗:{0}", msg));
+                        ret = false;
+                        Directory.Delete(string.Format("{0}\\{1}", m_outputfoldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString())), true);
+                        continue;
+                    }
 
-                //生成rpps
-                string resultPath = m_outputfoldPath + Path.GetFileNameWithoutExtension(row["profileDetail"].ToString()) + @"\" + row["profileDetail"].ToString();
-                ret = biz.CreateUnippsFiles(dbPath, resultPath);
-                if (!ret)
-                {
-                    setStatus(row, String.Format("生成rpps 失敗"));
-                    Directory.Delete(string.Format("{0}\\{1}", m_outputfoldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString())), true);
-                    continue;
-                }
+                    //生成rpps
+                    string resultPath = m_outputfoldPath + Path.GetFileNameWithoutExtension(row["profileDetail"].ToString()) + @"\" + row["profileDetail"].ToString();
+                    ret = biz.CreateUnippsFiles(dbPath, resultPath);
+                    if (!ret)
+                    {
+                        setStatus(row, String.Format("生成rpps 失敗"));
+                        Directory.Delete(string.Format("{0}\\{1}", m_outputfoldPath, Path.GetFileNameWithoutExtension(row["profileDetail"].ToString())), true);
+                        continue;
+                    }
 
-                setStatus(row, upgradeSuccess);
+                    setStatus(row, upgradeSuccess);
                 }
                 catch (Exception ex)
                 {
