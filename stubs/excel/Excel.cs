@@ -1,5 +1,5 @@
 // STAND-IN for Microsoft Excel's Office interop (Microsoft.Office.Interop.Excel), which needs Excel
-// itself over COM and is not on this machine: only the members that 007's View.excel
+// itself over COM and is not on this machine: only the members that View.excel
 // .ExcelDataRepository calls. An Application keeps its workbooks' cells in memory; opening and
 // saving a file (.xls as BIFF8, any other name as .xlsx) is handed to the NPOI package.
 using System;

@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # STAND-IN RADIO for running and testing the program without a real radio (a device, not
 # rebuilt). It listens on 127.0.0.1:PORT and speaks the frames of the program's HighDeviceProtocol
-# (001_RaldafenPPSU3/src/CommraldafenLayer/HighDeviceProtocol.cs) with the opcodes and payloads
+# (RaldafenPPSU3/src/CommraldafenLayer/HighDeviceProtocol.cs) with the opcodes and payloads
 # of U3Device.cs. It answers the handshake from its settings file (model number, serial, radio
 # number, versions), checks the access password (upper-hex MD5, as the program sends it), keeps
 # the files the program writes in FOLDER (a radio path /a/b/c is FOLDER/a/b/c), lists, reads and

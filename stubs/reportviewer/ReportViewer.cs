@@ -1,5 +1,5 @@
 // STAND-IN for Microsoft ReportViewer for Windows Forms (Microsoft.Reporting.WinForms), a report
-// renderer that is not on this machine: only the members 007's DetailReportControl calls. It reads
+// renderer that is not on this machine: only the members View's DetailReportControl calls. It reads
 // the report definition (RDLC) that LocalReport.ReportEmbeddedResource names and, on RefreshReport,
 // shows each table of the definition as a titled grid of its data set's rows (the columns its
 // fields name); a subreport in a table is processed for each row of the table, its parameters

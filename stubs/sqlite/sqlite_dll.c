@@ -1,8 +1,8 @@
 /*
  * Stand-in for SQLiteDll64.dll (SQLiteDll.dll on x86), the native storage engine that
- * 003_RaldafenSQLite/src/SQLiteAPI.cs P/Invokes. It exports the five cdecl functions declared
+ * RaldafenSQLite/src/SQLiteAPI.cs P/Invokes. It exports the five cdecl functions declared
  * there and hands each to Debian's libsqlite3, so the databases it writes are plain SQLite 3 files.
- * 004_NewPPS/New_PPS.csproj builds it with gcc into the output folder as an ELF file named
+ * NewPPS/New_PPS.csproj builds it with gcc into the output folder as an ELF file named
  * SQLiteDll64.dll, where Mono finds it beside New_PPS.
  *
  * `error` is a `char ***`: the managed side reads (*error)[0] as a string and frees it and the

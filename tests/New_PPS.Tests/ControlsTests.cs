@@ -11,7 +11,7 @@ using static New_PPS.Tests.UiDriver;
 namespace New_PPS.Tests
 {
     /// <summary>
-    /// The shared dialogs and controls of 002 and the language texts, run under Mono and Xvfb.
+    /// The shared dialogs and controls of RaldafenControls and the language texts, run under Mono and Xvfb.
     /// A dialog is driven from a timer on the test's own thread: it ticks inside the dialog's
     /// modal loop and presses the button the way a mouse click does.
     /// </summary>

@@ -7,7 +7,7 @@ namespace New_PPS.Tests
 {
     /// <summary>
     /// Lays out the program's data root (/usr/share/Raldafen/PPS) from the build output of
-    /// 004_NewPPS, as the start command does: 004_NewPPS/layout-data.sh copies every shipped
+    /// NewPPS, as the start command does: NewPPS/layout-data.sh copies every shipped
     /// database that the root lacks and keeps the rest. Tests that read the data root take it as
     /// a class fixture (IClassFixture&lt;DataRoot&gt;).
     /// </summary>
@@ -23,17 +23,17 @@ namespace New_PPS.Tests
             Root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
                 "Raldafen", ConfigurationManager.AppSettings["PpsDatabasePath"]);
             // This assembly runs from tests/New_PPS.Tests/bin/<Configuration>/net48/; the program's
-            // build output is 004_NewPPS/bin/<Configuration>/net48/.
+            // build output is NewPPS/bin/<Configuration>/net48/.
             string bin = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/', '\\');
             string configuration = Path.GetFileName(Path.GetDirectoryName(bin));
             string repo = Path.GetFullPath(Path.Combine(bin, "..", "..", "..", "..", ".."));
-            string outDir = Path.Combine(repo, "004_NewPPS", "bin", configuration, "net48");
+            string outDir = Path.Combine(repo, "NewPPS", "bin", configuration, "net48");
             Shipped = Path.Combine(outDir, "Data");
             // The program logs its errors beside its executable (Program.Main); here beside the
             // tests, where tests/run.sh reads them for a failed class.
             Raldafen.PPSLog.Log.DefaultPath = bin;
             ProcessStartInfo start = new ProcessStartInfo("/bin/sh",
-                string.Format("\"{0}\" \"{1}\"", Path.Combine(repo, "004_NewPPS", "layout-data.sh"), outDir));
+                string.Format("\"{0}\" \"{1}\"", Path.Combine(repo, "NewPPS", "layout-data.sh"), outDir));
             start.UseShellExecute = false;
             start.RedirectStandardError = true;
             using (Process p = Process.Start(start))

@@ -7,7 +7,7 @@ using Xunit;
 namespace New_PPS.Tests
 {
     /// <summary>
-    /// The 003 layer (SQLiteDataBase over the SQLiteDll64.dll stand-in) on a database made from SQL in
+    /// The RaldafenSQLite layer (SQLiteDataBase over the SQLiteDll64.dll stand-in) on a database made from SQL in
     /// a temp folder.
     /// </summary>
     public class SQLiteTests : IDisposable

@@ -10,7 +10,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 out=$(cd "${1:-$here/bin/Debug/net48}" && pwd)
 sub=$(sed -n 's/.*key="PpsDatabasePath" *value="\([^"]*\)".*/\1/p' "$here/App.config")
 R=/usr/share/Raldafen/$sub
-[ -d "$out/Data" ] || { echo "no $out/Data: build 004_NewPPS first" >&2; exit 1; }
+[ -d "$out/Data" ] || { echo "no $out/Data: build NewPPS first" >&2; exit 1; }
 cd "$out/Data"
 find . -type f | while read -r f; do
   if [ ! -e "$R/$f" ]; then
