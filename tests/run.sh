@@ -14,7 +14,12 @@ dotnet build tests/New_PPS.Tests || exit 1
 # when their schema is older) is set aside and put back at the end.
 data=/usr/share/Raldafen
 if [ -e "$data.before-tests" ]; then rm -rf "$data"; elif [ -e "$data" ]; then mv "$data" "$data.before-tests"; fi
-trap 'rm -rf "$data"; [ -e "$data.before-tests" ] && mv "$data.before-tests" "$data"' EXIT
+# Mono's Windows Forms keeps the file dialogs' recent file names, last folder and place in
+# ~/.mono/mwf_config from one process to the next, and the tests pick files by typing their paths,
+# which a remembered name disturbs: each class starts without it, and the user's is put back.
+mwf=~/.mono/mwf_config
+[ -e "$mwf" ] && [ ! -e "$mwf.before-tests" ] && mv "$mwf" "$mwf.before-tests"
+trap 'rm -rf "$data"; [ -e "$data.before-tests" ] && mv "$data.before-tests" "$data"; rm -f "$mwf"; [ -e "$mwf.before-tests" ] && mv "$mwf.before-tests" "$mwf"' EXIT
 classes=$(dotnet test tests/New_PPS.Tests --no-build --list-tests | grep -oE '^\s+New_PPS\.Tests\.[A-Za-z0-9_]+\.' | sort -u)
 [ -n "$classes" ] || { echo "no tests found"; exit 1; }
 # The program's own log (Log.DefaultPath, which the tests' DataRoot sets to the tests' output folder).
@@ -26,6 +31,7 @@ for c in $classes; do
     for run in 1 2; do
         echo "=== $c"
         touch "$logs/start"
+        rm -f "$mwf"
         # Ten seconds before a hanging class is stopped, Mono prints the stacks of the test host's
         # threads (on SIGQUIT); the detailed console log shows what the test host prints. The test
         # host of this run is found by parent: timeout, dotnet test, vstest.console, the test host.
