@@ -52,52 +52,52 @@ namespace View.Clone
             // Tone rows are 2 bytes each, counted from F1T00. If the 40 tone values are
             // consecutive, they fill 0x18 + 40 * 2 = 0x68, which ends right where the ID data
             // starts.
-            int p2 = 0X18;
+            int toneStart = 0X18;
             nLen = 2;
             for (int j = 0; j < nLen; j++)
             {
                 //F1
-                bCodeplug[intM5Name.F1T00, j] = aArray[p2 + (intM5Name.F1T00 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T01, j] = aArray[p2 + (intM5Name.F1T01 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T02, j] = aArray[p2 + (intM5Name.F1T02 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T03, j] = aArray[p2 + (intM5Name.F1T03 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T04, j] = aArray[p2 + (intM5Name.F1T04 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T05, j] = aArray[p2 + (intM5Name.F1T05 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T06, j] = aArray[p2 + (intM5Name.F1T06 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T07, j] = aArray[p2 + (intM5Name.F1T07 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T08, j] = aArray[p2 + (intM5Name.F1T08 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T09, j] = aArray[p2 + (intM5Name.F1T09 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T10, j] = aArray[p2 + (intM5Name.F1T10 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T11, j] = aArray[p2 + (intM5Name.F1T11 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T12, j] = aArray[p2 + (intM5Name.F1T12 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T13, j] = aArray[p2 + (intM5Name.F1T13 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T14, j] = aArray[p2 + (intM5Name.F1T14 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T15, j] = aArray[p2 + (intM5Name.F1T15 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T16, j] = aArray[p2 + (intM5Name.F1T16 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T17, j] = aArray[p2 + (intM5Name.F1T17 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T18, j] = aArray[p2 + (intM5Name.F1T18 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F1T19, j] = aArray[p2 + (intM5Name.F1T19 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T00, j] = aArray[toneStart + (intM5Name.F1T00 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T01, j] = aArray[toneStart + (intM5Name.F1T01 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T02, j] = aArray[toneStart + (intM5Name.F1T02 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T03, j] = aArray[toneStart + (intM5Name.F1T03 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T04, j] = aArray[toneStart + (intM5Name.F1T04 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T05, j] = aArray[toneStart + (intM5Name.F1T05 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T06, j] = aArray[toneStart + (intM5Name.F1T06 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T07, j] = aArray[toneStart + (intM5Name.F1T07 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T08, j] = aArray[toneStart + (intM5Name.F1T08 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T09, j] = aArray[toneStart + (intM5Name.F1T09 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T10, j] = aArray[toneStart + (intM5Name.F1T10 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T11, j] = aArray[toneStart + (intM5Name.F1T11 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T12, j] = aArray[toneStart + (intM5Name.F1T12 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T13, j] = aArray[toneStart + (intM5Name.F1T13 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T14, j] = aArray[toneStart + (intM5Name.F1T14 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T15, j] = aArray[toneStart + (intM5Name.F1T15 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T16, j] = aArray[toneStart + (intM5Name.F1T16 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T17, j] = aArray[toneStart + (intM5Name.F1T17 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T18, j] = aArray[toneStart + (intM5Name.F1T18 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F1T19, j] = aArray[toneStart + (intM5Name.F1T19 - intM5Name.F1T00) * nLen + j];
                 //F2
-                bCodeplug[intM5Name.F2T00, j] = aArray[p2 + (intM5Name.F2T00 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T01, j] = aArray[p2 + (intM5Name.F2T01 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T02, j] = aArray[p2 + (intM5Name.F2T02 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T03, j] = aArray[p2 + (intM5Name.F2T03 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T04, j] = aArray[p2 + (intM5Name.F2T04 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T05, j] = aArray[p2 + (intM5Name.F2T05 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T06, j] = aArray[p2 + (intM5Name.F2T06 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T07, j] = aArray[p2 + (intM5Name.F2T07 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T08, j] = aArray[p2 + (intM5Name.F2T08 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T09, j] = aArray[p2 + (intM5Name.F2T09 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T10, j] = aArray[p2 + (intM5Name.F2T10 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T11, j] = aArray[p2 + (intM5Name.F2T11 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T12, j] = aArray[p2 + (intM5Name.F2T12 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T13, j] = aArray[p2 + (intM5Name.F2T13 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T14, j] = aArray[p2 + (intM5Name.F2T14 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T15, j] = aArray[p2 + (intM5Name.F2T15 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T16, j] = aArray[p2 + (intM5Name.F2T16 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T17, j] = aArray[p2 + (intM5Name.F2T17 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T18, j] = aArray[p2 + (intM5Name.F2T18 - intM5Name.F1T00) * nLen + j];
-                bCodeplug[intM5Name.F2T19, j] = aArray[p2 + (intM5Name.F2T19 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T00, j] = aArray[toneStart + (intM5Name.F2T00 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T01, j] = aArray[toneStart + (intM5Name.F2T01 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T02, j] = aArray[toneStart + (intM5Name.F2T02 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T03, j] = aArray[toneStart + (intM5Name.F2T03 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T04, j] = aArray[toneStart + (intM5Name.F2T04 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T05, j] = aArray[toneStart + (intM5Name.F2T05 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T06, j] = aArray[toneStart + (intM5Name.F2T06 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T07, j] = aArray[toneStart + (intM5Name.F2T07 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T08, j] = aArray[toneStart + (intM5Name.F2T08 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T09, j] = aArray[toneStart + (intM5Name.F2T09 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T10, j] = aArray[toneStart + (intM5Name.F2T10 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T11, j] = aArray[toneStart + (intM5Name.F2T11 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T12, j] = aArray[toneStart + (intM5Name.F2T12 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T13, j] = aArray[toneStart + (intM5Name.F2T13 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T14, j] = aArray[toneStart + (intM5Name.F2T14 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T15, j] = aArray[toneStart + (intM5Name.F2T15 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T16, j] = aArray[toneStart + (intM5Name.F2T16 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T17, j] = aArray[toneStart + (intM5Name.F2T17 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T18, j] = aArray[toneStart + (intM5Name.F2T18 - intM5Name.F1T00) * nLen + j];
+                bCodeplug[intM5Name.F2T19, j] = aArray[toneStart + (intM5Name.F2T19 - intM5Name.F1T00) * nLen + j];
             }
             # endregion
 
@@ -106,25 +106,25 @@ namespace View.Clone
             // These are 118 single bytes, 0x68..0xDD, each going into column 0 of a consecutive
             // row starting at F1_1A. This only holds while the 118 ID rows stay contiguous in
             // intM5Name.
-            int p3 = 0X68;
+            int idStart = 0X68;
             nLen = 118;
             for (int j = 0; j < nLen; j++)
             {
-                bCodeplug[intM5Name.F1_1A + j, 0] = aArray[p3 + j];
+                bCodeplug[intM5Name.F1_1A + j, 0] = aArray[idStart + j];
             }
             #endregion ID data
 
             #region Signal  data
             // There are 4 alert entries of 2 bytes each, covering 0xDE..0xE5, which ends just
             // before the special function block at 0xE6.
-            int p4 = 0Xde;
+            int alertStart = 0Xde;
             nLen = 2;
             for (int j = 0; j < nLen; j++)
             {
-                bCodeplug[intM5Name.LO_ALRT_FREQ, j] = aArray[p4 + (intM5Name.LO_ALRT_FREQ - intM5Name.LO_ALRT_FREQ) * nLen + j];
-                bCodeplug[intM5Name.HI_ALRT_FREQ, j] = aArray[p4 + (intM5Name.HI_ALRT_FREQ - intM5Name.LO_ALRT_FREQ) * nLen + j];
-                bCodeplug[intM5Name.MUSIC_ALRT_FREQ0, j] = aArray[p4 + (intM5Name.MUSIC_ALRT_FREQ0 - intM5Name.LO_ALRT_FREQ) * nLen + j];
-                bCodeplug[intM5Name.MUSIC_ALRT_FREQ1, j] = aArray[p4 + (intM5Name.MUSIC_ALRT_FREQ1 - intM5Name.LO_ALRT_FREQ) * nLen + j];
+                bCodeplug[intM5Name.LO_ALRT_FREQ, j] = aArray[alertStart + (intM5Name.LO_ALRT_FREQ - intM5Name.LO_ALRT_FREQ) * nLen + j];
+                bCodeplug[intM5Name.HI_ALRT_FREQ, j] = aArray[alertStart + (intM5Name.HI_ALRT_FREQ - intM5Name.LO_ALRT_FREQ) * nLen + j];
+                bCodeplug[intM5Name.MUSIC_ALRT_FREQ0, j] = aArray[alertStart + (intM5Name.MUSIC_ALRT_FREQ0 - intM5Name.LO_ALRT_FREQ) * nLen + j];
+                bCodeplug[intM5Name.MUSIC_ALRT_FREQ1, j] = aArray[alertStart + (intM5Name.MUSIC_ALRT_FREQ1 - intM5Name.LO_ALRT_FREQ) * nLen + j];
 
             }
 
@@ -133,18 +133,18 @@ namespace View.Clone
             // The reserved entries take 4 * 4 bytes at 0xE6..0xF5. The serial and model numbers
             // take 2 * 4 bytes at 0xF8..0xFF. The two bytes between them, 0xF6 and 0xF7, are read
             // separately below.
-            int p5 = 0xe6, p6 = 0Xf8;
+            int reservedStart = 0xe6, serialStart = 0Xf8;
             nLen = 4;
             for (int j = 0; j < nLen; j++)
             {
                 // F2 F1 Special functions.
-                bCodeplug[intM5Name.P1_RESERVED_1, j] = aArray[p5 + (intM5Name.P1_RESERVED_1 - intM5Name.P1_RESERVED_1) * nLen + j];
-                bCodeplug[intM5Name.P1_RESERVED_2, j] = aArray[p5 + (intM5Name.P1_RESERVED_2 - intM5Name.P1_RESERVED_1) * nLen + j];
-                bCodeplug[intM5Name.P1_RESERVED_3, j] = aArray[p5 + (intM5Name.P1_RESERVED_3 - intM5Name.P1_RESERVED_1) * nLen + j];
-                bCodeplug[intM5Name.P1_RESERVED_4, j] = aArray[p5 + (intM5Name.P1_RESERVED_4 - intM5Name.P1_RESERVED_1) * nLen + j];
+                bCodeplug[intM5Name.P1_RESERVED_1, j] = aArray[reservedStart + (intM5Name.P1_RESERVED_1 - intM5Name.P1_RESERVED_1) * nLen + j];
+                bCodeplug[intM5Name.P1_RESERVED_2, j] = aArray[reservedStart + (intM5Name.P1_RESERVED_2 - intM5Name.P1_RESERVED_1) * nLen + j];
+                bCodeplug[intM5Name.P1_RESERVED_3, j] = aArray[reservedStart + (intM5Name.P1_RESERVED_3 - intM5Name.P1_RESERVED_1) * nLen + j];
+                bCodeplug[intM5Name.P1_RESERVED_4, j] = aArray[reservedStart + (intM5Name.P1_RESERVED_4 - intM5Name.P1_RESERVED_1) * nLen + j];
                 // pager no. registration
-                bCodeplug[intM5Name.SERIAL_NO, j] = aArray[p6 + (intM5Name.SERIAL_NO - intM5Name.SERIAL_NO) * nLen + j];
-                bCodeplug[intM5Name.MODEL_NO, j] = aArray[p6 + (intM5Name.MODEL_NO - intM5Name.SERIAL_NO) * nLen + j];
+                bCodeplug[intM5Name.SERIAL_NO, j] = aArray[serialStart + (intM5Name.SERIAL_NO - intM5Name.SERIAL_NO) * nLen + j];
+                bCodeplug[intM5Name.MODEL_NO, j] = aArray[serialStart + (intM5Name.MODEL_NO - intM5Name.SERIAL_NO) * nLen + j];
             }
             bCodeplug[intM5Name.P1_RESERVED_5, 0] = aArray[0xf6];
             bCodeplug[intM5Name.P1_RESERVED_5, 1] = aArray[0xf7];
@@ -153,88 +153,88 @@ namespace View.Clone
             #region Scan  function
             // There are 15 entries of 3 bytes each, covering 0x100 + 45 = 0x12D, which is the
             // start of the function block.
-            int p7 = 0X100;
+            int scanStart = 0X100;
             nLen = 3;
             for (int j = 0; j < nLen; j++)
             {
-                bCodeplug[intM5Name.MONITORF1, j] = aArray[p7 + (intM5Name.MONITORF1 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.MONITORF2, j] = aArray[p7 + (intM5Name.MONITORF2 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.SELCALLF1, j] = aArray[p7 + (intM5Name.SELCALLF1 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.SELCALLF2, j] = aArray[p7 + (intM5Name.SELCALLF2 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.NORSCAN, j] = aArray[p7 + (intM5Name.NORSCAN - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.PRISCAN, j] = aArray[p7 + (intM5Name.PRISCAN - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.SILSCAN, j] = aArray[p7 + (intM5Name.SILSCAN - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.UNUESEDMEMO1, j] = aArray[p7 + (intM5Name.UNUESEDMEMO1 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.UNUESEDMEMO2, j] = aArray[p7 + (intM5Name.UNUESEDMEMO2 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.UNUESEDMEMO3, j] = aArray[p7 + (intM5Name.UNUESEDMEMO3 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.UNUESEDMEMO4, j] = aArray[p7 + (intM5Name.UNUESEDMEMO4 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.UNUESEDMEMO5, j] = aArray[p7 + (intM5Name.UNUESEDMEMO5 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.UNUESEDMEMO6, j] = aArray[p7 + (intM5Name.UNUESEDMEMO6 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.UNUESEDMEMO7, j] = aArray[p7 + (intM5Name.UNUESEDMEMO7 - intM5Name.MONITORF1) * nLen + j];
-                bCodeplug[intM5Name.UNUESEDMEMO8, j] = aArray[p7 + (intM5Name.UNUESEDMEMO8 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.MONITORF1, j] = aArray[scanStart + (intM5Name.MONITORF1 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.MONITORF2, j] = aArray[scanStart + (intM5Name.MONITORF2 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.SELCALLF1, j] = aArray[scanStart + (intM5Name.SELCALLF1 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.SELCALLF2, j] = aArray[scanStart + (intM5Name.SELCALLF2 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.NORSCAN, j] = aArray[scanStart + (intM5Name.NORSCAN - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.PRISCAN, j] = aArray[scanStart + (intM5Name.PRISCAN - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.SILSCAN, j] = aArray[scanStart + (intM5Name.SILSCAN - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.UNUESEDMEMO1, j] = aArray[scanStart + (intM5Name.UNUESEDMEMO1 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.UNUESEDMEMO2, j] = aArray[scanStart + (intM5Name.UNUESEDMEMO2 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.UNUESEDMEMO3, j] = aArray[scanStart + (intM5Name.UNUESEDMEMO3 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.UNUESEDMEMO4, j] = aArray[scanStart + (intM5Name.UNUESEDMEMO4 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.UNUESEDMEMO5, j] = aArray[scanStart + (intM5Name.UNUESEDMEMO5 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.UNUESEDMEMO6, j] = aArray[scanStart + (intM5Name.UNUESEDMEMO6 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.UNUESEDMEMO7, j] = aArray[scanStart + (intM5Name.UNUESEDMEMO7 - intM5Name.MONITORF1) * nLen + j];
+                bCodeplug[intM5Name.UNUESEDMEMO8, j] = aArray[scanStart + (intM5Name.UNUESEDMEMO8 - intM5Name.MONITORF1) * nLen + j];
             }
             #endregion function 
             #region Scan  Function  
             // There are 48 function entries of 4 bytes each, covering 0x12D..0x1EC. After them
             // come the checksum at 0x1ED and the security word at 0x1EE..0x1EF. The four reserved
             // entries at 0x1F0 end at 0x1FF.
-            int p8 = 0X12d, p9 = 0X1f0;
+            int functionStart = 0X12d, reservedFunctionStart = 0X1f0;
             nLen = 4;
             for (int j = 0; j < nLen; j++)
             {
                 // F2 F1 Special functions. 這里的與上面的不一樣。
-                bCodeplug[intM5Name.FUNC00, j] = aArray[p8 + (intM5Name.FUNC00 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC01, j] = aArray[p8 + (intM5Name.FUNC01 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC02, j] = aArray[p8 + (intM5Name.FUNC02 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC03, j] = aArray[p8 + (intM5Name.FUNC03 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC04, j] = aArray[p8 + (intM5Name.FUNC04 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC05, j] = aArray[p8 + (intM5Name.FUNC05 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC06, j] = aArray[p8 + (intM5Name.FUNC06 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC07, j] = aArray[p8 + (intM5Name.FUNC07 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC08, j] = aArray[p8 + (intM5Name.FUNC08 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC09, j] = aArray[p8 + (intM5Name.FUNC09 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC0A, j] = aArray[p8 + (intM5Name.FUNC0A - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC0B, j] = aArray[p8 + (intM5Name.FUNC0B - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC0C, j] = aArray[p8 + (intM5Name.FUNC0C - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC0D, j] = aArray[p8 + (intM5Name.FUNC0D - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC0E, j] = aArray[p8 + (intM5Name.FUNC0E - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC0F, j] = aArray[p8 + (intM5Name.FUNC0F - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC10, j] = aArray[p8 + (intM5Name.FUNC10 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC11, j] = aArray[p8 + (intM5Name.FUNC11 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC12, j] = aArray[p8 + (intM5Name.FUNC12 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC13, j] = aArray[p8 + (intM5Name.FUNC13 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC14, j] = aArray[p8 + (intM5Name.FUNC14 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC15, j] = aArray[p8 + (intM5Name.FUNC15 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC16, j] = aArray[p8 + (intM5Name.FUNC16 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC17, j] = aArray[p8 + (intM5Name.FUNC17 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC18, j] = aArray[p8 + (intM5Name.FUNC18 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC19, j] = aArray[p8 + (intM5Name.FUNC19 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC1A, j] = aArray[p8 + (intM5Name.FUNC1A - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC1B, j] = aArray[p8 + (intM5Name.FUNC1B - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC1C, j] = aArray[p8 + (intM5Name.FUNC1C - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC1D, j] = aArray[p8 + (intM5Name.FUNC1D - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC1E, j] = aArray[p8 + (intM5Name.FUNC1E - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC1F, j] = aArray[p8 + (intM5Name.FUNC1F - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC20, j] = aArray[p8 + (intM5Name.FUNC20 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC21, j] = aArray[p8 + (intM5Name.FUNC21 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC22, j] = aArray[p8 + (intM5Name.FUNC22 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC23, j] = aArray[p8 + (intM5Name.FUNC23 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC24, j] = aArray[p8 + (intM5Name.FUNC24 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC25, j] = aArray[p8 + (intM5Name.FUNC25 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC26, j] = aArray[p8 + (intM5Name.FUNC26 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC27, j] = aArray[p8 + (intM5Name.FUNC27 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC28, j] = aArray[p8 + (intM5Name.FUNC28 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC29, j] = aArray[p8 + (intM5Name.FUNC29 - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC2A, j] = aArray[p8 + (intM5Name.FUNC2A - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC2B, j] = aArray[p8 + (intM5Name.FUNC2B - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC2C, j] = aArray[p8 + (intM5Name.FUNC2C - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC2D, j] = aArray[p8 + (intM5Name.FUNC2D - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC2E, j] = aArray[p8 + (intM5Name.FUNC2E - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.FUNC2F, j] = aArray[p8 + (intM5Name.FUNC2F - intM5Name.FUNC00) * nLen + j];
-                bCodeplug[intM5Name.P2_RESERVED_1, j] = aArray[p9 + (intM5Name.P2_RESERVED_1 - intM5Name.P2_RESERVED_1) * nLen + j];
-                bCodeplug[intM5Name.P2_RESERVED_2, j] = aArray[p9 + (intM5Name.P2_RESERVED_2 - intM5Name.P2_RESERVED_1) * nLen + j];
-                bCodeplug[intM5Name.P2_RESERVED_3, j] = aArray[p9 + (intM5Name.P2_RESERVED_3 - intM5Name.P2_RESERVED_1) * nLen + j];
-                bCodeplug[intM5Name.P2_RESERVED_4, j] = aArray[p9 + (intM5Name.P2_RESERVED_4 - intM5Name.P2_RESERVED_1) * nLen + j];
+                bCodeplug[intM5Name.FUNC00, j] = aArray[functionStart + (intM5Name.FUNC00 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC01, j] = aArray[functionStart + (intM5Name.FUNC01 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC02, j] = aArray[functionStart + (intM5Name.FUNC02 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC03, j] = aArray[functionStart + (intM5Name.FUNC03 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC04, j] = aArray[functionStart + (intM5Name.FUNC04 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC05, j] = aArray[functionStart + (intM5Name.FUNC05 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC06, j] = aArray[functionStart + (intM5Name.FUNC06 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC07, j] = aArray[functionStart + (intM5Name.FUNC07 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC08, j] = aArray[functionStart + (intM5Name.FUNC08 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC09, j] = aArray[functionStart + (intM5Name.FUNC09 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC0A, j] = aArray[functionStart + (intM5Name.FUNC0A - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC0B, j] = aArray[functionStart + (intM5Name.FUNC0B - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC0C, j] = aArray[functionStart + (intM5Name.FUNC0C - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC0D, j] = aArray[functionStart + (intM5Name.FUNC0D - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC0E, j] = aArray[functionStart + (intM5Name.FUNC0E - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC0F, j] = aArray[functionStart + (intM5Name.FUNC0F - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC10, j] = aArray[functionStart + (intM5Name.FUNC10 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC11, j] = aArray[functionStart + (intM5Name.FUNC11 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC12, j] = aArray[functionStart + (intM5Name.FUNC12 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC13, j] = aArray[functionStart + (intM5Name.FUNC13 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC14, j] = aArray[functionStart + (intM5Name.FUNC14 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC15, j] = aArray[functionStart + (intM5Name.FUNC15 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC16, j] = aArray[functionStart + (intM5Name.FUNC16 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC17, j] = aArray[functionStart + (intM5Name.FUNC17 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC18, j] = aArray[functionStart + (intM5Name.FUNC18 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC19, j] = aArray[functionStart + (intM5Name.FUNC19 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC1A, j] = aArray[functionStart + (intM5Name.FUNC1A - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC1B, j] = aArray[functionStart + (intM5Name.FUNC1B - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC1C, j] = aArray[functionStart + (intM5Name.FUNC1C - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC1D, j] = aArray[functionStart + (intM5Name.FUNC1D - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC1E, j] = aArray[functionStart + (intM5Name.FUNC1E - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC1F, j] = aArray[functionStart + (intM5Name.FUNC1F - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC20, j] = aArray[functionStart + (intM5Name.FUNC20 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC21, j] = aArray[functionStart + (intM5Name.FUNC21 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC22, j] = aArray[functionStart + (intM5Name.FUNC22 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC23, j] = aArray[functionStart + (intM5Name.FUNC23 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC24, j] = aArray[functionStart + (intM5Name.FUNC24 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC25, j] = aArray[functionStart + (intM5Name.FUNC25 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC26, j] = aArray[functionStart + (intM5Name.FUNC26 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC27, j] = aArray[functionStart + (intM5Name.FUNC27 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC28, j] = aArray[functionStart + (intM5Name.FUNC28 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC29, j] = aArray[functionStart + (intM5Name.FUNC29 - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC2A, j] = aArray[functionStart + (intM5Name.FUNC2A - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC2B, j] = aArray[functionStart + (intM5Name.FUNC2B - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC2C, j] = aArray[functionStart + (intM5Name.FUNC2C - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC2D, j] = aArray[functionStart + (intM5Name.FUNC2D - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC2E, j] = aArray[functionStart + (intM5Name.FUNC2E - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.FUNC2F, j] = aArray[functionStart + (intM5Name.FUNC2F - intM5Name.FUNC00) * nLen + j];
+                bCodeplug[intM5Name.P2_RESERVED_1, j] = aArray[reservedFunctionStart + (intM5Name.P2_RESERVED_1 - intM5Name.P2_RESERVED_1) * nLen + j];
+                bCodeplug[intM5Name.P2_RESERVED_2, j] = aArray[reservedFunctionStart + (intM5Name.P2_RESERVED_2 - intM5Name.P2_RESERVED_1) * nLen + j];
+                bCodeplug[intM5Name.P2_RESERVED_3, j] = aArray[reservedFunctionStart + (intM5Name.P2_RESERVED_3 - intM5Name.P2_RESERVED_1) * nLen + j];
+                bCodeplug[intM5Name.P2_RESERVED_4, j] = aArray[reservedFunctionStart + (intM5Name.P2_RESERVED_4 - intM5Name.P2_RESERVED_1) * nLen + j];
             }
             // The checksum and security word are copied as they are. They are not verified here.
             bCodeplug[intM5Name.CHECKSUM, 0] = aArray[0x1ed];

@@ -25,19 +25,19 @@ namespace View.Clone
             {
                 int tone = intM5Name.F1T00 + f * 20;
                 int call = intM5Name.F1_1A + f * 24;
-                int var = f * intM5Name.F_Block;
+                int varOffset = f * intM5Name.F_Block;
                 for (int k = 0; k < 8; k++)
                 {
-                    sCodeplugVar[intM5Name.VAR_F1_Tone1_Call_ID1 + var + k] = getTone(aCodeplug, tone + 2 * k);
-                    sCodeplugVar[intM5Name.VAR_F1_Tone2_Call_ID1 + var + k] = getTone(aCodeplug, tone + 2 * k + 1);
-                    sCodeplugVar[intM5Name.VAR_F1_AlertTone_Call1 + var + k] = Convert.ToString(aCodeplug[call + 2 * k, 0] & 0x0f);
-                    sCodeplugVar[intM5Name.VAR_F1_Duty_Call1 + var + k] = Convert.ToString(aCodeplug[call + 2 * k + 1, 0] & 1);
+                    sCodeplugVar[intM5Name.VAR_F1_Tone1_Call_ID1 + varOffset + k] = getTone(aCodeplug, tone + 2 * k);
+                    sCodeplugVar[intM5Name.VAR_F1_Tone2_Call_ID1 + varOffset + k] = getTone(aCodeplug, tone + 2 * k + 1);
+                    sCodeplugVar[intM5Name.VAR_F1_AlertTone_Call1 + varOffset + k] = Convert.ToString(aCodeplug[call + 2 * k, 0] & 0x0f);
+                    sCodeplugVar[intM5Name.VAR_F1_Duty_Call1 + varOffset + k] = Convert.ToString(aCodeplug[call + 2 * k + 1, 0] & 1);
                 }
                 for (int k = 0; k < 4; k++)
                 {
-                    sCodeplugVar[intM5Name.VAR_F1_Group_Call_ID1 + var + k] = getTone(aCodeplug, tone + 16 + k);
-                    sCodeplugVar[intM5Name.VAR_F1_AlertTone_Group_Call1 + var + k] = Convert.ToString(aCodeplug[call + 16 + 2 * k, 0] & 0x0f);
-                    sCodeplugVar[intM5Name.VAR_F1_Duty_Group_Call1 + var + k] = Convert.ToString(aCodeplug[call + 16 + 2 * k + 1, 0] & 1);
+                    sCodeplugVar[intM5Name.VAR_F1_Group_Call_ID1 + varOffset + k] = getTone(aCodeplug, tone + 16 + k);
+                    sCodeplugVar[intM5Name.VAR_F1_AlertTone_Group_Call1 + varOffset + k] = Convert.ToString(aCodeplug[call + 16 + 2 * k, 0] & 0x0f);
+                    sCodeplugVar[intM5Name.VAR_F1_Duty_Group_Call1 + varOffset + k] = Convert.ToString(aCodeplug[call + 16 + 2 * k + 1, 0] & 1);
                 }
             }
 

@@ -58,8 +58,7 @@ namespace View.Clone
         private static string getTone(int i)
         {
             int aWord = M6_Codeplug[i] + (M6_Codeplug[i + 1] << 8);
-            double num2 = ((double) aWord) / 10.0;
-            return Convert.ToString(num2);
+            return Convert.ToString(aWord / 10.0);
         }
 
         /// <summary>
@@ -144,26 +143,26 @@ namespace View.Clone
             // Integer part is little-endian over the first two bytes, and the third byte adds
             // fractions of 1/128.
             int aWord = aArray[ChannelIndex] + (aArray[ChannelIndex + 1] << 8);
-            double num2 = aWord;
+            double frequency = aWord;
             aWord = aArray[ChannelIndex + 2];
             // For example word 1000 with fraction byte 64 gives 1000.5, times 128 = 128064, times
             // step 2500 = 320160000.
-            double num3 = ((double) aWord) * 0.0078125;
-            if (num2 == 0.0)
+            double fraction = aWord * 0.0078125;
+            if (frequency == 0.0)
             {
                 // A zero integer word gives 0 and skips the step, so the fraction byte is ignored.
-                num2 = 0.0;
+                frequency = 0.0;
             }
             else
             {
-                byte num4 = (byte) (aArray[ChannelIndex + 3] & 3);
-                if (num4 == 0)
+                byte stepCode = (byte) (aArray[ChannelIndex + 3] & 3);
+                if (stepCode == 0)
                 {
                     aWord = 0x9c4;
                 }
                 else
                 {
-                    switch (num4)
+                    switch (stepCode)
                     {
                         case 1:
                             aWord = 0xc35;
@@ -178,12 +177,12 @@ namespace View.Clone
                             break;
                     }
                 }
-                num2 = ((num2 + num3) * 128.0) * ((double) aWord);
+                frequency = ((frequency + fraction) * 128.0) * aWord;
             }
             // The offset is subtracted when the PagerModel byte is below 2 and added otherwise,
             // even for a zero word; 320160000 - 45100000 gives "275.06".
-            double num5 = (aArray[intM6Name.PagerModel] < 2) ? (num2 - 45100000.0) : (num2 + 45100000.0);
-            return Convert.ToString((double) (num5 / 1000000.0));
+            double shifted = (aArray[intM6Name.PagerModel] < 2) ? (frequency - 45100000.0) : (frequency + 45100000.0);
+            return Convert.ToString(shifted / 1000000.0);
         }
     }
 }
