@@ -202,8 +202,7 @@ namespace View.BaseControl
 
 	public FuncMenuItem GetCurMenuItem()
         {
-	      FuncMenuItem item = menubar_step.getCurMenuItem();
-            return item;
+	      return menubar_step.getCurMenuItem();
         }
         #endregion
 

@@ -545,8 +545,7 @@ namespace View.DetailReport
                 }
             }
 
-            var detailTable = ProtocolSetting.ProtocolList.tabProtocolSetting_DetailReport(tabProtocolSetting, tables[0], tables[1], tables[2], tables[3], tables[4], tables[5], tables[6], tables[7], tables[8]);
-            return detailTable;
+            return ProtocolSetting.ProtocolList.tabProtocolSetting_DetailReport(tabProtocolSetting, tables[0], tables[1], tables[2], tables[3], tables[4], tables[5], tables[6], tables[7], tables[8]);
         }
 
         private System.Data.DataTable tabP25TSystem()
@@ -677,8 +676,7 @@ namespace View.DetailReport
                 // with it would throw. Every protocol in the list needs an entry there.
                 tgStr += string.Format("{0} : {1}\n", Common.Common.GetProtocolShortName((int)p), GroupSetting.GroupList.addrToString(p, r[GroupAddrColName(p)], false));
             }
-            string t1 = tgStr.TrimEnd(new char[] { '\n' });
-            return t1;
+            return tgStr.TrimEnd(new char[] { '\n' });
         }
 
         private string GroupAddrColName(Profile.ProtocolType pType)

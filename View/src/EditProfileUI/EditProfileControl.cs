@@ -181,8 +181,7 @@ namespace View.EditProfileUI
             view[1] = new MenuItem("Help Window", new EventHandler(ShowHideHelpWindow));
             m[0] = new MenuItem("View", view);
             m[1] = new MenuItem("Help");
-            MainMenu mainMenu = new MainMenu(m);
-            return mainMenu;
+            return new MainMenu(m);
         }
         /// <summary>
         /// 资源显视窗口可见
