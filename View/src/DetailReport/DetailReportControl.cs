@@ -532,16 +532,15 @@ namespace View.DetailReport
             //把DMR放在最后    
             if (m_protocolList.Contains(Profile.ProtocolType.DMR))
             {
-                int dmrIndex = m_protocolList.FindIndex(t => t == Profile.ProtocolType.DMR);
                 // DMR is moved to the slot of the last protocol whose value is 5, 6 or 7. After
-                // the Remove, that puts it just before that protocol. With no such protocol, DMR
+                // the Remove, that puts it just after that protocol. With no such protocol, DMR
                 // keeps its sorted place.
-                int fiveSixIndex = m_protocolList.FindLastIndex(t => (int)t < 8 && (int)t > 4);
+                int lastMdcDtmfDvoaIndex = m_protocolList.FindLastIndex(t => t < Profile.ProtocolType.P25C && t > Profile.ProtocolType.DMR);
 
-                if (fiveSixIndex > -1)
+                if (lastMdcDtmfDvoaIndex > -1)
                 {
                     m_protocolList.Remove(Profile.ProtocolType.DMR);
-                    m_protocolList.Insert(fiveSixIndex, Profile.ProtocolType.DMR);
+                    m_protocolList.Insert(lastMdcDtmfDvoaIndex, Profile.ProtocolType.DMR);
                 }
             }
 
