@@ -421,7 +421,7 @@ namespace View.Clone
                 int vDuty = GetValueInCodeplugByIntM5Name<int>(vFX_Duty_Call, sCodeplugVar);
                 string vTone1_Call_ID = GetValueInCodeplugByIntM5Name<string>(vFX_Tone1_Call_ID, sCodeplugVar);
 
-                string tempValue = "";
+                string toneAddress = "";
 
                 if (isPTT == 1)
                 {
@@ -433,7 +433,7 @@ namespace View.Clone
                     {
                         // Tones are stored in tenths. For example, "330.5" and "349" give
                         // "0,3305,3490". The leading 0 marks a two-tone address.
-                        tempValue = String.Format("0,{0},{1}", 
+                        toneAddress = String.Format("0,{0},{1}", 
                             Convert.ToInt32(Convert.ToDecimal(vTone1_Call_ID) * 10), Convert.ToInt32(Convert.ToDecimal(vTone2_Call_ID) * 10));
                     }
                 }
@@ -443,15 +443,15 @@ namespace View.Clone
                     {
                         // A group call stores one tone with a leading 1. For example, "330.5"
                         // gives "1,3305".
-                        tempValue = String.Format("1,{0}", Convert.ToInt32(Convert.ToDecimal(vTone1_Call_ID) * 10));
+                        toneAddress = String.Format("1,{0}", Convert.ToInt32(Convert.ToDecimal(vTone1_Call_ID) * 10));
                      }
                 }
 
-                if (!string.IsNullOrEmpty(tempValue))
+                if (!string.IsNullOrEmpty(toneAddress))
                 {
                     // Slots with no usable tones add no group, so the group count can be lower
                     // than the slot count.
-                    AddGroup(vF1_F2_Call_ID, tempValue, ConvertAlertTone(vAlertTone), vVoiceStorageEnable, vDuty,   
+                    AddGroup(vF1_F2_Call_ID, toneAddress, ConvertAlertTone(vAlertTone), vVoiceStorageEnable, vDuty,   
                         ref vFN0_id, tabGroup_New, vDefaultKey);
                 }
             }
@@ -535,19 +535,19 @@ namespace View.Clone
                                 }
                                 
                                 //--Name
-                                string temp = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 1), 1, vBandWidthType, 0,
+                                string f1ChannelId = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 1), 1, vBandWidthType, 0,
                                     false, GetResetMode(2, sCodeplugVar), pushToListen, vPriority, alertMode, vAudioSquelch, vRecordFlag, vDelayTimer);
 
                                 // F1 goes in at scan order 1 and F2 at scan order 3.
-                                AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, temp, 1);
+                                AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, f1ChannelId, 1);
 
 
                                 if (vFrequencyNumber == 1)
                                 {
-                                    String temp2 = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 2), 2, vBandWidthType, 0,
+                                    String f2ChannelId = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 2), 2, vBandWidthType, 0,
                                         false, GetResetMode(3, sCodeplugVar), pushToListen, vPriority, alertMode, vAudioSquelch, vRecordFlag, vDelayTimer);
 
-                                    AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, temp2, 3);
+                                    AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, f2ChannelId, 3);
                                 }
 
                                 //multichannelscan
@@ -573,25 +573,25 @@ namespace View.Clone
                                     vScanListConvCHId = AddNewZoneToDB(tabZone_New, tabReceivingMode_NewG4, "Scan CHs");
                                 }
 
-                                string temp = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 1), 1, vBandWidthType,
+                                string f1ChannelId = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 1), 1, vBandWidthType,
                                     0, 
                                    false, GetResetMode(2, sCodeplugVar), pushToListen, vPriority, alertMode, vAudioSquelch, vRecordFlag, vDelayTimer);
 
-                                AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, temp, 1);
+                                AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, f1ChannelId, 1);
 
                                 if (vFrequencyNumber == 1)
                                 {
-                                    string temp2 = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 2), 2, vBandWidthType, 
+                                    string f2ChannelId = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 2), 2, vBandWidthType, 
                                         0,
                                         false, GetResetMode(3, sCodeplugVar), pushToListen, vPriority, alertMode, vAudioSquelch, vRecordFlag, vDelayTimer);
 
-                                    AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, temp2, 3);
+                                    AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, f2ChannelId, 3);
 
                                 }
 
                                 // Unlike mode 4, the F1 channel is made the first priority
                                 // channel, with sampling on.
-                                AddMultiChannelScan(tabMultiChannelScan, ZoneID, order, alertMode, vVoiceStorageEnable, pushToListen, vPriority, temp, 1);
+                                AddMultiChannelScan(tabMultiChannelScan, ZoneID, order, alertMode, vVoiceStorageEnable, pushToListen, vPriority, f1ChannelId, 1);
                             }
                             break;
                         }
@@ -617,19 +617,19 @@ namespace View.Clone
 
                                 // Unlike modes 4 and 5, the monitor scan members keep the switch's
                                 // duty setting.
-                                string temp = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 1), 1, vBandWidthType, vEnableDuty ,
+                                string f1ChannelId = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 1), 1, vBandWidthType, vEnableDuty ,
                                     false,
                                     GetResetMode(2, sCodeplugVar), pushToListen1, vPriority, alertMode, vAudioSquelch, vRecordFlag, vDelayTimer);
 
-                                AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, temp, 1);
+                                AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, f1ChannelId, 1);
 
                                 if (vFrequencyNumber == 1)
                                 {
-                                    string temp2 = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 2), 2, vBandWidthType, vEnableDuty,
+                                    string f2ChannelId = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList, sCodeplugVar, vScanListConvCHId, scanKnobIndex++, String.Format("ScanList{0}-F{1}", name, 2), 2, vBandWidthType, vEnableDuty,
                                         false,
                                         GetResetMode(3, sCodeplugVar), pushToListen1, vPriority, alertMode, vAudioSquelch, vRecordFlag, vDelayTimer);
 
-                                    AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, temp2, 3);
+                                    AddTabMultiCHScanList(tabMultiCHScanList, ZoneID, order, f2ChannelId, 3);
                                 }
 
                                 //--MultiChannelScan   
