@@ -20,10 +20,9 @@ namespace View.Clone
         {
             try
             {
-                byte[] tmpByte = new byte[1000];
                 // Appends 1000 zero bytes so the buffer passed to BytesToStruct is longer than the
                 // image. Any fields it maps past the end of the image read from these zeros.
-                cpData = M5Global.AppendByteArrays(cpData, tmpByte);
+                cpData = M5Global.AppendByteArrays(cpData, new byte[1000]);
 
                 GlobalValue.Cpp = (_Codeplug)HelpStruct.BytesToStruct(cpData, GlobalValue.Cpp.GetType());
 
@@ -44,9 +43,8 @@ namespace View.Clone
         {
             try
             {
-                byte[] tmpByte = new byte[1000];
                 // Same zero padding as in InitialCodeplugData.
-                cpData = M5Global.AppendByteArrays(cpData, tmpByte);
+                cpData = M5Global.AppendByteArrays(cpData, new byte[1000]);
                 GlobalValue.TmpCpp = (_Codeplug)HelpStruct.BytesToStruct(cpData, GlobalValue.TmpCpp.GetType());
 
                 return true;
@@ -308,10 +306,10 @@ namespace View.Clone
                     // Bits 4 and 5 of the tone type give the table kind. 1 means two tone and 2
                     // means five tone. A value of 3 is folded into 0, so such a table is listed
                     // under neither kind.
-                    int tmpType = GlobalValue.Cpp.CP_Signaling.CP_Signaling_Type1[j].CP_Tone_Type >> 4 & 3;
-                    if (tmpType == 3) tmpType = 0;
+                    int toneTableKind = GlobalValue.Cpp.CP_Signaling.CP_Signaling_Type1[j].CP_Tone_Type >> 4 & 3;
+                    if (toneTableKind == 3) toneTableKind = 0;
 
-                    if (tmpType == 1)
+                    if (toneTableKind == 1)
                     {
                         // The names keep the 1-based table number, so table 3 shows as "Table 3 (2
                         // Tone)" while sitting at index 2.
@@ -329,9 +327,9 @@ namespace View.Clone
                     else
                         m_TwoToneItem[j] = "";
 
-                    tmpType = GlobalValue.Cpp.CP_Signaling.CP_Signaling_Type1[j].CP_Tone_Type >> 4 & 3;
-                    if (tmpType == 3) tmpType = 0;
-                    if (tmpType == 2)
+                    toneTableKind = GlobalValue.Cpp.CP_Signaling.CP_Signaling_Type1[j].CP_Tone_Type >> 4 & 3;
+                    if (toneTableKind == 3) toneTableKind = 0;
+                    if (toneTableKind == 2)
                     {
                         m_FiveToneItem[j] = "Table " + (j + 1) + " (5 Tone)";                        
                         buffStruct.buff5tone[j] = (_buff5Tone)HelpStruct.BytesToStruct(GlobalValue.Cpp.CP_Signaling.CP_Signaling_Type1[j].CP_Tone_ID_Table, buffStruct.buff5tone[j].GetType());
