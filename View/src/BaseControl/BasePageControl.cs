@@ -271,8 +271,8 @@ namespace View.BaseControl
                     // found.
                     if (c is Panel && c.Controls.Count>0)
                     {
-                        List<Control> cs1 = new List<Control>(c.Controls.Cast<Control>());
-                        foreach (Control c1 in cs1)
+                        List<Control> panelControls = new List<Control>(c.Controls.Cast<Control>());
+                        foreach (Control c1 in panelControls)
                         {
                             if (c1 is BasePageControl)
                             {
