@@ -28,13 +28,13 @@ namespace View.AddrBaseControl
             // only. For example, 330.5 and 569.1 give "0,3305,5691", and a long tone of 330.5
             // gives "1,3305". The cast to int drops anything past the first decimal place.
             if ((comboBoxControl_toneType.SettingComboBox as ComboBox).SelectedIndex == 0)
-                return String.Format("0,{0},{1}", (int)(numbericUpDownControl_tone1.NumericUpDown.Value * (decimal)10), (int)(numbericUpDownControl_tone2.NumericUpDown.Value * (decimal)10));
+                return String.Format("0,{0},{1}", (int)(numbericUpDownControl_tone1.NumericUpDown.Value * 10), (int)(numbericUpDownControl_tone2.NumericUpDown.Value * 10));
             else
-                return String.Format("1,{0}", (int)(numbericUpDownControl_tone1.NumericUpDown.Value * (decimal)10));
+                return String.Format("1,{0}", (int)(numbericUpDownControl_tone1.NumericUpDown.Value * 10));
         }
         private string Tone1()
         {
-            return String.Format("{0}", (int)(numbericUpDownControl_tone1.NumericUpDown.Value * (decimal)10));
+            return String.Format("{0}", (int)(numbericUpDownControl_tone1.NumericUpDown.Value * 10));
         }
         private void NumericUpDown_ValueChanged(object sender, EventArgs e)
         {
