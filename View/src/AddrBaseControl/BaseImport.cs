@@ -188,15 +188,13 @@ namespace View.AddrBaseControl
                 d.ColumnName = d.ColumnName.Trim();
             }
 
-            string vv;
             // A non-empty m_CheckColumnList takes precedence and every name in it must be present.
             // Only without it is m_MustColNameMap used.
             if (m_CheckColumnList != null && m_CheckColumnList.Count > 0)
             {
                 foreach (string v in m_CheckColumnList)
                 {
-                    vv = v;
-                    if (m_RedTab.Columns.IndexOf(vv) < 0)
+                    if (m_RedTab.Columns.IndexOf(v) < 0)
                     {
                         return false;
                     }
@@ -213,8 +211,7 @@ namespace View.AddrBaseControl
                     had = false;
                     foreach (string v in kv.Value)
                     {
-                        vv = v;
-                        if (m_RedTab.Columns.IndexOf(vv) >= 0)
+                        if (m_RedTab.Columns.IndexOf(v) >= 0)
                         {
                             had = true;
                             break;
