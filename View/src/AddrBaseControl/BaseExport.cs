@@ -102,9 +102,9 @@ namespace View.AddrBaseControl
             }
             for (int j = 0; j < m_Dgv.Rows.Count; j++)
             {
-                // nn counts only the exported columns, so it stays aligned with tab's columns even
+                // exportColumn counts only the exported columns, so it stays aligned with tab's columns even
                 // when grid columns are skipped.
-                int nn = 0;//每个数据列
+                int exportColumn = 0;//每个数据列
                 DataRow row = tab.NewRow();//创建新行
                 for (int k = 0; k < m_Dgv.Columns.Count; k++)
                 {
@@ -115,8 +115,8 @@ namespace View.AddrBaseControl
                         if (m_Dgv.Columns[k].HeaderText != "")
                         {
                             string value = Convert.ToString(m_Dgv.Rows[j].Cells[k].Value);
-                            row[nn] = GetCellValue(k, value); 
-                            nn++;
+                            row[exportColumn] = GetCellValue(k, value); 
+                            exportColumn++;
                         }
                     }
                 }
