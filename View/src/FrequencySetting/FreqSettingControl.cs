@@ -708,8 +708,7 @@ namespace View.FrequencySetting
             //打开窗体获得importpath值，这个路径在父类中已经对其传值并已经读取好
             if (!BaseI.ShowImportForm(true))
                 return;
-            bool bl = BaseI.StartImportCheck();
-            if (bl)
+            if (BaseI.StartImportCheck())
             {
                 // Swaps in the table that the import filled; the grid is then bound to it.
                 m_tabConvFreqList = BaseI.DgvCopy_Tab;//完成,将此数据传入此表;
