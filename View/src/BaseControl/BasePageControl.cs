@@ -1162,7 +1162,7 @@ namespace View.BaseControl
                 }
             }
 
-            int pw = Panl.Size.Width;
+            int panelWidth = Panl.Size.Width;
 
             int xNext = 0;
             int xLoc;
@@ -1171,7 +1171,7 @@ namespace View.BaseControl
                 // Buttons are packed from the right edge leftwards, with 5 px between them and y
                 // fixed at 2. With a panel 300 wide and buttons 80 and 60 wide, x = 220 and then
                 // 300 − 60 − 85 = 155.
-                xLoc = pw - btn.Width - xNext;
+                xLoc = panelWidth - btn.Width - xNext;
                 btn.Location = new Point(xLoc, 2);
                 xNext += btn.Width+5;
             }

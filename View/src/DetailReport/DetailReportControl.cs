@@ -555,13 +555,13 @@ namespace View.DetailReport
             tab.Columns.Add("SystemAlias");
             foreach (DataRow r in tabP25TrunkingSecurity.Rows)
             {
-                var rw = tab.NewRow();
-                tab.Rows.Add(rw);
-                rw["P25TrunkingID"] = r["P25TrunkingID"];
-                rw["SystemAlias"] = r["SystemName"];
+                var row = tab.NewRow();
+                tab.Rows.Add(row);
+                row["P25TrunkingID"] = r["P25TrunkingID"];
+                row["SystemAlias"] = r["SystemName"];
                 // SystemNo is a row number counting from 1 in security-table order, not the stored
                 // id. It is typed int so it sorts as a number.
-                rw["SystemNo"] = tab.Rows.Count;
+                row["SystemNo"] = tab.Rows.Count;
             }
             return tab;
         }
@@ -577,8 +577,8 @@ namespace View.DetailReport
             // Two blank rows are added here for tab_DetailReport to fill by index.
             Common.Common.AddTableRow(tab, 2);
 
-            var sl = new SecureSetting.SecureGeneralSettingControl();
-            sl.tab_DetailReport(tab, m_profileDB.GetTableByName("tabEncryptionSetting"), 0);
+            var secureGeneral = new SecureSetting.SecureGeneralSettingControl();
+            secureGeneral.tab_DetailReport(tab, m_profileDB.GetTableByName("tabEncryptionSetting"), 0);
             return tab;
         }
 
