@@ -1042,7 +1042,7 @@ namespace View.FrequencySetting
                 string name = dr["Alpha Tag"].ToString();
                 if (string.IsNullOrEmpty(name))
                 {
-                    bool bol = false;
+                    bool isDuplicate = false;
                     haveSameName = true;
                     // A blank Alpha Tag gets "Frequency 1", "Frequency 2" and so on. When the
                     // name+frequency pair already exists, the row is dropped as a duplicate.
@@ -1052,7 +1052,7 @@ namespace View.FrequencySetting
                         string AliasRxFreq = name + "_" + newRow["RxFreq"].ToString();
                         if (AliasRxFreqMap.ContainsKey(AliasRxFreq))
                         {
-                            bol = true;
+                            isDuplicate = true;
                             break;
                         }
                         if (!NameMap.ContainsKey(name))
@@ -1061,7 +1061,7 @@ namespace View.FrequencySetting
                             break;
                         }
                     }
-                    if (bol)
+                    if (isDuplicate)
                     {
                         continue;
                     }
@@ -1070,8 +1070,8 @@ namespace View.FrequencySetting
                 {
                    // An entry whose name and receive frequency both match an existing one is
                    // skipped as a duplicate.
-                   string lastName2 = name + "_" + newRow["RxFreq"].ToString();
-                   if (AliasRxFreqMap.ContainsKey(lastName2))//名字与频率都相同的元素，直接跳过。
+                   string aliasRxFreq = name + "_" + newRow["RxFreq"].ToString();
+                   if (AliasRxFreqMap.ContainsKey(aliasRxFreq))//名字与频率都相同的元素，直接跳过。
                    {
                        continue;
                    }
@@ -1085,8 +1085,8 @@ namespace View.FrequencySetting
                    }
                     //进入Alias由此特有替换规则,验证此时名称
                    name = getNewName(NameMap, name, cvsAliasMap, index, AliasRxFreqMap, newRow["RxFreq"].ToString());
-                   string lastName1 = name + "_" + newRow["RxFreq"].ToString();
-                   if (AliasRxFreqMap.ContainsKey(lastName1))
+                   string newAliasRxFreq = name + "_" + newRow["RxFreq"].ToString();
+                   if (AliasRxFreqMap.ContainsKey(newAliasRxFreq))
                    {
                        continue;
                    }
