@@ -110,8 +110,7 @@ namespace View.DefaultProfileUpdate
 
         private void dgvView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            bool isNext = false;
-            btnNext.Enabled = isNext;
+            btnNext.Enabled = false;
         }
 
         #endregion
@@ -130,8 +129,7 @@ namespace View.DefaultProfileUpdate
             }
             else
             {
-                string msg = "Please select at least one existing profile";                              
-                PPSMessageBox.PromptInfo(msg);
+                PPSMessageBox.PromptInfo("Please select at least one existing profile");
             }
         }
 
