@@ -352,8 +352,7 @@ namespace New_PPS.Tests
                 Assert.Equal("202", police["DMRAddr"].ToString());
                 Assert.Equal("3", police["BackgroundColor"].ToString());
                 Assert.Equal("0,3305,5691", police["TwoToneAddr"].ToString());
-                DataTable grouping = Table(path, "tabGroupGrouping");
-                Assert.Equal(((int)ProtocolType.MDC1200).ToString(), ((DataRow)Assert.Single(grouping.Rows))["Type"].ToString());
+                Assert.Equal(((int)ProtocolType.MDC1200).ToString(), ((DataRow)Assert.Single(Table(path, "tabGroupGrouping").Rows))["Type"].ToString());
                 Assert.Equal(fire["GroupID"].ToString(), ((DataRow)Assert.Single(Table(path, "tabGroupingOfGroup").Rows))["GroupID"].ToString());
                 DataTable tabMember = Table(path, "tabMember_New");
                 Assert.Equal(3, tabMember.Rows.Count);
