@@ -319,7 +319,7 @@ namespace Raldafen.Controls
             g.SmoothingMode = SmoothingMode.HighQuality;
             if (this.Active)
             {
-                using (System.Drawing.Pen pen = new Pen(this.BorderColor, (float)this.BorderWidth))
+                using (System.Drawing.Pen pen = new Pen(this.BorderColor, this.BorderWidth))
                 {
                     g.DrawPath(pen, ClientBound);
                 }

@@ -88,11 +88,11 @@ namespace Raldafen.PPSLog
             try
             {
             //get pc os version
-            object osName = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem").Get().Cast<ManagementObject>().Select(x => (object)x.GetPropertyValue("Caption")).FirstOrDefault();
+            object osName = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem").Get().Cast<ManagementObject>().Select(x => x.GetPropertyValue("Caption")).FirstOrDefault();
             PCVersion = osName != null ? osName.ToString() : "Unknown";
 
             //get os digit version
-            object osVersion = new ManagementObjectSearcher("select AddressWidth from Win32_Processor").Get().Cast<ManagementObject>().Select(x => (object)x.GetPropertyValue("AddressWidth")).FirstOrDefault();
+            object osVersion = new ManagementObjectSearcher("select AddressWidth from Win32_Processor").Get().Cast<ManagementObject>().Select(x => x.GetPropertyValue("AddressWidth")).FirstOrDefault();
             PCVersion += osVersion != null ? osVersion.ToString() + "bit" : "Unknown bit";
             }
             catch (NotImplementedException)
