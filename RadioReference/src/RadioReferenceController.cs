@@ -615,8 +615,7 @@ namespace RadioReference
                     {
                         if (dt.Rows.Count > 0)
                         {
-                            Trs trs = ConvertToTrs(dt);
-                            return trs;
+                            return ConvertToTrs(dt);
                         }
                     }
                 }
@@ -673,8 +672,7 @@ namespace RadioReference
                     CsvFileConverter.readCsvFile(file, ref dt, false);
                     if (dt != null)
                     {
-                        TrsSite[] trsSite = ConvertToTrsSiteArray(dt);
-                        return trsSite;
+                        return ConvertToTrsSiteArray(dt);
                     }
                 }
             }
@@ -727,8 +725,7 @@ namespace RadioReference
                     CsvFileConverter.readCsvFile(file, ref dt, false);
                     if (dt != null)
                     {
-                        Talkgroup[] tgs = ConvertToTalkgroupArray(dt);
-                        return tgs;
+                        return ConvertToTalkgroupArray(dt);
                     }
                 }
             }
@@ -914,8 +911,7 @@ namespace RadioReference
                     CsvFileConverter.readCsvFile(file, ref dt, false);
                     if (dt != null)
                     {
-                        freq[] freqs = ConvertToFreqArray(dt);
-                        return freqs;
+                        return ConvertToFreqArray(dt);
                     }
                 }
             }

@@ -616,8 +616,7 @@ namespace Raldafen.Controls
             msgDialog.ClosedBox = false;
             msgDialog.btnSave.Visible = false;
             msgDialog.btnUnSave.Visible = false;
-			DialogResult tmp = msgDialog.ShowDialog();
-			return tmp;
+			return msgDialog.ShowDialog();
 		}
 
         /// <summary>
@@ -645,8 +644,7 @@ namespace Raldafen.Controls
             msgDialog.btnSave.Visible = false;
             msgDialog.btnUnSave.Visible = false;
 
-            DialogResult tmp = msgDialog.ShowDialog();
-            return tmp;
+            return msgDialog.ShowDialog();
         }
 		/// <summary>
 		/// 显示确认信息 自定义标题
@@ -670,8 +668,7 @@ namespace Raldafen.Controls
             msgDialog.ClosedBox = false;
             msgDialog.btnSave.Visible = false;
             msgDialog.btnUnSave.Visible = false;
-			DialogResult tmp = msgDialog.ShowDialog();
-			return tmp;
+			return msgDialog.ShowDialog();
 		}
 
 		/// <summary>
@@ -695,8 +692,7 @@ namespace Raldafen.Controls
             msgDialog.btnCancel.Text = LKeyU4.P_71_No;
             msgDialog.btnSave.Visible = false;
             msgDialog.btnUnSave.Visible = false;
-			DialogResult tmp = msgDialog.ShowDialog();
-			return tmp;
+			return msgDialog.ShowDialog();
 		}
 
 		#endregion
@@ -816,8 +812,7 @@ namespace Raldafen.Controls
 			msgDialog.ClosedBox=false;
             msgDialog.btnSave.Visible = false;
             msgDialog.btnUnSave.Visible = false;
-			DialogResult tmp = msgDialog.ShowDialog();
-			return tmp;
+			return msgDialog.ShowDialog();
 		}
 		#endregion
 	}

@@ -120,8 +120,7 @@ namespace Raldafen.Controls
         }
         public string displayText()
         {
-            string d_text = base.Text;
-            return d_text;
+            return base.Text;
         }
         /// <summary>
         /// Writes the corrected value back, also when the text was cleared. Returns true when no

@@ -720,8 +720,7 @@ namespace Raldafen.PPSLog
             msg.AppendLine(string.Format("User:{0}", eObject.userName));
             msg.AppendLine(string.Format("User Email:{0}", eObject.userEmail));
 
-            usbagentTest.EmailSender sender = new usbagentTest.EmailSender(eObject.isAuto ? ToAutoEmailAddr : ToEmailAddr, title, msg.ToString(), "");
-            return sender;
+            return new usbagentTest.EmailSender(eObject.isAuto ? ToAutoEmailAddr : ToEmailAddr, title, msg.ToString(), "");
         }
 
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)

@@ -742,8 +742,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
                     }
                 }
                 // Returns 0 when the session ends cleanly and -2 when the end command fails.
-                int returnVar = StopBusiness(0x00) ? 0 : -2;
-                return returnVar;
+                return StopBusiness(0x00) ? 0 : -2;
             }
             finally
             {
