@@ -778,7 +778,7 @@ namespace Raldafen.Controls
 									if (r.Index == CurrentCell.RowIndex) { continue; }
 									if (r.Index != cell.RowIndex && Convert.ToBoolean(r.Cells[m_selectCheckCol.Index].Value) == result)
 									{
-										r.Cells[m_selectCheckCol.Index].Value = !((bool)result);
+										r.Cells[m_selectCheckCol.Index].Value = !result;
 									}
 								}
 							}
@@ -804,7 +804,7 @@ namespace Raldafen.Controls
 					{
 						if (this.SelectedRows.Count > 1)
 						{
-							SelectCheck((bool)result);
+							SelectCheck(result);
 							m_Mutuiling = false;
 						}
 					}
