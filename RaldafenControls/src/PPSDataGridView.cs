@@ -758,7 +758,7 @@ namespace Raldafen.Controls
 					// the value.
 					CurrentRow.Selected = true;
 					bool result = Convert.ToBoolean(cell.EditingCellFormattedValue);
-					bool result2 = false;
+					bool overLimit = false;
 					// The count reads EditedFormattedValue, so it already includes the box just
 					// clicked.
 					int nSelectCount = getCheckSelectRowCount();
@@ -768,7 +768,7 @@ namespace Raldafen.Controls
 						// > 3.
 						if (nSelectCount > MaxSelectedCount)//select
 						{
-							result2 = true;
+							overLimit = true;
 							// A limit of 1 works like radio buttons: every other checked row is
 							// unchecked instead of rejecting the click.
 							if (MaxSelectedCount == 1)
@@ -800,7 +800,7 @@ namespace Raldafen.Controls
 					}
 					isTwoInit = true;
 					this.CommitEdit(DataGridViewDataErrorContexts.Commit);
-					if (!result2 && cell.Tag.ToString() != "1" && nSelectCount != MaxSelectedCount)
+					if (!overLimit && cell.Tag.ToString() != "1" && nSelectCount != MaxSelectedCount)
 					{
 						if (this.SelectedRows.Count > 1)
 						{

@@ -198,10 +198,10 @@ namespace Raldafen.SQLite
         {
             foreach (DataTable dt in TableList)
             {
-                DataTable tmp = dt.GetChanges();
-                if (tmp != null && tmp.Rows.Count > 0)
+                DataTable changes = dt.GetChanges();
+                if (changes != null && changes.Rows.Count > 0)
                 {
-                    foreach (DataRow dr in tmp.Rows)
+                    foreach (DataRow dr in changes.Rows)
                     {
                         if (dr.RowState == DataRowState.Added ||
                             dr.RowState == DataRowState.Deleted)
@@ -210,7 +210,7 @@ namespace Raldafen.SQLite
                         }
                         else if (dr.RowState == DataRowState.Modified)
                         {
-                            for (int i = 0; i < tmp.Columns.Count; i++)
+                            for (int i = 0; i < changes.Columns.Count; i++)
                             {
                                 if (dr[i, DataRowVersion.Current].ToString() !=
                                     dr[i, DataRowVersion.Original].ToString())

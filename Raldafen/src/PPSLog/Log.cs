@@ -200,10 +200,10 @@ namespace Raldafen.PPSLog
                 string logConfigFile = DefaultPath + "\\Log\\Log.conf";
                 if (File.Exists(logConfigFile))
                 {
-                    string[] tmp = File.ReadAllLines(logConfigFile);
-                    if (tmp != null && tmp.Count() > 0)
+                    string[] lines = File.ReadAllLines(logConfigFile);
+                    if (lines != null && lines.Count() > 0)
                     {
-                        foreach (string line in tmp)
+                        foreach (string line in lines)
                         {
                             if (string.IsNullOrEmpty(line))
                             {
@@ -246,10 +246,10 @@ namespace Raldafen.PPSLog
         /// </summary>
         private static bool getOnOff(string line)
         {
-            string tmp = line.Substring(line.Length - 1);
+            string lastChar = line.Substring(line.Length - 1);
             try
             {
-                int onOff = Convert.ToInt32(tmp);
+                int onOff = Convert.ToInt32(lastChar);
                 return onOff > 0 ? true : false;
             }
             catch

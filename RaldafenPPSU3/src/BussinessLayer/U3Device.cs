@@ -1233,14 +1233,14 @@ namespace Raldafen.PPS.U3.BussinessLayer
             {
                 while (!sr.EndOfStream)
                 {
-                    string tmp = sr.ReadLine();
+                    string line = sr.ReadLine();
                     // Matches the field name without regard to case and takes the rest of the line
                     // after it as the number. For example "VERSION: 12" gives " 12", and TryParse
                     // reads that as 12.
-                    int start = tmp.ToLower().IndexOf(field.ToLower());
+                    int start = line.ToLower().IndexOf(field.ToLower());
                     if (start >= 0)
                     {
-                        string tmpVer = tmp.Substring(start + field.Length, tmp.Length - start - field.Length);
+                        string tmpVer = line.Substring(start + field.Length, line.Length - start - field.Length);
                         int ver = 0;
                         // An unparseable value after the field gives 0 rather than -1; -1 is
                         // returned only when no line holds the field.

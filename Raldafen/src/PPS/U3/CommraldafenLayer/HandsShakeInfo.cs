@@ -532,20 +532,20 @@ namespace Raldafen.PPS.U3.CommraldafenLayer {
             if (data.Length < pos + 4) {
                 return null;
             }
-            byte[] szTmp = new byte[4];
-            Array.Copy(data, pos, szTmp, 0, 4);
-            Array.Reverse(szTmp);
-            int lenTmp = DataConvert.ToInt(szTmp);
+            byte[] lenBytes = new byte[4];
+            Array.Copy(data, pos, lenBytes, 0, 4);
+            Array.Reverse(lenBytes);
+            int len = DataConvert.ToInt(lenBytes);
             pos += 4;
-            if (lenTmp < 0 || data.Length - pos < lenTmp) {
+            if (len < 0 || data.Length - pos < len) {
                 return "";
             }
 
-            if (lenTmp != 0) {
-                byte[] tmp = new byte[lenTmp - 1];
-                Array.Copy(data, pos, tmp, 0, lenTmp - 1);
-                pos += lenTmp;
-                return DataConvert.ToString(tmp);
+            if (len != 0) {
+                byte[] valueBytes = new byte[len - 1];
+                Array.Copy(data, pos, valueBytes, 0, len - 1);
+                pos += len;
+                return DataConvert.ToString(valueBytes);
             }
 
             return "";
