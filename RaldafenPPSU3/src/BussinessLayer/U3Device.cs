@@ -1497,8 +1497,8 @@ namespace Raldafen.PPS.U3.BussinessLayer
         {
             bool dat_exist = false;
             bool idx_exist = false;
-            U3FileInfo dtmp = default(U3FileInfo);
-            U3FileInfo itmp = default(U3FileInfo);
+            U3FileInfo datInfo = default(U3FileInfo);
+            U3FileInfo idxInfo = default(U3FileInfo);
             foreach (U3FileInfo info in fileList)
             {
                 // When a file name matches, that entry is removed from fileList, so whatever is
@@ -1506,13 +1506,13 @@ namespace Raldafen.PPS.U3.BussinessLayer
                 // database; DeleteFilesInU3 then deletes those.
                 if (info.FileName.ToLower() == datFile.ToLower())
                 {
-                    dtmp = info;
+                    datInfo = info;
                     dat_exist = true;
                 }
                 else if (info.FileName.ToLower() == idxFile.ToLower())
                 {
                     idx_exist = true;
-                    itmp = info;
+                    idxInfo = info;
                 }
 
                 if (dat_exist && idx_exist)
@@ -1521,11 +1521,11 @@ namespace Raldafen.PPS.U3.BussinessLayer
             //删除个重复
             if(dat_exist)
             {
-                fileList.Remove(dtmp);
+                fileList.Remove(datInfo);
             }
             if (idx_exist)
             {
-                fileList.Remove(itmp);
+                fileList.Remove(idxInfo);
             }
             
             // Returns true (the image must be written) when either the dat or the idx file is
@@ -1708,29 +1708,29 @@ namespace Raldafen.PPS.U3.BussinessLayer
                             // not on every successful beat.
                             if (death)
                             {
-                                HandsShakeInfo shack = HandsShake();
-                                if (shack != null)
+                                HandsShakeInfo arrivalInfo = HandsShake();
+                                if (arrivalInfo != null)
                                 {
-                                    deviceInfo = shack;
-                                    DeviceChangeEventArgs args = new DeviceChangeEventArgs(true, this, DeviceChangeType.DEVICEARRIVAL, this.DevicePath);
-                                    OnDeviceInformChange(args);
+                                    deviceInfo = arrivalInfo;
+                                    DeviceChangeEventArgs arrivalArgs = new DeviceChangeEventArgs(true, this, DeviceChangeType.DEVICEARRIVAL, this.DevicePath);
+                                    OnDeviceInformChange(arrivalArgs);
                                 }
                             }
                             break;
                         //设备死亡
                         case 1:
                             this.death = true;
-                            DeviceChangeEventArgs args1 = new DeviceChangeEventArgs(true, this, DeviceChangeType.DEVICEREMOVECOMPLETE, this.DevicePath);
-                            OnDeviceInformChange(args1);
+                            DeviceChangeEventArgs removedArgs = new DeviceChangeEventArgs(true, this, DeviceChangeType.DEVICEREMOVECOMPLETE, this.DevicePath);
+                            OnDeviceInformChange(removedArgs);
                             break;
                         //广播——消息类型
                         case 2:
-                            HandsShakeInfo shack1 = HandsShake();
-                            if (shack1 != null)
+                            HandsShakeInfo broadcastInfo = HandsShake();
+                            if (broadcastInfo != null)
                             {
-                                deviceInfo = shack1;
-                                DeviceChangeEventArgs args2 = new DeviceChangeEventArgs(true, this, DeviceChangeType.DEVICEARRIVAL, this.DevicePath);
-                                OnDeviceInformChange(args2);
+                                deviceInfo = broadcastInfo;
+                                DeviceChangeEventArgs broadcastArgs = new DeviceChangeEventArgs(true, this, DeviceChangeType.DEVICEARRIVAL, this.DevicePath);
+                                OnDeviceInformChange(broadcastArgs);
                             }
                             break;
                     }
