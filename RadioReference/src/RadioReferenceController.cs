@@ -1157,9 +1157,8 @@ namespace RadioReference
                     CountryInfo countryInfo = getCountryInfo(1);
                     if (countryInfo != null && countryInfo.stateList != null)
                     {
-                        foreach (State s in countryInfo.stateList)
+                        foreach (State st in countryInfo.stateList)
                         {
-                            State st = s;
                             StateInfo stateInfo = getStateInfo(st.stid, 1);
                             if (stateInfo != null && stateInfo.countyList != null && stateInfo.countyList.Count() > 0)
                                 lt.AddRange(stateInfo.countyList);
@@ -1168,18 +1167,16 @@ namespace RadioReference
                     countryInfo = getCountryInfo(2);
                     if (countryInfo != null && countryInfo.stateList != null)
                     {
-                        foreach (State s in countryInfo.stateList)
+                        foreach (State st in countryInfo.stateList)
                         {
-                            State st = s;
                             StateInfo stateInfo = getStateInfo(st.stid, 2);
                             if (stateInfo != null && stateInfo.countyList != null && stateInfo.countyList.Count() > 0)
                                 lt.AddRange(stateInfo.countyList);
                         }
                     }
                     m_offLine = oldOffLine;
-                    foreach (County c in lt)
+                    foreach (County ct in lt)
                     {
-                        County ct = c;
                         if (!m_AllCountryMap.ContainsKey(ct.ctid))
                             m_AllCountryMap.Add(ct.ctid, ct);
                     }
@@ -1229,54 +1226,48 @@ namespace RadioReference
             CountryInfo countryInfo = getCountryInfo(i);
             if (countryInfo != null && countryInfo.agencyList != null && countryInfo.agencyList.Length > 0)
             {
-                foreach (Agency a in countryInfo.agencyList)
+                foreach (Agency agency in countryInfo.agencyList)
                 {
-                    Agency b = a;
-                    if (!aidDic.ContainsKey(b.aid))
-                        aidDic.Add(b.aid, b);
+                    if (!aidDic.ContainsKey(agency.aid))
+                        aidDic.Add(agency.aid, agency);
                 }
             }
             if (countryInfo != null && countryInfo.stateList != null && countryInfo.stateList.Length > 0)
             {
-                foreach (State s in countryInfo.stateList)
+                foreach (State st in countryInfo.stateList)
                 {
-                    State st = s;
                     StateInfo stateInfo = getStateInfo(st.stid, i, st.stateName);
                     if (stateInfo != null)
                     {
                         if (stateInfo.agencyList != null && stateInfo.agencyList.Length > 0)
                         {
-                            foreach (Agency a in stateInfo.agencyList)
+                            foreach (Agency agency in stateInfo.agencyList)
                             {
-                                Agency b = a;
-                                if (!aidDic.ContainsKey(b.aid))
-                                    aidDic.Add(b.aid, b);
+                                if (!aidDic.ContainsKey(agency.aid))
+                                    aidDic.Add(agency.aid, agency);
                             }
                         }
                         if (stateInfo.trsList != null && stateInfo.trsList.Length > 0)
                         {
-                            foreach (TrsListDef t in stateInfo.trsList)
+                            foreach (TrsListDef trsDef in stateInfo.trsList)
                             {
-                                TrsListDef d = t;
-                                if (sidDic.ContainsKey(d.sid))
+                                if (sidDic.ContainsKey(trsDef.sid))
                                     continue;
-                                sidDic.Add(d.sid, 0);
-                                Trs trs = getTrsDetails(d.sid, i);
-                                TrsSite[] trsSites = getTrsSites(d.sid, i);
-                                TalkgroupCat[] tgCats = getTrsTalkgroupCats(d.sid, i);
-                                Talkgroup[] tgs = getTrsTalkgroups(d.sid, i);
+                                sidDic.Add(trsDef.sid, 0);
+                                Trs trs = getTrsDetails(trsDef.sid, i);
+                                TrsSite[] trsSites = getTrsSites(trsDef.sid, i);
+                                TalkgroupCat[] tgCats = getTrsTalkgroupCats(trsDef.sid, i);
+                                Talkgroup[] tgs = getTrsTalkgroups(trsDef.sid, i);
                                 if (tgs != null && tgs.Length > 0)
                                 {
-                                    foreach (Talkgroup tg in tgs)
+                                    foreach (Talkgroup talkgroup in tgs)
                                     {
-                                        Talkgroup tgg = tg;
-                                        if (tgg.tags != null && tgg.tags.Length > 0)
+                                        if (talkgroup.tags != null && talkgroup.tags.Length > 0)
                                         {
-                                            foreach (tag tag in tgg.tags)
+                                            foreach (tag tagItem in talkgroup.tags)
                                             {
-                                                tag tag2 = tag;
-                                                if (!tgTagIdDic.ContainsKey(tag2.tagId))
-                                                    tgTagIdDic.Add(tag2.tagId, 0);
+                                                if (!tgTagIdDic.ContainsKey(tagItem.tagId))
+                                                    tgTagIdDic.Add(tagItem.tagId, 0);
                                             }
                                         }
                                     }
@@ -1302,36 +1293,33 @@ namespace RadioReference
                                 {
                                     if (countyInfo.agencyList != null && countyInfo.agencyList.Length > 0)
                                     {
-                                        foreach (Agency a in countyInfo.agencyList)
+                                        foreach (Agency agency in countyInfo.agencyList)
                                         {
-                                            Agency b = a;
-                                            if (!aidDic.ContainsKey(b.aid))
-                                                aidDic.Add(b.aid, b);
+                                            if (!aidDic.ContainsKey(agency.aid))
+                                                aidDic.Add(agency.aid, agency);
                                         }
                                     }
                                     if (countyInfo.trsList != null && countyInfo.trsList.Length > 0)
                                     {
-                                        foreach (TrsListDef t in countyInfo.trsList)
+                                        foreach (TrsListDef trsDef in countyInfo.trsList)
                                         {
-                                            TrsListDef d = t;
-                                            if (sidDic.ContainsKey(d.sid))
+                                            if (sidDic.ContainsKey(trsDef.sid))
                                                 continue;
-                                            sidDic.Add(d.sid, 0);
-                                            Trs trs = getTrsDetails(d.sid, i);
-                                            TrsSite[] trsSites = getTrsSites(d.sid, i);
-                                            TalkgroupCat[] tgCats = getTrsTalkgroupCats(d.sid, i);
-                                            Talkgroup[] tgs = getTrsTalkgroups(d.sid, i);
+                                            sidDic.Add(trsDef.sid, 0);
+                                            Trs trs = getTrsDetails(trsDef.sid, i);
+                                            TrsSite[] trsSites = getTrsSites(trsDef.sid, i);
+                                            TalkgroupCat[] tgCats = getTrsTalkgroupCats(trsDef.sid, i);
+                                            Talkgroup[] tgs = getTrsTalkgroups(trsDef.sid, i);
                                             if (tgs != null && tgs.Length > 0)
                                             {
                                                 foreach (Talkgroup tg in tgs)
                                                 {
                                                     if (tg.tags != null && tg.tags.Length > 0)
                                                     {
-                                                        foreach (tag tag in tg.tags)
+                                                        foreach (tag tagItem in tg.tags)
                                                         {
-                                                            tag tag2 = tag;
-                                                            if (!tgTagIdDic.ContainsKey(tag2.tagId))
-                                                                tgTagIdDic.Add(tag2.tagId, 0);
+                                                            if (!tgTagIdDic.ContainsKey(tagItem.tagId))
+                                                                tgTagIdDic.Add(tagItem.tagId, 0);
                                                         }
                                                     }
                                                 }
@@ -1350,30 +1338,26 @@ namespace RadioReference
 
                                     if (countyInfo.cats != null && countyInfo.cats.Length > 0)
                                     {
-                                        foreach (cat g in countyInfo.cats)
+                                        foreach (cat category in countyInfo.cats)
                                         {
-                                            cat tp = g;
-                                            if (tp.subcats != null && tp.subcats.Length > 0)
+                                            if (category.subcats != null && category.subcats.Length > 0)
                                             {
-                                                foreach (subcat st2 in tp.subcats)
+                                                foreach (subcat subcategory in category.subcats)
                                                 {
-                                                    subcat sta = st2;
-                                                    if (scidDic.ContainsKey(sta.scid))
+                                                    if (scidDic.ContainsKey(subcategory.scid))
                                                         continue;
-                                                    scidDic.Add(sta.scid, 0);
-                                                    freq[] freqs = getSubcatFreqs(sta.scid, i);
+                                                    scidDic.Add(subcategory.scid, 0);
+                                                    freq[] freqs = getSubcatFreqs(subcategory.scid, i);
                                                     if (freqs != null && freqs.Length > 0)
                                                     {
-                                                        foreach (freq fre in freqs)
+                                                        foreach (freq frequency in freqs)
                                                         {
-                                                            freq fr = fre;
-                                                            if (fr.tags != null && fr.tags.Length > 0)
+                                                            if (frequency.tags != null && frequency.tags.Length > 0)
                                                             {
-                                                                foreach (tag tg in fr.tags)
+                                                                foreach (tag tagItem in frequency.tags)
                                                                 {
-                                                                    tag tag2 = tg;
-                                                                    if (!tgTagIdDic.ContainsKey(tag2.tagId))
-                                                                        tgTagIdDic.Add(tag2.tagId, 0);
+                                                                    if (!tgTagIdDic.ContainsKey(tagItem.tagId))
+                                                                        tgTagIdDic.Add(tagItem.tagId, 0);
                                                                 }
                                                             }
                                                         }
@@ -1432,30 +1416,26 @@ namespace RadioReference
                 {
                     if (agencyInfo.cats != null && agencyInfo.cats.Length > 0)
                     {
-                        foreach (cat g in agencyInfo.cats)
+                        foreach (cat category in agencyInfo.cats)
                         {
-                            cat tp = g;
-                            if (tp.subcats != null && tp.subcats.Length > 0)
+                            if (category.subcats != null && category.subcats.Length > 0)
                             {
-                                foreach (subcat st in tp.subcats)
+                                foreach (subcat subcategory in category.subcats)
                                 {
-                                    subcat sta = st;
-                                    if (scidDic.ContainsKey(sta.scid))
+                                    if (scidDic.ContainsKey(subcategory.scid))
                                         continue;
-                                    scidDic.Add(sta.scid, 0);
-                                    freq[] freqs = getSubcatFreqs(sta.scid, i);
+                                    scidDic.Add(subcategory.scid, 0);
+                                    freq[] freqs = getSubcatFreqs(subcategory.scid, i);
                                     if (freqs != null && freqs.Length > 0)
                                     {
-                                        foreach (freq fre in freqs)
+                                        foreach (freq frequency in freqs)
                                         {
-                                            freq fr = fre;
-                                            if (fr.tags != null && fr.tags.Length > 0)
+                                            if (frequency.tags != null && frequency.tags.Length > 0)
                                             {
-                                                foreach (tag tg in fr.tags)
+                                                foreach (tag tagItem in frequency.tags)
                                                 {
-                                                    tag tag2 = tg;
-                                                    if (!tgTagIdDic.ContainsKey(tag2.tagId))
-                                                        tgTagIdDic.Add(tag2.tagId, 0);
+                                                    if (!tgTagIdDic.ContainsKey(tagItem.tagId))
+                                                        tgTagIdDic.Add(tagItem.tagId, 0);
                                                 }
                                             }
                                         }

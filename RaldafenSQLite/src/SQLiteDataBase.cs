@@ -739,9 +739,8 @@ namespace Raldafen.SQLite
         {
             List<string> sqlList = new List<string>();
             List<string> delSqlList = new List<string>();
-            foreach (DataTable t in tabList)
+            foreach (DataTable table in tabList)
             {
-                DataTable table = t;
                 table.AcceptChanges();
                 if (string.IsNullOrEmpty(table.TableName))
                     continue;
@@ -758,9 +757,8 @@ namespace Raldafen.SQLite
                     ExeNonQuery(sqlList, maxCount);
                 else
                     ExeNonQueryNoSafe(sqlList, maxCount);
-                foreach (DataTable t in tabList)
+                foreach (DataTable table in tabList)
                 {
-                    DataTable table = t;
                     if (m_tabMap.ContainsKey(table.TableName))
                     {
                         DataTable tab = table.Copy();
