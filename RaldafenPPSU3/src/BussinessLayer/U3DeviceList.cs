@@ -907,7 +907,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
             
             // Listeners receive null event args here, not a DeviceChangeEventArgs, so handlers
             // must tolerate a null e.
-            if (h != null) h(this, null);
+            if (deviceChange != null) deviceChange(this, null);
             if (connet) PingNetWorkThread();
         }
         #endregion
@@ -915,33 +915,33 @@ namespace Raldafen.PPS.U3.BussinessLayer
         /// <summary>
         /// USB设备状态改变事件
         /// </summary>
-        private DeviceChangeHandler h;
+        private DeviceChangeHandler deviceChange;
         public event DeviceChangeHandler DeviceChange
         {
             add
             {
-                // Lock-free add: retry the CompareExchange until no other thread replaced h
+                // Lock-free add: retry the CompareExchange until no other thread replaced deviceChange
                 // between the read and the swap.
-                DeviceChangeHandler temp = h;
+                DeviceChangeHandler temp = deviceChange;
                 DeviceChangeHandler comparand;
 
                 do
                 {
                     comparand = temp;
                     DeviceChangeHandler newValue = (DeviceChangeHandler)Delegate.Combine(comparand, value);
-                    temp = System.Threading.Interlocked.CompareExchange<DeviceChangeHandler>(ref h, newValue, comparand);
+                    temp = System.Threading.Interlocked.CompareExchange<DeviceChangeHandler>(ref deviceChange, newValue, comparand);
                 } while ((object)temp != (object)comparand);
             }
             remove
             {
-                DeviceChangeHandler temp = h;
+                DeviceChangeHandler temp = deviceChange;
                 DeviceChangeHandler comparand;
 
                 do
                 {
                     comparand = temp;
                     DeviceChangeHandler newValue = (DeviceChangeHandler)Delegate.Remove(comparand, value);
-                    temp = System.Threading.Interlocked.CompareExchange<DeviceChangeHandler>(ref h, newValue, comparand);
+                    temp = System.Threading.Interlocked.CompareExchange<DeviceChangeHandler>(ref deviceChange, newValue, comparand);
                 } while ((object)temp != (object)comparand);
             }
         }
@@ -951,11 +951,11 @@ namespace Raldafen.PPS.U3.BussinessLayer
         /// <param name="e">USB设备状态改变参数</param>
         protected virtual void OnDeviceChange(DeviceChangeEventArgs e)
         {
-            // h is read twice. A handler removed on another thread between the check and the call
-            // can leave h null at the invoke.
-            if (h != null)
+            // deviceChange is read twice. A handler removed on another thread between the check and the call
+            // can leave deviceChange null at the invoke.
+            if (deviceChange != null)
             {
-                h(this, e);
+                deviceChange(this, e);
             }
         }
         #endregion
