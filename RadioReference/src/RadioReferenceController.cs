@@ -1090,8 +1090,8 @@ namespace RadioReference
                                     continue;
                                 foreach (State state in countryInfo.stateList)
                                 {
-                                    string dir2 = m_root + coid + System.IO.Path.DirectorySeparatorChar + "State" + System.IO.Path.DirectorySeparatorChar + state.stid + System.IO.Path.DirectorySeparatorChar;
-                                    string filePath = string.Format("{0}getStateInfo.csv", dir2);
+                                    string stateDir = m_root + coid + System.IO.Path.DirectorySeparatorChar + "State" + System.IO.Path.DirectorySeparatorChar + state.stid + System.IO.Path.DirectorySeparatorChar;
+                                    string filePath = string.Format("{0}getStateInfo.csv", stateDir);
                                     StateInfo stateInfo = getStateInfo(filePath);
                                     if (stateInfo != null && stateInfo.countyList != null && stateInfo.countyList.ToList().FindIndex(t => t.ctid == trs.sCounty[0].ctid1) >= 0)
                                     {
@@ -1373,40 +1373,40 @@ namespace RadioReference
                 }
             }
 
-            List<trsTypeDef> lt = new List<trsTypeDef>();
+            List<trsTypeDef> trsTypes = new List<trsTypeDef>();
             foreach (int sType in sTypeDic.Keys)
             {
                 trsTypeDef[] arr = getTrsType(sType);
                 if (arr != null && arr.Length > 0)
                 {
-                    lt.AddRange(arr);
+                    trsTypes.AddRange(arr);
                 }
             }
-            List<trsFlavorDef> lt2 = new List<trsFlavorDef>();
+            List<trsFlavorDef> trsFlavors = new List<trsFlavorDef>();
             foreach (int sFlavor in sFlavorDic.Keys)
             {
                 trsFlavorDef[] arr = getTrsFlavor(sFlavor);
                 if (arr != null && arr.Length > 0)
                 {
-                    lt2.AddRange(arr);
+                    trsFlavors.AddRange(arr);
                 }
             }
-            List<trsVoiceDef> lt3 = new List<trsVoiceDef>();
+            List<trsVoiceDef> trsVoices = new List<trsVoiceDef>();
             foreach (int sVoice in sVoiceDic.Keys)
             {
                 trsVoiceDef[] arr = getTrsVoice(sVoice);
                 if (arr != null && arr.Length > 0)
                 {
-                    lt3.AddRange(arr);
+                    trsVoices.AddRange(arr);
                 }
             }
 
             string dir = m_root + i + System.IO.Path.DirectorySeparatorChar;
 
             if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
-            CsvFileConverter.writeCsvFile(string.Format("{0}getTrsType.csv", dir), lt.ToArray());
-            CsvFileConverter.writeCsvFile(string.Format("{0}getTrsFlavor.csv", dir), lt2.ToArray());
-            CsvFileConverter.writeCsvFile(string.Format("{0}getTrsVoice.csv", dir), lt3.ToArray());
+            CsvFileConverter.writeCsvFile(string.Format("{0}getTrsType.csv", dir), trsTypes.ToArray());
+            CsvFileConverter.writeCsvFile(string.Format("{0}getTrsFlavor.csv", dir), trsFlavors.ToArray());
+            CsvFileConverter.writeCsvFile(string.Format("{0}getTrsVoice.csv", dir), trsVoices.ToArray());
             CsvFileConverter.writeCsvFile(string.Format("{0}all_agencyList.csv", dir), aidDic.Values.ToList().OrderBy(t => t.aid).ToArray());
 
             foreach (int aid in aidDic.Keys)
@@ -1447,17 +1447,17 @@ namespace RadioReference
                 }
             }
 
-            List<tag> lt4 = new List<tag>();
+            List<tag> tags = new List<tag>();
             foreach (int tgTagId in tgTagIdDic.Keys)
             {
                 tag[] arr = getTag(tgTagId);
                 if (arr != null && arr.Length > 0)
                 {
-                    lt4.AddRange(arr);
+                    tags.AddRange(arr);
                 }
             }
 
-            CsvFileConverter.writeCsvFile(string.Format("{0}getTag.csv", dir), lt4.ToArray());
+            CsvFileConverter.writeCsvFile(string.Format("{0}getTag.csv", dir), tags.ToArray());
         }
 
         public static freq[] ConvertToFreqArray(System.Data.DataTable dt)
@@ -1604,9 +1604,9 @@ namespace RadioReference
                     trs.sVoice = Convert.ToInt32(dr["sVoice"]);
                     trs.sCity = dr["sCity"].ToString();
                     var scountys = dr["sCounty"].ToString();
-                    string[] st = scountys.Split(new char[]{';'}, StringSplitOptions.RemoveEmptyEntries);
+                    string[] countyIds = scountys.Split(new char[]{';'}, StringSplitOptions.RemoveEmptyEntries);
                     List<ctid> ctidl = new List<ctid>();
-                    foreach (string s in st)
+                    foreach (string s in countyIds)
                     {
                         ctid ctid = new ctid();
                         ctid.ctid1 = Convert.ToInt32(s);
@@ -1618,9 +1618,9 @@ namespace RadioReference
                         trs.sCounty = null;
 
                     var sstates = dr["sState"].ToString();
-                    string[] st3 = sstates.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] stateIds = sstates.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                     List<stid> stidl = new List<stid>();
-                    foreach (string s in st3)
+                    foreach (string s in stateIds)
                     {
                         stid stid = new stid();
                         stid.stid1 = Convert.ToInt32(s);
