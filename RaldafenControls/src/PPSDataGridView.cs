@@ -1142,10 +1142,10 @@ namespace Raldafen.Controls
                         // Copies the values into a new row, removes the old one and inserts at
                         // newIndex, which is the final position. Example: moving row 1 to 4 of 6
                         // lands it after what was row 4.
-                        var pp = dataSourceDataTable.NewRow();
-                        pp.ItemArray = dataSourceDataTable.Rows[index].ItemArray;
+                        var movedRow = dataSourceDataTable.NewRow();
+                        movedRow.ItemArray = dataSourceDataTable.Rows[index].ItemArray;
                         dataSourceDataTable.Rows.RemoveAt(index);
-                        dataSourceDataTable.Rows.InsertAt(pp, newIndex);
+                        dataSourceDataTable.Rows.InsertAt(movedRow, newIndex);
                         dataSourceDataTable.AcceptChanges();
 
                         selectRowAndCol(newIndex, FirstDisplayedCell.ColumnIndex);
@@ -1441,9 +1441,9 @@ namespace Raldafen.Controls
                 // copies the schema only.
                 foreach (DataGridViewRow dgvr in SelectedRows.Cast<DataGridViewRow>().OrderBy(rr => rr.Index))
                 {
-                    var temRow = dt.NewRow();
-                    dt.Rows.Add(temRow);
-                    temRow.ItemArray = dataSourceDataTable.Rows[dgvr.Index].ItemArray;
+                    var copiedRow = dt.NewRow();
+                    dt.Rows.Add(copiedRow);
+                    copiedRow.ItemArray = dataSourceDataTable.Rows[dgvr.Index].ItemArray;
                 }
                 List<DataTable> dataList = new List<DataTable>();
                 dataList.Add(dt);
@@ -1945,9 +1945,9 @@ namespace Raldafen.Controls
 			}
 			else
 			{
-				Dictionary<int, string> temMap = new Dictionary<int, string>();
-				temMap.Add(Columindex, Error);
-				m_ErrorMap.Add(key, temMap);
+				Dictionary<int, string> columnErrors = new Dictionary<int, string>();
+				columnErrors.Add(Columindex, Error);
+				m_ErrorMap.Add(key, columnErrors);
 			}
 		}
 
