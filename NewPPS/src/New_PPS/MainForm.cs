@@ -125,8 +125,8 @@ namespace New_PPS {
                     if (SystemInformation.HighContrast) baseCtrl.SetHighContrast();
                 }
                 if (ctrl is IStepTitle) {
-                    IStepTitle ctrlt = ctrl as IStepTitle;
-                    ctrlt.SetTitle(fItem.MenuDisplayStr, fItem.ItemOrder);
+                    IStepTitle stepCtrl = ctrl as IStepTitle;
+                    stepCtrl.SetTitle(fItem.MenuDisplayStr, fItem.ItemOrder);
                 }
                 ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
                 panel_content.Controls.Add(ctrl);
