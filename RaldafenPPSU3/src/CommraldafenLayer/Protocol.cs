@@ -91,7 +91,7 @@ namespace Raldafen.PPS.U3.CommraldafenLayer
 				get
 				{
 					if(id == 1)//溢出极值处理
-						return 65535;
+						return ushort.MaxValue;
 					else
 						return (ushort)(id -1);
 				}
@@ -99,7 +99,7 @@ namespace Raldafen.PPS.U3.CommraldafenLayer
 
 			private void Increase()
 			{
-				id = (ushort)(id == 65535 ? 1 : id +1);
+				id = (ushort)(id == ushort.MaxValue ? 1 : id +1);
 			}
 
 			public byte[] ToBytes()
