@@ -115,8 +115,7 @@ namespace Raldafen.PPS.U3.CommraldafenLayer
 			{
 				// Reverses the caller's array in place, so the argument is altered after the call.
 				Array.Reverse(seq);
-				ushort theID  = (ushort)DataConvert.ToInt(seq);
-				ushort current = theID;
+				ushort current = (ushort)DataConvert.ToInt(seq);
 				if(current == CurrentID)
 				{
 					return 0;
