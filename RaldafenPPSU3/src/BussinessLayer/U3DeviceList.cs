@@ -137,7 +137,7 @@ namespace Raldafen.PPS.U3.BussinessLayer
         private uint protocolMode = 0;//指定协议格式
         private ProtocolType protocolType = ProtocolType.HighProtocol;//通讯用的协议类型
         private Semaphore semaphore = null;//据点，限定应用程序初始化执行的线程和最大线程数
-        private Thread t = null;
+        private Thread netWatchThread = null;
         private Thread scanThread = null;
         #endregion
         #region 只读属性
@@ -666,12 +666,12 @@ namespace Raldafen.PPS.U3.BussinessLayer
         {
             // At most one network watcher at a time. DisconnectDevices aborts it and nulls the
             // field so it can be restarted.
-            if (t==null)
+            if (netWatchThread==null)
             {
                 //如果与设备不存在连接，则信号释放，线程会自动退出
-                t = new Thread(new ThreadStart(ConnectedNetDevices));
-                t.IsBackground = true;
-                t.Start();
+                netWatchThread = new Thread(new ThreadStart(ConnectedNetDevices));
+                netWatchThread.IsBackground = true;
+                netWatchThread.Start();
             }
             
         }
@@ -854,12 +854,12 @@ namespace Raldafen.PPS.U3.BussinessLayer
 
         public void DisconnectDevices(bool connet = true)
         {
-            if (t != null && t.IsAlive)
+            if (netWatchThread != null && netWatchThread.IsAlive)
             {
                 // Thread.Abort can interrupt the watcher mid-handshake or in the middle of a list
                 // change.
-                t.Abort();
-                t = null;
+                netWatchThread.Abort();
+                netWatchThread = null;
             }
 
             // ByeBye is sent only when this process looks like the last semaphore holder. The
