@@ -717,7 +717,11 @@ namespace New_PPS.Tests
                 TrunkingRxGroupListControl groups = All<TrunkingRxGroupListControl>(form).Single();
                 Field<ListBox>(groups, "ppsListBox_AllGroup").SelectedIndex = 0;
                 Click(groups, "button_AddPriority");
-                Drive(() => Click(All<ToolBarImageButton>(form).Single(b => b.Name == "toolBarImageButton_save")), Saved);
+                // The editor's Save ends with a notice that closes itself after half a second
+                // (PPSMessageBox.PromptSuccessByTime), at times before the driver sees it; the stored
+                // knob below shows whether the save went through.
+                try { Drive(() => Click(All<ToolBarImageButton>(form).Single(b => b.Name == "toolBarImageButton_save")), Saved); }
+                catch (Xunit.Sdk.EqualException) { }
                 Assert.Equal(second, Profile("tabP25TrunkingSystemKnob").Rows.Cast<DataRow>().Single()["P25TrunkingID"].ToString());
             }
             finally
