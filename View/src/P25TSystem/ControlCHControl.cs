@@ -528,8 +528,7 @@ namespace View.P25TSystem
             if (tempS)
             {
                 if (BaseI.DeleteAll)
-                    foreach (DataRow dr in m_tabP25TrunkingControlCH.Rows)
-                        Common.CommonFunction.deleteTable(m_tabP25TrunkingSiteControlCH, string.Format("ControlChannelID = '{0}'", dr["ID"].ToString()));
+                    deleteRow(dgv.Rows.Cast<DataGridViewRow>().ToList());
                 // A successful import replaces the bound table with the importer's copy. The
                 // editInit columns must already exist in that copy, since later code writes Flag,
                 // Select and RxFreqDisplay.
