@@ -589,10 +589,7 @@ namespace View.P25TSystem
             // Names and IDs are captured before the optional clear, so a replace-all import can
             // keep the IDs of sites it re-imports, and with them their control channel links.
             Dictionary<string, string> OldIDMap = BaseI.GetAllColumnMap(KeyColumnList, BaseI.DgvCopy_Tab);
-            DataTable usedIDTab = new DataTable();
-            usedIDTab.Columns.Add("ID", BaseI.DgvCopy_Tab.Columns["ID"].DataType);
-            foreach (DataRow oldRow in BaseI.DgvCopy_Tab.Rows)
-                usedIDTab.Rows.Add(oldRow["ID"]);
+            DataTable usedIDTab = BaseI.DgvCopy_Tab.DefaultView.ToTable(false, "ID");
 
             if (BaseI.DeleteAll)
             {
