@@ -40,7 +40,7 @@ namespace Raldafen.SQLite
                         }
                         catch (Exception)
                         {
-                            File.Delete(f.FullName);
+                            // A file that can't be decrypted is left as it is, not deleted.
                         }
                     }
                 }
@@ -77,7 +77,7 @@ namespace Raldafen.SQLite
                         }
                         catch (Exception)
                         {
-                            File.Delete(f.FullName);
+                            // A file that can't be decrypted is left as it is, not deleted.
                         }
                     }
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 namespace Raldafen.SQLite
 {
@@ -14,8 +15,8 @@ namespace Raldafen.SQLite
 
         /// <summary>
         /// Gives the CREATE statement with the table and field names in brackets. If the bracketed
-        /// table name is already there, the text is returned as it is. Replace is a plain substring
-        /// swap, so a field name inside another name or a type word is bracketed too.
+        /// table name is already there, the text is returned as it is. Only whole words are
+        /// bracketed, so a name inside another name or a type word stays as it is.
         /// </summary>
         public string newCreateSql()
         {
@@ -23,11 +24,11 @@ namespace Raldafen.SQLite
             if (m_createSql.Contains(tabName))
                 return m_createSql + ";"+Environment.NewLine;
 
-            string newSql = m_createSql.Replace(m_tableName, tabName);
+            string newSql = Regex.Replace(m_createSql, @"\b" + Regex.Escape(m_tableName) + @"\b", tabName);
             foreach (SQLiteField em in m_fieldList)
             {
                 string fieldName = string.Format("[{0}]", em.FieldName);
-                newSql = newSql.Replace(em.FieldName, fieldName);
+                newSql = Regex.Replace(newSql, @"\b" + Regex.Escape(em.FieldName) + @"\b", fieldName);
             }
             return newSql + ";" + Environment.NewLine;
         }

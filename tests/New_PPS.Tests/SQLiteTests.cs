@@ -132,6 +132,26 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void NewSqlBracketsWholeNamesOnly()
+        {
+            using (SQLiteDataBase db = new SQLiteDataBase(m_dbPath))
+            {
+                db.ExeNonQuery("create table tabGroup(ID integer primary key,\nGroupID varchar(8) default '' NOT NULL);");
+            }
+            string sql = Path.Combine(m_dir, "schema.sql");
+            string copy = Path.Combine(m_dir, "copy.db");
+            File.WriteAllBytes(copy, new byte[0]);
+            new SQLiteStruct(m_dbPath).newSQl(sql);
+
+            using (SQLiteDataBase db = new SQLiteDataBase(copy))
+            {
+                db.ExeNonQuery(File.ReadAllText(sql));
+                DataTable tab = db.GetTableByName("tabGroup");
+                Assert.Equal(new[] { "ID", "GroupID" }, new[] { tab.Columns[0].ColumnName, tab.Columns[1].ColumnName });
+            }
+        }
+
+        [Fact]
         public void BadSqlRaisesSQLiteException()
         {
             using (SQLiteDataBase db = new SQLiteDataBase(m_dbPath))
@@ -141,17 +161,21 @@ namespace New_PPS.Tests
         }
 
         [Fact]
-        public void DbDecryptLeavesPlainDatabasesInPlace()
+        public void DbDecryptLeavesPlainAndUndecryptableDatabasesInPlace()
         {
             string sub = Path.Combine(m_dir, "UserData");
             Directory.CreateDirectory(sub);
             string copy = Path.Combine(sub, "copy.db");
             File.Copy(m_dbPath, copy);
             byte[] before = File.ReadAllBytes(copy);
+            // Neither plain nor decryptable: it stays as it was.
+            string other = Path.Combine(sub, "other.db");
+            File.WriteAllText(other, "not a database");
 
             SQLiteAES.dbDecrypt(m_dir);
 
             Assert.Equal(before, File.ReadAllBytes(copy));
+            Assert.Equal("not a database", File.ReadAllText(other));
             using (SQLiteDataBase db = new SQLiteDataBase(m_dbPath))
             {
                 Assert.Equal(2, db.GetTableByName("tabMember").Rows.Count);
