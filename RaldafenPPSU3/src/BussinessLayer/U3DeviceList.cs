@@ -99,10 +99,11 @@ namespace Raldafen.PPS.U3.BussinessLayer
         //重设可用设备列表
         private void reloadDevices()
         {
-            devices.Clear();
-            devices.AddRange(usbDevices);
-            devices.AddRange(netDevices);
-            devices.AddRange(comDevices);
+            // The new list is swapped in whole, so a caller enumerating Devices keeps a complete list.
+            List<U3Device> reloaded = new List<U3Device>(usbDevices);
+            reloaded.AddRange(netDevices);
+            reloaded.AddRange(comDevices);
+            devices = reloaded;
         }
         
         //设备索引
