@@ -402,11 +402,11 @@ namespace View.Zone
 
             if (m_knobRow.Table.Columns.Contains("EncryptionBy"))
             {
-                // Here "off" is written as 0, not 2. Readiness is taken from EncryptedCallFlag in
-                // rows that have it.
+                // "Off" is written as 0 where EncryptedCallFlag holds it, and as 2 in rows without
+                // that column, as init reads them.
                 if (!checkBoxControl_Encrypted.SettingCheckBox.Checked)
                 {
-                    m_knobRow["EncryptionBy"] = 0;
+                    m_knobRow["EncryptionBy"] = m_knobRow.Table.Columns.Contains("EncryptedCallFlag") ? 0 : 2;
                 }
                 else
                 {
@@ -442,7 +442,7 @@ namespace View.Zone
 
         /// <summary>
         /// This resets a row to encryption off. It sets EncryptionBy 1 while EncryptedCallFlag is
-        /// 0, and leaves KMFSystemID untouched.
+        /// 0 (2, off, in a row without that flag), and leaves KMFSystemID untouched.
         /// </summary>
         public static void setDefaut(DataRow row)
         {
@@ -450,7 +450,7 @@ namespace View.Zone
                 row["EncryptedCallFlag"] = 0;
 
             if (row.Table.Columns.Contains("EncryptionBy"))
-                row["EncryptionBy"] = 1;
+                row["EncryptionBy"] = row.Table.Columns.Contains("EncryptedCallFlag") ? 1 : 2;
 
             if (row.Table.Columns.Contains("EncryptionKeyID"))
                 row["EncryptionKeyID"] = "000000000000";
