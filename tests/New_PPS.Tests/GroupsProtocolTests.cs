@@ -586,6 +586,40 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void GroupPage_ClearingTheMdcAddressTakesTheGroupOutOfItsDvoaGroupings()
+        {
+            string path = NewProfile();
+            try
+            {
+                AddProtocols(path, ProtocolType.DVOA);
+                // Fire has the shared MDC/DVOA address and is in the DVOA grouping G1.
+                new SQLiteDataBase(path).ExeNonQuery(new List<string>
+                {
+                    "insert into tabGroup_New (GroupID, GroupName, GroupNo, RecordFlag, Type, Relay, Priority, DutyStatus, AlertMode, AlertToneID, KeyStrapOption, MDCAddr, UDCAddr) values ('A', 'Fire', '1', 1, 0, 0, 0, 0, 1, '9999', 2, '57601', '57601');",
+                    "insert into tabGroupGrouping values ('G1', 'TGID List 1', " + (int)ProtocolType.DVOA + ", '');",
+                    "insert into tabGroupingOfGroup values ('G1', 'A');",
+                });
+                GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
+                Form host = Host(page);
+                PPSDataGridView gdgv = Find<PPSDataGridView>(Find<GroupList>(page));
+                bool saved = false;
+                Drive(
+                    () => PostCellClick(gdgv, 0, "Column_MDC"),
+                    InDialog<DigitAddrForm>(f => Find<ParameterCheckBoxControl>(f, "checkBoxControl_AssignTGID").SettingCheckBox.Checked = false),
+                    () => Later(page, () => saved = page.EnableExist(false)),
+                    () => saved);
+                host.Close();
+
+                Assert.Equal("", Table(path, "tabGroup_New").Rows[0]["UDCAddr"].ToString());
+                Assert.Empty(Table(path, "tabGroupingOfGroup").Select("GroupingID = 'G1'"));
+            }
+            finally
+            {
+                DeleteProfile(path);
+            }
+        }
+
+        [Fact]
         public void ProtocolPage_AddsEditsAndDeletesEachKindAndSavesThem()
         {
             string path = NewProfile();

@@ -937,6 +937,7 @@ namespace View.GroupSetting
                         this.dgv.Rows[e.RowIndex].Cells[Column_UDCAddr.Index].Value = this.dgv.Rows[e.RowIndex].Cells[Column_MDCAddr.Index].Value;
                         this.dgv.Rows[e.RowIndex].Cells[Column_MDC.Index].Value = addrToString(ProtocolType.MDC1200, this.dgv.Rows[e.RowIndex].Cells[Column_MDCAddr.Index].Value, true);
                         this.deleteGrouping(e.RowIndex, ProtocolType.MDC1200);
+                        this.deleteGrouping(e.RowIndex, ProtocolType.DVOA);
                         // The row is refreshed so the key and key-strap cells are enabled or
                         // greyed out to match the new address.
                         this.updateOneItemsCellsEnaled(e.RowIndex, null, null);
