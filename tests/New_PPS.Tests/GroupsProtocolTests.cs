@@ -586,6 +586,53 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void GroupingList_PasteReplaceOfTwoGroupingsStopsAtTheProtocolsMemberLimit()
+        {
+            string path = NewProfile();
+            try
+            {
+                AddProtocols(path, ProtocolType.MDC1200);
+                // 18 MDC1200 groups: G1 holds the first 9, G2 the other 9, G3 none.
+                List<string> sql = new List<string>
+                {
+                    "insert into tabGroupGrouping values ('G1', 'TGID List 1', " + (int)ProtocolType.MDC1200 + ", '');",
+                    "insert into tabGroupGrouping values ('G2', 'TGID List 2', " + (int)ProtocolType.MDC1200 + ", '');",
+                    "insert into tabGroupGrouping values ('G3', 'TGID List 3', " + (int)ProtocolType.MDC1200 + ", '');",
+                };
+                for (int i = 1; i <= 18; i++)
+                {
+                    sql.Add("insert into tabGroup_New (GroupID, GroupName, GroupNo, RecordFlag, Type, Relay, Priority, DutyStatus, AlertMode, AlertToneID, KeyStrapOption, MDCAddr) values ('A" + i + "', 'Group " + i + "', '" + i + "', 1, 0, 0, 0, 0, 1, '9999', 2, '" + (57600 + i) + "');");
+                    sql.Add("insert into tabGroupingOfGroup values ('" + (i <= 9 ? "G1" : "G2") + "', 'A" + i + "');");
+                }
+                new SQLiteDataBase(path).ExeNonQuery(sql);
+                GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
+                Form host = Host(page);
+                GroupingList groupings = Find<GroupingList>(page);
+                PPSDataGridView dgv = Find<PPSDataGridView>(groupings);
+                bool saved = false;
+                Drive(() =>
+                {
+                    // G1 and G2 copied in multi-select, then pasted over G3, replacing.
+                    Tab(page, 1);
+                    Click(Find<Button>(groupings, "button_multi"));
+                    dgv.Rows[0].Selected = true;
+                    dgv.Rows[1].Selected = true;
+                    dgv.CopyMenuItem.PerformClick();
+                    Raise(dgv, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(dgv.Columns["Column_GroupingAlias"].Index, 2, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                    dgv.PasteMenuItem.DropDownItems[2].PerformClick();
+                    return Later(page, () => saved = page.EnableExist(false));
+                }, () => saved);
+                host.Close();
+
+                Assert.Equal(GroupingList.GetProtocolTypeSelectMaxCount(ProtocolType.MDC1200), Table(path, "tabGroupingOfGroup").Select("GroupingID = 'G3'").Length);
+            }
+            finally
+            {
+                DeleteProfile(path);
+            }
+        }
+
+        [Fact]
         public void GroupPage_ClearingTheMdcAddressTakesTheGroupOutOfItsDvoaGroupings()
         {
             string path = NewProfile();

@@ -137,8 +137,9 @@ namespace View.GroupSetting
         }
         /// <summary>
         /// Replaces the member groups of the row at m_EIndex with the union of the members of every
-        /// clipboard grouping of the same protocol type. Each GroupID is added at most once, and no
-        /// member-count limit is applied here, unlike append.
+        /// clipboard grouping of the same protocol type. Each GroupID is added at most once, and, as
+        /// in append, links stop once the grouping would hold more than
+        /// GetProtocolTypeSelectMaxCount allows.
         /// </summary>
         private void PasteReplacetemMenuItem_Click(object sender,EventArgs e)
         {
@@ -181,7 +182,8 @@ namespace View.GroupSetting
                              foreach (DataRow pr in rows)
                              {
                                  string pasterowGroupID = pr["GroupID"].ToString();
-                                 if (GroupIDMap.ContainsKey(pasterowGroupID) == false)
+                                 // The final count keeps the old links only when isHave.
+                                 if (GroupIDMap.ContainsKey(pasterowGroupID) == false && (isHave ? count : count - grows.Length) < GetProtocolTypeSelectMaxCount(protocoltype))
                                  { 
                                     DataRow newRow =this.m_tabGroupingOfGroup.NewRow();
                                     newRow["GroupingID"] = curRowGroupingID;
