@@ -251,6 +251,22 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void M6Clone_ClonesAOneChannelFileWhoseSwitchesUseF2()
+        {
+            byte[] image = M6Image();
+            // No F2: a one-channel file, switch B still on "monitor F2", C scanning F1 and F2.
+            Put(image, intM6Name.Channel1_Receiver_Frequency + 160, 0xff, 0xff, 0xff, 0xff);
+            Clone("M6 Clone to Gx Pager", M6File(image));
+
+            string db = Assert.Single(NewProfiles()).DBFileAbsolutePath;
+            Assert.Equal(new[] { "Channel F1" }, Column(db, "select Name from tabConvFreqList"));
+            Assert.Equal(new[] { "1 1 SW-A", "2 33 SW-B", "3 36 SW-C" },
+                Column(db, "select KnobIndex || ' ' || CurrentMode || ' ' || ifnull(ChannelName, '') from tabReceivingMode_NewG4 r join tabZone_New z on z.ID = r.ZoneID where z.Name = 'M6 Zone' and KnobIndex <= 3 order by KnobIndex"));
+            Assert.Equal(new[] { "M6 Zone 1 Channel F1", "M6 Zone 2 ", "Scan CHs 1 1 Channel F1", "Scan CHs 1 2 " },
+                Column(db, "select z.Name || ' ' || k.KnobIndex || ' ' || ifnull(f.Name, '') from tabSingleConvCHKnob k join tabZone_New z on z.ID = k.ZoneID left join tabConvFreqList f on f.FreqID = k.ConvFreqID order by z.Name, k.KnobIndex"));
+        }
+
+        [Fact]
         public void M5Clone_FillsANewProfileFromTheDatFile()
         {
             Clone("M5 Clone to Gx Pager", M5File(M5Image()));

@@ -520,9 +520,9 @@ namespace View.Clone
                             ConvZoneID = ScanListZone2ID;
                         }
 
-                        // The scan channel number is passed in as whichF. A value of 0 or out of
-                        // range makes GetConvFreqID return "" and makes the protocol row index
-                        // invalid.
+                        // The scan channel number is passed in as whichF. A value of 0 or past the
+                        // last filled channel gives a channel with "" for its frequency and
+                        // protocol.
                         string Ch1ID = AddSelevetiveCall(tabSingleConvCHKnob, tabReceivingMode_NewG4, tabConvFreqList, tabProtocolSetting, tabGroup_New, tabChannelGroup, tabGroupGrouping, tabGroupingOfGroup, tabChannelGroupList,
                             sCodeplugVar, ConvZoneID, scanOrder >= 9 ? scanCh++ : scanOrder++, string.Format("SW-{0}_CH{1}", Keys[i], 1),
                             varSW_Scan_Channel1, varSW_Switch_Mode == 12 ? varSW_Enable_Duty : 0, false, GetResetMode(varSW_Scan_Channel1 - 1, varSW_Scan_Channel1, sCodeplugVar), varSW_PTLPriOn, privacy, varSW_Radio_Mode, varVoice_Memo);
@@ -679,9 +679,9 @@ namespace View.Clone
             rowZone["ZoneID"] = ZoneID;
             rowZone["KnobIndex"] = knobIndex;
             rowZone["ChannelID"] = System.Guid.NewGuid().ToString();
-            // Takes the protocol row by position, so whichF must be 1-5 and must line up with the
-            // order in tabProtocolSetting.
-            rowZone["ProtocolSettingID"] = tabProtocolSetting.Rows[whichF - 1]["ID"];
+            // Takes the protocol row by position, so it must line up with the order in
+            // tabProtocolSetting. A whichF of 0 or past the last filled channel gives "".
+            rowZone["ProtocolSettingID"] = whichF > 0 && whichF <= tabConvFreqList.Rows.Count ? tabProtocolSetting.Rows[whichF - 1]["ID"] : "";
             rowZone["ConvFreqID"] = GetConvFreqID(whichF, tabConvFreqList);
 
             rowZone["RxNAC"] = "4";
@@ -910,8 +910,8 @@ namespace View.Clone
                 return "";
 
             // Uses the row position in tabConvFreqList, which was cleared and then filled with F1
-            // onward in order. A whichF past the last filled channel throws.
-            if (whichF > 0 && whichF < 6)
+            // onward in order. A whichF past the last filled channel gives "".
+            if (whichF > 0 && whichF <= tabConvFreqList.Rows.Count)
             {
                 return tabConvFreqList.Rows[whichF - 1]["FreqID"].ToString();
             }
