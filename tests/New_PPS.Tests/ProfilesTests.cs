@@ -576,6 +576,42 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void ReadProfileFromDevice_GivesA66ProfileThe64ProtocolCodeOfTheRadio()
+        {
+            string model64 = VhfModel.Replace("B67", "B64"), model66 = VhfModel.Replace("B67", "B66");
+            ProfileInfo profile = MakeProfile(VhfModel);
+            SetField(DbOf(profile.Guid), "tabModel", "Model", model66);
+            using (StandInRadio radio = new StandInRadio(RadioSettings.Replace(VhfModel, model64)))
+            {
+                radio.Connect();
+                string zip = radio.Local(U3Device.U3_U3DBZipPATH_NEW);
+                Directory.CreateDirectory(Path.GetDirectoryName(zip));
+                using (ZipFile z = new ZipFile())
+                {
+                    z.AddFile(DbOf(profile.Guid), "");
+                    z.AddDirectory(m_org + profile.Guid, profile.Guid);
+                    z.Save(zip);
+                }
+                Remove(profile.Guid);
+
+                Control page = Page("Read Profile from Device");
+                Form host = Host(page);
+                try
+                {
+                    Drive(() => Find<ToolBarImageButton>(page, "btnRead").Visible, Post(Find<ToolBarImageButton>(page, "btnRead")),
+                        () => Answer(LKeyU4.frmMonitorRadioDeviceList_M_ConfirmReadDevice, LKeyU4.P_70_Yes),
+                        () => Made().Count == 1, NoDialog(), () => Editors().Count == 1);
+                }
+                finally
+                {
+                    host.Close();
+                }
+            }
+
+            Assert.Equal(model64, Field(DbOf(Made().Single().Guid), "tabModel", "Model"));
+        }
+
+        [Fact]
         public void ExportTraceLog_ZipsTheLogs()
         {
             // Program.Main keeps the logs beside the program.

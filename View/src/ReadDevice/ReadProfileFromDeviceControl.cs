@@ -482,9 +482,10 @@ namespace View.ReadDevice
                 {
                     if (DevProtocolCode == "64" && profileProtocolCode == "66" || DevProtocolCode == "66" && profileProtocolCode == "64")
                     {//64 > 66  66 > 64
-                        // Both protocol cases write '7' at index 4. Only the 67 case sets
-                        // isProtocolCode, which later writes protocol model 1 into the profile.
-                        updateChar[4] = '7';
+                        // Both protocol cases write the device's protocol code at index 4. Only
+                        // the 67 case sets isProtocolCode, which later writes protocol model 1
+                        // into the profile.
+                        updateChar[4] = DevProtocolCode.ToCharArray()[1];
                         upDateModelNo = new string(updateChar);
                         isProtocolCode = false;
                     }
