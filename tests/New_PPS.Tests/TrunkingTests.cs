@@ -389,6 +389,47 @@ namespace New_PPS.Tests
         }
 
         [Fact]
+        public void AddSystem_WithoutControlChannelAndScanOff_IsRefusedUntilOneIsAdded()
+        {
+            P25TSyetemTotal total = OpenStep();
+            int before = total.dgv.RowCount;
+            Action<Form> channels(bool add)
+            {
+                return form =>
+                {
+                    ControlCHControl list = Field<ControlCHControl>(form, "controlCHControl1");
+                    if (add) Click(list, "button_add");
+                    else
+                    {
+                        SelectRow(Field<DataGridView>(list, "dgv"), 0);
+                        Click(list, "button_delete");
+                    }
+                    Click(form, "btnOk");
+                };
+            }
+
+            Drive(() => ClickMenu(total, "button_add", "contextMenuStrip1", "Add VHF System"),
+                edit =>
+                {
+                    NewSystemControl system = Field<NewSystemControl>(edit, "newSystemControl1");
+                    // Scan is off in a new system; with its only control channel deleted, OK is
+                    // refused and the dialog stays open.
+                    Field<View.BaseControl.ParameterButtonControl>(system, "buttonControl_ControlList").SettingButton.PerformClick();
+                    Click(edit, "btnOk");
+                    Field<View.BaseControl.ParameterButtonControl>(system, "buttonControl_ControlList").SettingButton.PerformClick();
+                    Click(edit, "btnOk");
+                },
+                channels(false),
+                Yes,
+                Confirm(LKeyU4.frmConventionalTrunking_M_NotSetControlChannel),
+                channels(true));
+
+            Assert.Equal(before + 1, total.dgv.RowCount);
+            string id = total.dgv.Rows[before].Cells["Column_ID"].Value.ToString();
+            Assert.Equal(1, SystemTable(id, "tabP25TrunkingControlCH").Rows.Count);
+        }
+
+        [Fact]
         public void TalkGroups_AddEditAndDelete_AreStoredInTheSystemFile()
         {
             P25TSyetemTotal total = OpenStep();

@@ -244,8 +244,8 @@ namespace View.P25TSystem
                 // A blank alias stops further checks, so only this error is reported.
                 return error;
             }
-            // The duplicate-alias check runs only when a security table was supplied. Without one,
-            // the control channel rule below applies instead.
+            // The duplicate-alias check runs only when a security table was supplied. The control
+            // channel rule below applies either way.
             if (m_tabP25TrunkingSecurity != null)
             {
                 int sameIndex = View.Common.CommonFunction.FindRowIndexWithSameName(textBoxControl_Alias.SettingTextBox.Text, m_tabP25TrunkingSecurity, "SystemName", m_index);
@@ -255,17 +255,14 @@ namespace View.P25TSystem
                     m_ErrorProvider.ErrorProviderAddError(textBoxControl_Alias.SettingTextBox, error);
                 }
             }
-            else
+            // A control channel is required only when full-spectrum scanning is off. The error is
+            // shown on the scan button, because enabling the scan also clears it.
+            if(m_tabP25TrunkingSystem.Rows[0]["FullSpectrumScanFlag"].ToString() != "1")
             {
-                // A control channel is required only when full-spectrum scanning is off. The error
-                // is shown on the scan button, because enabling the scan also clears it.
-                if(m_tabP25TrunkingSystem.Rows[0]["FullSpectrumScanFlag"].ToString() != "1")
+                if (m_tabP25TrunkingControlCH.Rows.Count == 0)
                 {
-                    if (m_tabP25TrunkingControlCH.Rows.Count == 0)
-                    {
-                        error = PpsLanguage.Properties.LKeyU4.frmConventionalTrunking_M_NotSetControlChannel;
-                        m_ErrorProvider.ErrorProviderAddError(buttonControl_FullSpectrum.SettingButton, error);
-                    }
+                    error = PpsLanguage.Properties.LKeyU4.frmConventionalTrunking_M_NotSetControlChannel;
+                    m_ErrorProvider.ErrorProviderAddError(buttonControl_FullSpectrum.SettingButton, error);
                 }
             }
             return error;
