@@ -146,9 +146,10 @@ namespace View.VoicePrompt
             }
             catch (Exception ex)
             {
-                // A failed copy or delete is only logged; the row fields are already updated and
-                // Save still returns true.
+                // A failed copy or delete is logged and Save returns false, so the dialog stays
+                // open and the row is not added.
                 Log.exceptionToLog(ex);
+                return false;
             }
             return true;
         }

@@ -35,7 +35,11 @@ namespace View.VoicePrompt
                 Raldafen.Controls.PPSMessageBox.PromptInfo(result);
                 return;
             }
-            newVoicePromptControl1.Save();
+            if (!newVoicePromptControl1.Save())
+            {
+                Raldafen.Controls.PPSMessageBox.PromptInfo(PpsLanguage.Properties.LKeyU4.P_21_SaveFailed);
+                return;
+            }
             DialogResult = DialogResult.OK;
         }
 
