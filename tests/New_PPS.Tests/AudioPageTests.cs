@@ -247,59 +247,69 @@ namespace New_PPS.Tests
         }
 
         [Fact]
-        public void VoicePromptManager_KeepsTheDialogOpenAndAddsNoRowWhenThePromptFileCannotBeStored()
+        public void ToneAndPromptManagers_KeepTheDialogOpenAndAddNoRowWhenTheFileCannotBeStored()
         {
-            string database = PathsManagement.PublicVoicePromptSourcePath();
-            string folder = Path.GetDirectoryName(PathsManagement.VoicePromptPath(Guid.NewGuid().ToString(), database).Replace('\\', '/'));
-            using (new KeptFolder(database))
+            string tones = PathsManagement.PublicAlertToneSourcePath();
+            using (new KeptFolder(tones))
+            {
+                AlertToneTotalControl page = new AlertToneTotalControl();
+                KeepsTheDialogOpenWhenTheFileCannotBeStored<NewAlertToneForm>(page, Find<AlertToneListControl>(page), PathsManagement.AlertTonePath(Guid.NewGuid().ToString(), tones));
+            }
+            string prompts = PathsManagement.PublicVoicePromptSourcePath();
+            using (new KeptFolder(prompts))
             {
                 VoicePromptResourceControl page = new VoicePromptResourceControl();
-                CustomVoicePromptListControl list = Find<CustomVoicePromptListControl>(page);
-                DataGridView dgv = Find<DataGridView>(list, "dgv");
-                string chime = MakeWav("chime.wav", 16000, 1, 0.8);
-                Form host = Host(page);
-                int rows = dgv.RowCount;
-                try
-                {
-                    Drive(
-                        () => { Post(Find<Button>(list, "button_add")); return true; },
-                        () =>
-                        {
-                            NewVoicePromptForm form = Shown<NewVoicePromptForm>();
-                            if (form != null)
-                                Post(Find<ParameterButtonControl>(form, "buttonControl_tone").SettingButton);
-                            return form != null;
-                        },
-                        () => PickFile(chime),
-                        () =>
-                        {
-                            NewVoicePromptForm form = Shown<NewVoicePromptForm>();
-                            if (form == null || Find<ParameterButtonControl>(form, "buttonControl_tone").DefaultText == "Empty")
-                                return false;
-                            // The folder the prompt's file goes to is gone when OK is pressed.
-                            Directory.Move(folder, folder + "-away");
-                            Post(Find<PPSButton>(form, "btnOk"));
-                            return true;
-                        },
-                        () => Answer(LKeyU4.P_21_SaveFailed, LKeyU4.P_61_Confirm),
-                        () =>
-                        {
-                            NewVoicePromptForm form = Shown<NewVoicePromptForm>();
-                            if (form == null || Shown<PPSMessageBox>() != null)
-                                return false;
-                            Post(Find<PPSButton>(form, "btnCancel"));
-                            return true;
-                        },
-                        () => Shown<NewVoicePromptForm>() == null);
-                }
-                finally
-                {
-                    if (Directory.Exists(folder + "-away"))
-                        Directory.Move(folder + "-away", folder);
-                    host.Close();
-                }
-                Assert.Equal(rows, dgv.RowCount);
+                KeepsTheDialogOpenWhenTheFileCannotBeStored<NewVoicePromptForm>(page, Find<CustomVoicePromptListControl>(page), PathsManagement.VoicePromptPath(Guid.NewGuid().ToString(), prompts));
             }
+        }
+
+        /// <summary>Adds a file through the list's dialog while the folder its file goes to is gone.</summary>
+        private void KeepsTheDialogOpenWhenTheFileCannotBeStored<TForm>(Control page, Control list, string filePath) where TForm : Form
+        {
+            string folder = Path.GetDirectoryName(filePath.Replace('\\', '/'));
+            DataGridView dgv = Find<DataGridView>(list, "dgv");
+            string chime = MakeWav("chime.wav", 16000, 1, 0.8);
+            Form host = Host(page);
+            int rows = dgv.RowCount;
+            try
+            {
+                Drive(
+                    () => { Post(Find<Button>(list, "button_add")); return true; },
+                    () =>
+                    {
+                        TForm form = Shown<TForm>();
+                        if (form != null)
+                            Post(Find<ParameterButtonControl>(form, "buttonControl_tone").SettingButton);
+                        return form != null;
+                    },
+                    () => PickFile(chime),
+                    () =>
+                    {
+                        TForm form = Shown<TForm>();
+                        if (form == null || Find<ParameterButtonControl>(form, "buttonControl_tone").DefaultText == "Empty")
+                            return false;
+                        Directory.Move(folder, folder + "-away");
+                        Post(Find<PPSButton>(form, "btnOk"));
+                        return true;
+                    },
+                    () => Answer(LKeyU4.P_21_SaveFailed, LKeyU4.P_61_Confirm),
+                    () =>
+                    {
+                        TForm form = Shown<TForm>();
+                        if (form == null || Shown<PPSMessageBox>() != null)
+                            return false;
+                        Post(Find<PPSButton>(form, "btnCancel"));
+                        return true;
+                    },
+                    () => Shown<TForm>() == null);
+            }
+            finally
+            {
+                if (Directory.Exists(folder + "-away"))
+                    Directory.Move(folder + "-away", folder);
+                host.Close();
+            }
+            Assert.Equal(rows, dgv.RowCount);
         }
 
         /// <summary>Adds a public resource row and its .wav, as the resource manager keeps them.</summary>

@@ -135,6 +135,7 @@ namespace View.AlertTone
             catch (System.Exception e)
             {
                 Raldafen.PPSLog.Log.exceptionToLog(e);
+                return false;
             }
             return true;
         }

@@ -33,7 +33,11 @@ namespace View.AlertTone
                 Raldafen.Controls.PPSMessageBox.PromptInfo(result);
                 return;
             }
-            newAlertToneControl1.Save();
+            if (!newAlertToneControl1.Save())
+            {
+                Raldafen.Controls.PPSMessageBox.PromptInfo(PpsLanguage.Properties.LKeyU4.P_21_SaveFailed);
+                return;
+            }
             DialogResult = DialogResult.OK;
         }
 
