@@ -255,9 +255,10 @@ namespace View.P25TSystem
                     m_ErrorProvider.ErrorProviderAddError(textBoxControl_Alias.SettingTextBox, error);
                 }
             }
-            // A control channel is required only when full-spectrum scanning is off. The error is
-            // shown on the scan button, because enabling the scan also clears it.
-            if(m_tabP25TrunkingSystem.Rows[0]["FullSpectrumScanFlag"].ToString() != "1")
+            // A control channel is required only when full-spectrum scanning is off, and not in
+            // read-only mode, where nothing is saved. The error is shown on the scan button,
+            // because enabling the scan also clears it.
+            if(textBoxControl_Alias.SettingEnabled && m_tabP25TrunkingSystem.Rows[0]["FullSpectrumScanFlag"].ToString() != "1")
             {
                 if (m_tabP25TrunkingControlCH.Rows.Count == 0)
                 {
