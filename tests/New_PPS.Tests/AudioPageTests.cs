@@ -273,25 +273,9 @@ namespace New_PPS.Tests
             int rows = dgv.RowCount;
             try
             {
-                Drive(
-                    () => { Post(Find<Button>(list, "button_add")); return true; },
-                    () =>
-                    {
-                        TForm form = Shown<TForm>();
-                        if (form != null)
-                            Post(Find<ParameterButtonControl>(form, "buttonControl_tone").SettingButton);
-                        return form != null;
-                    },
-                    () => PickFile(chime),
-                    () =>
-                    {
-                        TForm form = Shown<TForm>();
-                        if (form == null || Find<ParameterButtonControl>(form, "buttonControl_tone").DefaultText == "Empty")
-                            return false;
-                        Directory.Move(folder, folder + "-away");
-                        Post(Find<PPSButton>(form, "btnOk"));
-                        return true;
-                    },
+                Directory.Move(folder, folder + "-away");
+                Drive(Add<TForm>(list, chime, "Chime").Take(4).Concat(new Func<bool>[]
+                {
                     () => Answer(LKeyU4.P_21_SaveFailed, LKeyU4.P_61_Confirm),
                     () =>
                     {
@@ -301,7 +285,8 @@ namespace New_PPS.Tests
                         Post(Find<PPSButton>(form, "btnCancel"));
                         return true;
                     },
-                    () => Shown<TForm>() == null);
+                    () => Shown<TForm>() == null,
+                }).ToArray());
             }
             finally
             {

@@ -558,24 +558,7 @@ namespace New_PPS.Tests
                     "insert into tabGroupingOfGroup values ('G2', 'A');",
                     "insert into tabGroupingOfGroup values ('G2', 'B');",
                 });
-                GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
-                Form host = Host(page);
-                GroupingList groupings = Find<GroupingList>(page);
-                PPSDataGridView dgv = Find<PPSDataGridView>(groupings);
-                bool saved = false;
-                Drive(() =>
-                {
-                    // Both groupings copied in multi-select, then pasted over G1, replacing.
-                    Tab(page, 1);
-                    Click(Find<Button>(groupings, "button_multi"));
-                    dgv.Rows[0].Selected = true;
-                    dgv.Rows[1].Selected = true;
-                    dgv.CopyMenuItem.PerformClick();
-                    Raise(dgv, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(dgv.Columns["Column_GroupingAlias"].Index, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
-                    dgv.PasteMenuItem.DropDownItems[2].PerformClick();
-                    return Later(page, () => saved = page.EnableExist(false));
-                }, () => saved);
-                host.Close();
+                PasteReplaceTheFirstTwoGroupings(path, 0);
 
                 Assert.Equal(new[] { "A", "B" }, Table(path, "tabGroupingOfGroup").Select("GroupingID = 'G1'", "GroupID").Select(r => r["GroupID"].ToString()));
             }
@@ -583,6 +566,31 @@ namespace New_PPS.Tests
             {
                 DeleteProfile(path);
             }
+        }
+
+        /// <summary>
+        /// On the Group ID Setting step, the first two groupings copied in multi-select and pasted over
+        /// the grouping at the target row, replacing; then the step is saved.
+        /// </summary>
+        private void PasteReplaceTheFirstTwoGroupings(string path, int target)
+        {
+            GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
+            Form host = Host(page);
+            GroupingList groupings = Find<GroupingList>(page);
+            PPSDataGridView dgv = Find<PPSDataGridView>(groupings);
+            bool saved = false;
+            Drive(() =>
+            {
+                Tab(page, 1);
+                Click(Find<Button>(groupings, "button_multi"));
+                dgv.Rows[0].Selected = true;
+                dgv.Rows[1].Selected = true;
+                dgv.CopyMenuItem.PerformClick();
+                Raise(dgv, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(dgv.Columns["Column_GroupingAlias"].Index, target, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                dgv.PasteMenuItem.DropDownItems[2].PerformClick();
+                return Later(page, () => saved = page.EnableExist(false));
+            }, () => saved);
+            host.Close();
         }
 
         [Fact]
@@ -605,24 +613,7 @@ namespace New_PPS.Tests
                     sql.Add("insert into tabGroupingOfGroup values ('" + (i <= 9 ? "G1" : "G2") + "', 'A" + i + "');");
                 }
                 new SQLiteDataBase(path).ExeNonQuery(sql);
-                GroupSetting page = (GroupSetting)Step("Group ID Setting", path);
-                Form host = Host(page);
-                GroupingList groupings = Find<GroupingList>(page);
-                PPSDataGridView dgv = Find<PPSDataGridView>(groupings);
-                bool saved = false;
-                Drive(() =>
-                {
-                    // G1 and G2 copied in multi-select, then pasted over G3, replacing.
-                    Tab(page, 1);
-                    Click(Find<Button>(groupings, "button_multi"));
-                    dgv.Rows[0].Selected = true;
-                    dgv.Rows[1].Selected = true;
-                    dgv.CopyMenuItem.PerformClick();
-                    Raise(dgv, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(dgv.Columns["Column_GroupingAlias"].Index, 2, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
-                    dgv.PasteMenuItem.DropDownItems[2].PerformClick();
-                    return Later(page, () => saved = page.EnableExist(false));
-                }, () => saved);
-                host.Close();
+                PasteReplaceTheFirstTwoGroupings(path, 2);
 
                 Assert.Equal(GroupingList.GetProtocolTypeSelectMaxCount(ProtocolType.MDC1200), Table(path, "tabGroupingOfGroup").Select("GroupingID = 'G3'").Length);
             }

@@ -519,37 +519,46 @@ namespace New_PPS.Tests
             Assert.Empty(Made());
         }
 
+        /// <summary>
+        /// The profile put on the radio as programming leaves it (the zip of its database and
+        /// folder) and taken off this computer, then read back through the Read Profile from Device
+        /// page.
+        /// </summary>
+        private void ReadFromRadio(StandInRadio radio, ProfileInfo profile)
+        {
+            radio.Connect();
+            string zip = radio.Local(U3Device.U3_U3DBZipPATH_NEW);
+            Directory.CreateDirectory(Path.GetDirectoryName(zip));
+            using (ZipFile z = new ZipFile())
+            {
+                z.AddFile(DbOf(profile.Guid), "");
+                z.AddDirectory(m_org + profile.Guid, profile.Guid);
+                z.Save(zip);
+            }
+            Remove(profile.Guid);
+
+            Control page = Page("Read Profile from Device");
+            Form host = Host(page);
+            try
+            {
+                Drive(() => Find<ToolBarImageButton>(page, "btnRead").Visible, Post(Find<ToolBarImageButton>(page, "btnRead")),
+                    () => Answer(LKeyU4.frmMonitorRadioDeviceList_M_ConfirmReadDevice, LKeyU4.P_70_Yes),
+                    () => Made().Count == 1, NoDialog(), () => Editors().Count == 1);
+            }
+            finally
+            {
+                host.Close();
+            }
+        }
+
         [Fact]
         public void ReadProfileFromDevice_AddsTheProfileTheRadioHolds()
         {
-            // A profile as programming leaves it on the radio: the zip of its database and folder.
             ProfileInfo profile = MakeProfile(VhfModel);
             File.WriteAllText(m_org + profile.Guid + "/customer.png", "logo");
             using (StandInRadio radio = new StandInRadio(RadioSettings))
             {
-                radio.Connect();
-                string zip = radio.Local(U3Device.U3_U3DBZipPATH_NEW);
-                Directory.CreateDirectory(Path.GetDirectoryName(zip));
-                using (ZipFile z = new ZipFile())
-                {
-                    z.AddFile(DbOf(profile.Guid), "");
-                    z.AddDirectory(m_org + profile.Guid, profile.Guid);
-                    z.Save(zip);
-                }
-                Remove(profile.Guid);
-
-                Control page = Page("Read Profile from Device");
-                Form host = Host(page);
-                try
-                {
-                    Drive(() => Find<ToolBarImageButton>(page, "btnRead").Visible, Post(Find<ToolBarImageButton>(page, "btnRead")),
-                        () => Answer(LKeyU4.frmMonitorRadioDeviceList_M_ConfirmReadDevice, LKeyU4.P_70_Yes),
-                        () => Made().Count == 1, NoDialog(), () => Editors().Count == 1);
-                }
-                finally
-                {
-                    host.Close();
-                }
+                ReadFromRadio(radio, profile);
 
                 // The closed page has left the device list: the radio's next arrival reaches the
                 // list's listeners.
@@ -583,29 +592,7 @@ namespace New_PPS.Tests
             SetField(DbOf(profile.Guid), "tabModel", "Model", model66);
             using (StandInRadio radio = new StandInRadio(RadioSettings.Replace(VhfModel, model64)))
             {
-                radio.Connect();
-                string zip = radio.Local(U3Device.U3_U3DBZipPATH_NEW);
-                Directory.CreateDirectory(Path.GetDirectoryName(zip));
-                using (ZipFile z = new ZipFile())
-                {
-                    z.AddFile(DbOf(profile.Guid), "");
-                    z.AddDirectory(m_org + profile.Guid, profile.Guid);
-                    z.Save(zip);
-                }
-                Remove(profile.Guid);
-
-                Control page = Page("Read Profile from Device");
-                Form host = Host(page);
-                try
-                {
-                    Drive(() => Find<ToolBarImageButton>(page, "btnRead").Visible, Post(Find<ToolBarImageButton>(page, "btnRead")),
-                        () => Answer(LKeyU4.frmMonitorRadioDeviceList_M_ConfirmReadDevice, LKeyU4.P_70_Yes),
-                        () => Made().Count == 1, NoDialog(), () => Editors().Count == 1);
-                }
-                finally
-                {
-                    host.Close();
-                }
+                ReadFromRadio(radio, profile);
             }
 
             Assert.Equal(model64, Field(DbOf(Made().Single().Guid), "tabModel", "Model"));
